@@ -1,0 +1,45 @@
+using Grasshopper.Kernel;
+using Rhino.Geometry;
+using System;
+using TbDb;
+using Quavevia.Grasshopper.Server.TableServers;
+using VisualARQ.Grasshopper.Parameters;
+using VisualARQ.Grasshopper.Types;
+
+namespace VisualARQ.Grasshopper.Components
+{
+    /// <summary>
+    /// Base for the components that take a curtain wall cell apart, sharing the cell input and
+    /// common outputs.
+    /// </summary>
+    public abstract class GhVaCurtainWallCellDecompose : VA_Component
+    {
+        public GhVaCurtainWallCellDecompose(string name, string nickname, string description, string category, string subCategory) : base(name, nickname, description, category, subCategory)
+        {
+        }
+
+        #region Methods
+        // input params registration 
+        protected override void RegisterInputParams(GH_InputParamManager pManager)
+        {
+            pManager.AddParameter(new GhVaCurtainWallCellParam(), "Cell", "C", "Input curtain wall cell", GH_ParamAccess.item);
+        }
+
+        #region Output params registration
+        public void RegisterOutputNameParam(GH_OutputParamManager pManager)
+        {
+            pManager.AddTextParameter("Name", "N", "Cell name", GH_ParamAccess.item);
+            pManager.AddNumberParameter("Width", "W", "Cell width in parent cell", GH_ParamAccess.item);
+        }
+        public void RegisterOutputInfillParam(GH_OutputParamManager pManager)
+        {
+            // The infill is written as an integer: 0 = single panel, 1 = empty, 2 = curtain wall.
+            pManager.AddIntegerParameter("Infill", "I", "Infill type\n0=Single panel, 1=Empty, 2=Curtain wall", GH_ParamAccess.item);
+            pManager.AddNumberParameter("Thickness", "T", "Infill panel thickness", GH_ParamAccess.item);
+            // The style output goes with the curtain wall infill type (2).
+            pManager.AddParameter(new GhVaCurtainWallStyleParam(), "Style", "S", "Curtain wall infill syle", GH_ParamAccess.item);
+        }
+        #endregion
+        #endregion
+    }
+}

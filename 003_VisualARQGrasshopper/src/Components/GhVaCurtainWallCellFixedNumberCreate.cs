@@ -1,0 +1,65 @@
+using System;
+using System.Drawing;
+
+using Grasshopper.Kernel;
+
+using Rhino.Geometry;
+
+using Quavevia.Grasshopper;
+using Quavevia.Grasshopper.Parameters;
+using Quavevia.Grasshopper.Types;
+
+using VisualARQ.Grasshopper.Parameters;
+using VisualARQ.Grasshopper.Types;
+using VisualARQ.Grasshopper.Utilities;
+
+namespace VisualARQ.Grasshopper.Components
+{
+  /// <summary>
+  /// Creates a cell split into a fixed number of divisions; inputs are split into basic and
+  /// advanced groups by the base class.
+  /// </summary>
+  public class GhVaCurtainWallCellFixedNumberCreate : GhVaCurtainWallCellCreate
+  {
+    public GhVaCurtainWallCellFixedNumberCreate()
+      : base("Curtain Wall Fixed Number Cell", "FixedNumberCell",
+        "Create a curtain wall cell with fixed number of divisions.",
+        "VisualARQ", "02.Curtain Wall")
+    { }
+
+    /// <summary>
+    /// Saved definitions find this component by its GUID, so it must stay unchanged.
+    /// </summary>
+    public override Guid ComponentGuid
+    {
+      get { return new Guid("0FC24594-307E-441C-8200-158A262CC81D"); }
+    }
+
+    public override GH_Exposure Exposure
+    {
+      get { return GH_Exposure.tertiary; }
+    }
+
+    protected override void RegisterInputParamsBasic(GH_InputParamManager pManager)
+    {
+      RegisterInputNameParam(pManager);
+      // Both division counts default to 3, so an unconnected component still yields a three by
+      // three cell.
+      pManager.AddIntegerParameter("Vertical divisions", "V", "Number of vertical divisions", GH_ParamAccess.item, 3);
+      pManager.AddIntegerParameter("Horizontal divisions", "H", "Number of horizontal divisions", GH_ParamAccess.item, 3);
+    }
+
+    protected override void RegisterInputParamsAdvanced(GH_InputParamManager pManager)
+    {
+      RegisterInputInfillParam(pManager);
+    }
+
+    protected override Bitmap Icon
+    {
+      get
+      {
+        return Module1.GetResourceBitmap("GhVaCurtainWallCellFixedNumber");
+      }
+    }
+  }
+}

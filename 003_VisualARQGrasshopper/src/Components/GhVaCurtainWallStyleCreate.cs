@@ -1,0 +1,65 @@
+namespace VisualARQ.Grasshopper.Components
+{
+    using System;
+    using System.Drawing;
+    using System.Windows;
+    using global::Grasshopper.Kernel;
+    using Quavevia.Grasshopper;
+    using VisualARQ.Grasshopper.Parameters;
+    using VisualARQ.Grasshopper.Types;
+
+    /// <summary>
+    /// Builds a curtain wall style from atomic inputs; input indices below are relied on
+    /// positionally.
+    /// </summary>
+    public class GhVaCurtainWallStyleCreate : VA_Component
+    {
+        public GhVaCurtainWallStyleCreate() : base("Curtain Wall Style", "CurtainWallSty", "Create a curtain wall style from atomic inputs.", "VisualARQ", "02.Curtain Wall")
+        { }
+
+        public override Guid ComponentGuid => new Guid("{9E159915-822B-4A95-B8B6-BB970A2A0A91}");
+
+        /// <summary>
+        /// Tertiary exposure places this builder in a lower panel section than the deconstruct
+        /// component, which is primary.
+        /// </summary>
+        public override GH_Exposure Exposure => GH_Exposure.tertiary;
+
+        protected override void RegisterInputParams(GH_InputParamManager pManager)
+        {
+            pManager.AddTextParameter("Name", "N", "Curtain wall style name", GH_ParamAccess.item, "New curtain wall style");
+            pManager.AddParameter(new GhVaComponentParam<GhVaComponent>(), "Components", "C", "Curtain wall style components\n(Frame, Mullion, Cell and Support components)", GH_ParamAccess.list);
+
+            // Panel type
+            AddEnumParameter(pManager, "Panel Type", "T", "Type\nFlat panel=0, Curved panel=1", GH_ParamAccess.item, (int)GhVaCurtainWallPanelType.Curved);
+            // Index 2 must match the Panel Type parameter just registered; adding an input before
+            // it shifts the index and silently skips the named values.
+            if (pManager[2] is Param_Enum enumType)
+            {
+                // The named values must keep the integers 0 and 1 listed in the description, since
+                // the decompose component outputs the same plain integers.
+                enumType.AddNamedValue("Flat panel", (int)GhVaCurtainWallPanelType.Flat, Resources.GhVaCurtainWallFlatPanel);
+                enumType.AddNamedValue("Curved panel", (int)GhVaCurtainWallPanelType.Curved, Resources.GhVaCurtainWallCurvedPanel);
+            }
+
+            // Panel alignment
+            AddEnumParameter(pManager, "Panel Alignment", "A", "Position relative to frame\nInterior=0, Center=1, Exterior=2", GH_ParamAccess.item, (int)GhVaCurtainWallPanelAlignment.Center);
+            // Index 3 is Panel Alignment only while exactly three inputs precede it.
+            if (pManager[3] is Param_Enum enumAlignment)
+            {
+                // Integer order Interior=0, Center=1, Exterior=2 is the public contract quoted in
+                // the parameter description.
+                enumAlignment.AddNamedValue("Interior", (int)GhVaCurtainWallPanelAlignment.Interior, Resources.GhVaAlignInterior);
+                enumAlignment.AddNamedValue("Center", (int)GhVaCurtainWallPanelAlignment.Center, Resources.GhVaAlignCenter);
+                enumAlignment.AddNamedValue("Exterior", (int)GhVaCurtainWallPanelAlignment.Exterior, Resources.GhVaAlignExterior);
+            }
+        }
+
+        protected override void RegisterOutputParams(GH_OutputParamManager pManager)
+        {
+            pManager.AddParameter(new GhVaCurtainWallStyleParam(), "Style", "S", "Resulting curtain wall style", GH_ParamAccess.item);
+        }
+
+        protected override System.Drawing.Bitmap Icon => Resources.GhVaCurtainWallStyleCreate;
+    }
+}

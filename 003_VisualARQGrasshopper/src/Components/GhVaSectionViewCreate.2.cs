@@ -1,0 +1,54 @@
+using System;
+
+using Grasshopper.Kernel;
+
+using VisualARQ.Grasshopper.Parameters;
+using VisualARQ.Grasshopper.Types;
+
+using Rhino.Geometry;
+
+namespace VisualARQ.Grasshopper.Components
+{
+  public class GhVaSectionViewCreate : VA_BakeComponent
+  {
+    public GhVaSectionViewCreate()
+      : base("Section View",
+        "SectView",
+        "Create a section view from insert point.", "VisualARQ", "14.Annotation")
+    {
+        
+    }
+
+    public override Guid ComponentGuid
+    {
+      get { return new Guid("{0E35B09A-D2C3-4F2F-8B17-FB2E9C71AD2B}"); }
+    }
+
+    protected override void RegisterInputParams(GH_Component.GH_InputParamManager pManager)
+    {
+      // Defaults to the world origin, so an unwired point still yields a view.
+      pManager.AddPointParameter("Point", "P", "SectionView insert point", GH_ParamAccess.item, Point3d.Origin);
+      // The section has no default, so the view cannot be built until one is connected.
+      pManager.AddParameter(new GhVaSectionParam(), "Section", "S", "Section", GH_ParamAccess.item);
+      var n = new GhVaSectionViewOptionParam();
+      // Default options let the view build with only a section connected.
+      n.AddPersistentData(new GhVaSectionViewOption());
+      pManager.AddParameter(n, "Options", "O", "SectionView options", GH_ParamAccess.item);
+    }
+
+    protected override void RegisterOutputParams(GH_Component.GH_OutputParamManager pManager)
+    {
+      pManager.AddParameter(new GhVaSectionViewParam(),
+        "SectionView", "S", "Resulting Section View", GH_ParamAccess.item);
+    }
+
+
+    protected override System.Drawing.Bitmap Icon
+    {
+      get
+      {
+        return Resources.GhVaSectionViewCreate;
+      }
+    }
+  }
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using Grasshopper.Kernel;
+using VisualARQ.Grasshopper.Types;
+
+namespace VisualARQ.Grasshopper.Parameters
+{
+    /// <summary>
+    /// Curtain wall parameter that lets the user reference curtain wall objects from the document.
+    /// </summary>
+    public class GhVaCurtainWallParam : GhVaProductParamT<GhVaCurtainWall>
+    {
+        /// <summary>
+        /// Saved definitions find this parameter by this GUID.
+        /// </summary>
+        public override Guid ComponentGuid { get => new Guid("{14B58538-6770-441A-A3B3-6C808AF4465A}"); }
+        public override GH_Exposure Exposure { get => GH_Exposure.primary; }
+
+        /// <summary>
+        /// Single and plural picks both pass Module1.dwb() to the object getter.
+        /// </summary>
+        protected override unsafe GH_GetterResult Prompt_Singular(ref GhVaCurtainWall value) => Get_ObjectSingular("Curtain wall object to reference", Module1.dwb(), ref value);
+
+        protected override unsafe GH_GetterResult Prompt_Plural(ref List<GhVaCurtainWall> values) => Get_ObjectPlural("Curtain walls objects to reference", Module1.dwb(), ref values);
+
+        protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallParam");
+    }
+}

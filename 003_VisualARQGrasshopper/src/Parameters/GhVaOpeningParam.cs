@@ -1,0 +1,36 @@
+using System;
+using System.Collections.Generic;
+using Grasshopper.Kernel;
+using Rhino.Geometry;
+using System.Drawing;
+using TB = Quavevia;
+using TBG = Quavevia.Grasshopper;
+using VisualARQ.Grasshopper.Types;
+
+namespace VisualARQ.Grasshopper.Parameters
+{
+  /// <summary>
+  /// Opening parameter. Referencing is limited to objects of the opening class.
+  /// </summary>
+  public class GhVaOpeningParam : GhVaProductParamT<GhVaOpening>
+  {
+    public override Guid ComponentGuid => new Guid("{7F73809F-8FD7-49E2-992F-3BA66216A825}");
+    public override GH_Exposure Exposure => GH_Exposure.primary;
+
+    protected override unsafe GH_GetterResult Prompt_Singular(ref GhVaOpening value)
+    {
+      // The native opening class is passed so that the pick accepts only openings. The plural
+      // prompt below does the same.
+      TB.TbRxClass* pOpeningClass = Native.vadbGetOpeningClass();
+      return Get_ObjectSingular("Opening object to reference", pOpeningClass, ref value);
+    }
+
+    protected override unsafe GH_GetterResult Prompt_Plural(ref List<GhVaOpening> values)
+    {
+      TB.TbRxClass* pOpeningClass = Native.vadbGetOpeningClass();
+      return Get_ObjectPlural("Openings objects to reference", pOpeningClass, ref values);
+    }
+
+    protected override Bitmap Icon => Native.GetResourceBitmap("GhVaOpeningParam");
+  }
+}

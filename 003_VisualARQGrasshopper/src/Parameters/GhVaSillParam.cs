@@ -1,0 +1,40 @@
+using System;
+using System.Drawing;
+using Grasshopper.Kernel;
+using Quavevia;
+using VisualARQ.Grasshopper.Types;
+
+namespace VisualARQ.Grasshopper.Parameters
+{
+    /// <summary>
+    /// Parameter for passing sill parts between nodes. Saved definitions find it by its GUID, so
+    /// keep the GUID unchanged. Hidden exposure keeps it off the toolbar.
+    /// </summary>
+    public class GhVaSillParam : GhVaComponentParam<GhVaSill>
+    {
+        public override Guid ComponentGuid
+        {
+            get
+            {
+                return new Guid("{AED692A0-78D9-4B28-A879-8F11EE555521}");
+            }
+        }
+        public override GH_Exposure Exposure
+        {
+            get
+            {
+                return GH_Exposure.hidden;
+            }
+        }
+
+        protected override Bitmap Icon
+        {
+            get
+            {
+                return Module1.GetResourceBitmap("GhVaSillParam");
+            }
+        }
+
+
+    }
+}

@@ -1,0 +1,40 @@
+using System;
+using System.Drawing;
+using Grasshopper.Kernel;
+using Quavevia;
+using VisualARQ.Grasshopper.Types;
+
+namespace VisualARQ.Grasshopper.Parameters
+{
+    /// <summary>
+    /// Parameter for passing window leaf handle parts between nodes. Saved definitions find it by
+    /// its GUID, so keep the GUID fixed. Hidden exposure keeps it off the toolbar.
+    /// </summary>
+    public class GhVaWindowLeafHandleParam : GhVaComponentParam<GhVaWindowLeafHandle>
+    {
+        public override Guid ComponentGuid
+        {
+            get
+            {
+                return new Guid("{8C60E77A-D6DE-4768-9B20-DC9C4662C658}");
+            }
+        }
+        public override GH_Exposure Exposure
+        {
+            get
+            {
+                return GH_Exposure.hidden;
+            }
+        }
+
+        protected override Bitmap Icon
+        {
+            get
+            {
+                return Module1.GetResourceBitmap("GhVaWindowLeafHandleParam");
+            }
+        }
+
+
+    }
+}

@@ -1,0 +1,129 @@
+using Class = Quavevia.Grasshopper.TB_Class;
+
+using Rhino;
+using Quavevia.Grasshopper.Types;
+using Grasshopper.Kernel;
+using Grasshopper.Kernel.Types;
+
+using System;
+using Rhino.Geometry;
+using Quavevia;
+using Quavevia.Grasshopper;
+using VisualARQ.Grasshopper.Components;
+using VisualARQ.Grasshopper;
+
+namespace VisualARQ.Grasshopper.Types
+{
+    /// <summary>
+    ///   <para>
+    ///     Option class for Column.
+    ///   </para>
+    /// </summary>
+    public partial class GhVaColumnOption : TB_Option
+    {
+
+        public override string TypeName { get { string typeName = "Column Options"; return typeName; } }
+
+        public override string ToString()
+        {
+            string toString = "Column Options";
+            return toString;
+        }
+
+        /// <summary>
+        /// The caller supplies the storage; it is initialised, set from the stored profile id and
+        /// returned as the same pointer.
+        /// </summary>
+        unsafe public TbDbObjectId* profileId(TbDbObjectId* profileId)
+        {
+            NativeMethods.ObjectIdInit(profileId);
+            NativeMethods.ObjectIdSet(profileId, (System.IntPtr)this.mProfileId);
+            GC.KeepAlive((object)this);
+            return profileId;
+        }
+
+        public VaDbColumn.Alignment alignment()
+        {
+            VaDbColumn.Alignment alignment = (VaDbColumn.Alignment)this.mAlignment;
+            return alignment;
+        }
+
+        public double rotation()
+        {
+            double rotation = (double)this.mRotation;
+            return rotation;
+        }
+
+        public double height()
+        {
+            double height = (double)this.mHeight;
+            return height;
+        }
+
+
+        /// <summary>
+        /// Writes the stored X and Y offsets into caller-owned storage and returns the same
+        /// pointer.
+        /// </summary>
+        unsafe public TbGeVector2d* alignmentOffset(TbGeVector2d* alignmentOffset)
+        {
+            NativeMethods.Vector2dInit(alignmentOffset, this.mAlignmentOffsetX, this.mAlignmentOffsetY);
+            return alignmentOffset;
+        }
+
+
+        public bool mirrored()
+        {
+            bool mirrored = (bool)this.mMirrored;
+            return mirrored;
+        }
+
+        /// <summary>
+        /// The stored mark is cast to the insert mark enum without checking that it is a defined
+        /// value.
+        /// </summary>
+        public VaDbColumn.InsertMark insertionMark()
+        {
+            VaDbColumn.InsertMark insertMark = (VaDbColumn.InsertMark)this.mInsertionMark;
+            return insertMark;
+        }
+
+
+    }
+
+    /// <summary>
+    ///   <para>
+    ///     Product class for Column.
+    ///   </para>
+    /// </summary>
+    public class GhVaColumn : GhVaProduct
+    { 
+        public GhVaColumn(TbDbObjectId id) : base(id)
+        {
+        }
+
+        public GhVaColumn(Guid guid) : base(guid)
+        {
+        }
+
+        public GhVaColumn() : base()
+        {
+        }
+        
+        public override GhVaProduct Instantiate(TbDbObjectId id)
+        {
+            GhVaProduct product = new GhVaColumn(id);
+            return product;            
+        }
+
+        /// <summary>
+        /// Binds the column native class for this type.
+        /// </summary>
+        unsafe static GhVaColumn()
+        {
+            Class = NativeMethods.ColumnClass();
+        }
+
+    }
+
+}
