@@ -1,0 +1,160 @@
+// Stand-in for RhinoCommon's document (Rhino, the CAD system, is not rebuilt): a RhinoDoc holds an
+// object table of Rhino3dm geometry with attributes, enough for the plug-in to bake into it and
+// find what it baked. No views, layers or undo.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Rhino.DocObjects;
+using Rhino.Geometry;
+
+namespace Rhino
+{
+    public class RhinoDoc
+    {
+        static RhinoDoc s_active;
+        static uint s_serial;
+
+        public RhinoDoc()
+        {
+            RuntimeSerialNumber = ++s_serial;
+            Objects = new Rhino.DocObjects.Tables.ObjectTable(this);
+        }
+
+        /// <summary>The document commands and plug-ins work on; one is made on first use.</summary>
+        public static RhinoDoc ActiveDoc
+        {
+            get { return s_active ?? (s_active = new RhinoDoc()); }
+            set { s_active = value; }
+        }
+
+        public uint RuntimeSerialNumber { get; }
+        public Rhino.DocObjects.Tables.ObjectTable Objects { get; }
+        public string Name { get; set; } = "Untitled";
+
+        public ObjectAttributes CreateDefaultAttributes()
+        {
+            return new ObjectAttributes();
+        }
+    }
+
+    public class DocumentOpenEventArgs : EventArgs
+    {
+        public RhinoDoc Document { get; set; }
+        public bool Merge { get; set; }
+        public bool Reference { get; set; }
+    }
+}
+
+namespace Rhino.DocObjects
+{
+    /// <summary>An object of the document: its geometry, attributes and id.</summary>
+    public class RhinoObject
+    {
+        internal RhinoObject(RhinoDoc doc, GeometryBase geometry, ObjectAttributes attributes)
+        {
+            Document = doc;
+            Geometry = geometry;
+            Attributes = attributes ?? new ObjectAttributes();
+            Id = Guid.NewGuid();
+        }
+
+        public RhinoDoc Document { get; }
+        public GeometryBase Geometry { get; }
+        public ObjectAttributes Attributes { get; }
+        public Guid Id { get; }
+        public uint WorksessionReferenceSerialNumber { get { return 0; } }
+        public bool IsDeleted { get; internal set; }
+    }
+
+    public class RhinoObjectEventArgs : EventArgs
+    {
+        public RhinoObjectEventArgs(RhinoObject obj) { TheObject = obj; }
+        public RhinoObject TheObject { get; }
+        public Guid ObjectId { get { return TheObject == null ? Guid.Empty : TheObject.Id; } }
+    }
+
+    public class RhinoModifyObjectAttributesEventArgs : EventArgs
+    {
+        public RhinoModifyObjectAttributesEventArgs(RhinoObject obj, ObjectAttributes oldAttributes, ObjectAttributes newAttributes)
+        {
+            RhinoObject = obj;
+            OldAttributes = oldAttributes;
+            NewAttributes = newAttributes;
+        }
+        public RhinoObject RhinoObject { get; }
+        public ObjectAttributes OldAttributes { get; }
+        public ObjectAttributes NewAttributes { get; }
+    }
+}
+
+namespace Rhino.DocObjects.Tables
+{
+    /// <summary>The document's objects, in the order they were added.</summary>
+    public class ObjectTable : IEnumerable<RhinoObject>
+    {
+        readonly RhinoDoc m_doc;
+        readonly List<RhinoObject> m_objects = new List<RhinoObject>();
+
+        internal ObjectTable(RhinoDoc doc) { m_doc = doc; }
+
+        public int Count { get { return m_objects.Count; } }
+
+        public Guid Add(GeometryBase geometry, ObjectAttributes attributes)
+        {
+            if (geometry == null)
+                return Guid.Empty;
+            var obj = new RhinoObject(m_doc, geometry, attributes);
+            m_objects.Add(obj);
+            return obj.Id;
+        }
+
+        public Guid Add(GeometryBase geometry) { return Add(geometry, null); }
+        public Guid AddBrep(Brep brep, ObjectAttributes attributes) { return Add(brep, attributes); }
+        public Guid AddCurve(Curve curve, ObjectAttributes attributes) { return Add(curve, attributes); }
+        public Guid AddMesh(Mesh mesh, ObjectAttributes attributes) { return Add(mesh, attributes); }
+
+        public RhinoObject Find(Guid id)
+        {
+            foreach (RhinoObject obj in m_objects)
+                if (obj.Id == id && !obj.IsDeleted)
+                    return obj;
+            return null;
+        }
+
+        public bool Delete(Guid id, bool quiet)
+        {
+            RhinoObject obj = Find(id);
+            if (obj == null)
+                return false;
+            obj.IsDeleted = true;
+            return true;
+        }
+
+        public IEnumerator<RhinoObject> GetEnumerator()
+        {
+            foreach (RhinoObject obj in m_objects)
+                if (!obj.IsDeleted)
+                    yield return obj;
+        }
+
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+    }
+
+    public enum LayerTableEventType { Added, Deleted, Undeleted, Modified, Sorted, Current }
+
+    public class LayerTableEventArgs : EventArgs
+    {
+        public LayerTableEventType EventType { get; set; }
+        public Layer OldState { get; set; }
+        public Layer NewState { get; set; }
+    }
+}
+
+namespace Rhino.Commands
+{
+    public class UndoRedoEventArgs : EventArgs
+    {
+        public bool IsEndRecording { get; set; }
+        public bool IsEndRedo { get; set; }
+    }
+}
