@@ -76,11 +76,11 @@ internal partial class Module1
     {
     }
     internal static unsafe void* @new(ulong _Size, void* _Where, ds.__clr_placement_new_t _Tag) => _Where;
-    internal static unsafe VaDbOpeningHostPE* RoofToOpeningHost(VaDbRoof* pObject) => (VaDbOpeningHostPE*)eor((TbRxObject*)pObject, etp());
+    internal static unsafe VaDbOpeningHostPE* RoofToOpeningHost(VaDbRoof* pObject) => (VaDbOpeningHostPE*)TbDbObject_queryX((TbRxObject*)pObject, etp());
 
     internal static unsafe void ReleaseElementArray(ElementArrayHandle* _This)
     {
-        dxh(*(void***)_This);
+        deleteArrayBuffer((long)*(void***)_This);
     }
 
     internal static unsafe TbGeBrepSurface** GetElementAt(ElementArrayHandle* _This, int i)
@@ -92,11 +92,11 @@ internal partial class Module1
     }
 
     internal static unsafe TbDbEntity** GetBufferPointer(BufferPointerHolder* _This) => *(TbDbEntity***)_This;
-    internal static unsafe VaDbOpeningHostPE* SlabToOpeningHost(VaDbSlab* pObject) => (VaDbOpeningHostPE*)eor((TbRxObject*)pObject, etp());
+    internal static unsafe VaDbOpeningHostPE* SlabToOpeningHost(VaDbSlab* pObject) => (VaDbOpeningHostPE*)TbDbObject_queryX((TbRxObject*)pObject, etp());
 
     internal static unsafe void ReleaseShapeArray(ShapeArrayHandle* _This)
     {
-        dxh(*(void***)_This);
+        deleteArrayBuffer((long)*(void***)_This);
     }
 
     internal static unsafe VaDbShape** GetShapeAt(ShapeArrayHandle* _This, int i)
@@ -216,7 +216,7 @@ internal partial class Module1
                 // The native pointer borrows pOnBrep's geometry, so the Brep must stay reachable
                 // for as long as the returned entity is used.
                 IntPtr pObject = Rhino.Runtime.Interop.NativeGeometryConstPointer(pOnBrep);
-                externalEntity3d = dzc(allocation, pObject.ToPointer(), TbGe.ExternalEntityKind.eExternalBrepSurface, true, true);
+                externalEntity3d = TbGeExternalEntity3d_Ctor_ExternalEntity(allocation, pObject.ToPointer(), TbGe.ExternalEntityKind.eExternalBrepSurface, true, true);
             }
             else
             {
@@ -426,7 +426,7 @@ internal partial class Module1
 
     internal static unsafe void ReleasePointerArray(PointerArrayHandle* _This)
     {
-        dxh(*(void***)_This);
+        deleteArrayBuffer((long)*(void***)_This);
     }
 
     internal static unsafe void** GetPointerAt(PointerArrayHandle* _This, int i)
@@ -437,7 +437,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseHandleBuffer(ReleasableHandleBuffer* _This)
     {
-        dxh(*(void***)_This);
+        deleteArrayBuffer((long)*(void***)_This);
     }
 
     [SecuritySafeCritical]
@@ -479,7 +479,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseEntityArray(EntityArrayHandle* _This)
     {
-        dxh(*(void***)_This);
+        deleteArrayBuffer((long)*(void***)_This);
     }
 
     internal static unsafe TbDbEntity** GetEntityAt(EntityArrayHandle* _This, int i)

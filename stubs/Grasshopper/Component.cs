@@ -136,6 +136,31 @@ namespace Grasshopper.Kernel
         public GH_ComponentParamServer Params { get; } = new GH_ComponentParamServer();
         public bool Hidden { get; set; }
 
+        /// <summary>A component can bake when one of its outputs can.</summary>
+        public virtual bool IsBakeCapable
+        {
+            get
+            {
+                foreach (IGH_Param param in Params.Output)
+                    if (param is IGH_BakeAwareObject bakeAware && bakeAware.IsBakeCapable)
+                        return true;
+                return false;
+            }
+        }
+
+        public virtual void BakeGeometry(Rhino.RhinoDoc doc, List<Guid> obj_ids)
+        {
+            BakeGeometry(doc, null, obj_ids);
+        }
+
+        /// <summary>Bakes the data of each output that can bake.</summary>
+        public virtual void BakeGeometry(Rhino.RhinoDoc doc, Rhino.DocObjects.ObjectAttributes att, List<Guid> obj_ids)
+        {
+            foreach (IGH_Param param in Params.Output)
+                if (param is IGH_BakeAwareObject bakeAware)
+                    bakeAware.BakeGeometry(doc, att, obj_ids);
+        }
+
         protected abstract void RegisterInputParams(GH_InputParamManager pManager);
         protected abstract void RegisterOutputParams(GH_OutputParamManager pManager);
         protected abstract void SolveInstance(IGH_DataAccess DA);

@@ -29,18 +29,6 @@ namespace Grasshopper.Kernel.Types
         IGH_GeometricGoo DuplicateGeometry();
     }
 
-    public interface IGH_PreviewData
-    {
-        BoundingBox ClippingBox { get; }
-        void DrawViewportWires(GH_PreviewWireArgs args);
-        void DrawViewportMeshes(GH_PreviewMeshArgs args);
-    }
-
-    public interface IGH_BakeAwareData
-    {
-        bool BakeGeometry(Rhino.RhinoDoc doc, Rhino.DocObjects.ObjectAttributes att, out Guid obj_guid);
-    }
-
     public abstract class GH_Goo<T> : IGH_Goo
     {
         protected T m_value;

@@ -47,15 +47,18 @@ namespace Grasshopper.Kernel
     {
         public GH_InstanceDescription() : this("", "", "", "", "") { }
 
-        public GH_InstanceDescription(string name, string nickname, string description, string category, string subCategory)
+        public GH_InstanceDescription(string name, string nickname, string description, string category, string subcategory)
         {
             Name = name;
             NickName = nickname;
             Description = description;
             Category = category;
-            SubCategory = subCategory;
+            SubCategory = subcategory;
             InstanceGuid = Guid.NewGuid();
         }
+
+        public GH_InstanceDescription(string name, string nickname, string description)
+            : this(name, nickname, description, "", "") { }
 
         public GH_InstanceDescription(IGH_InstanceDescription other)
             : this(other.Name, other.NickName, other.Description, other.Category, other.SubCategory) { }
@@ -114,19 +117,20 @@ namespace Grasshopper.Kernel
         public Bitmap Icon_24x24 { get { return Icon; } }
         public virtual bool Obsolete { get { return false; } }
 
-        IGH_Attributes m_attributes_cache;
+        protected IGH_Attributes m_attributes;
+
         public IGH_Attributes Attributes
         {
             get
             {
-                if (m_attributes_cache == null)
+                if (m_attributes == null)
                     CreateAttributes();
-                return m_attributes_cache;
+                return m_attributes;
             }
-            set { m_attributes_cache = value; }
+            set { m_attributes = value; }
         }
 
-        public virtual void CreateAttributes() { }
+        public virtual void CreateAttributes() { m_attributes = new Grasshopper.Kernel.Attributes.GH_ComponentAttributes(this); }
 
         public GH_Document OnPingDocument() { return m_document; }
         public virtual void AddedToDocument(GH_Document document) { }
@@ -360,6 +364,18 @@ namespace Grasshopper.Kernel
         Rhino.Geometry.BoundingBox ClippingBox { get; }
         void DrawViewportWires(IGH_PreviewArgs args);
         void DrawViewportMeshes(IGH_PreviewArgs args);
+    }
+
+    public interface IGH_PreviewData
+    {
+        Rhino.Geometry.BoundingBox ClippingBox { get; }
+        void DrawViewportWires(GH_PreviewWireArgs args);
+        void DrawViewportMeshes(GH_PreviewMeshArgs args);
+    }
+
+    public interface IGH_BakeAwareData
+    {
+        bool BakeGeometry(Rhino.RhinoDoc doc, Rhino.DocObjects.ObjectAttributes att, out Guid obj_guid);
     }
 
     public interface IGH_BakeAwareObject

@@ -90,12 +90,12 @@ namespace Grasshopper.Kernel
             }
             else
             {
-                CollectPersistentData();
+                CollectVolatileData_Custom();
             }
             OnVolatileDataCollected();
         }
 
-        protected virtual void CollectPersistentData() { }
+        protected virtual void CollectVolatileData_Custom() { }
         protected virtual void OnVolatileDataCollected() { }
         public override void ComputeData() { CollectData(); }
 
@@ -199,7 +199,7 @@ namespace Grasshopper.Kernel
             }
         }
 
-        protected override void CollectPersistentData()
+        protected override void CollectVolatileData_Custom()
         {
             foreach (T item in m_persistent)
                 m_data.Append(item);
@@ -398,7 +398,7 @@ namespace Grasshopper.Kernel.Special
 
         protected override IGH_Goo InstantiateT() { return null; }
 
-        protected override void CollectPersistentData()
+        protected override void CollectVolatileData_Custom()
         {
             foreach (GH_ValueListItem item in SelectedItems)
                 m_data.Append(item.Value);

@@ -35,6 +35,22 @@ namespace Rhino
         {
             return new ObjectAttributes();
         }
+
+        public static event EventHandler<DocumentOpenEventArgs> EndOpenDocument;
+        public static event EventHandler<RhinoObjectEventArgs> AddRhinoObject;
+        public static event EventHandler<RhinoObjectEventArgs> DeleteRhinoObject;
+        public static event EventHandler<RhinoObjectEventArgs> UndeleteRhinoObject;
+        public static event EventHandler<RhinoModifyObjectAttributesEventArgs> ModifyObjectAttributes;
+        public static event EventHandler<Rhino.DocObjects.Tables.LayerTableEventArgs> LayerTableEvent;
+
+        internal static void RaiseAddRhinoObject(RhinoObject obj) { AddRhinoObject?.Invoke(obj.Document, new RhinoObjectEventArgs(obj)); }
+        internal static void RaiseDeleteRhinoObject(RhinoObject obj) { DeleteRhinoObject?.Invoke(obj.Document, new RhinoObjectEventArgs(obj)); }
+
+        /// <summary>Tells the listeners that a document was opened, as Rhino does after loading one.</summary>
+        public static void RaiseEndOpenDocument(RhinoDoc doc, bool merge, bool reference)
+        {
+            EndOpenDocument?.Invoke(doc, new DocumentOpenEventArgs { Document = doc, Merge = merge, Reference = reference });
+        }
     }
 
     public class DocumentOpenEventArgs : EventArgs
@@ -105,6 +121,7 @@ namespace Rhino.DocObjects.Tables
                 return Guid.Empty;
             var obj = new RhinoObject(m_doc, geometry, attributes);
             m_objects.Add(obj);
+            RhinoDoc.RaiseAddRhinoObject(obj);
             return obj.Id;
         }
 
@@ -127,6 +144,7 @@ namespace Rhino.DocObjects.Tables
             if (obj == null)
                 return false;
             obj.IsDeleted = true;
+            RhinoDoc.RaiseDeleteRhinoObject(obj);
             return true;
         }
 
@@ -152,6 +170,18 @@ namespace Rhino.DocObjects.Tables
 
 namespace Rhino.Commands
 {
+    public abstract class Command
+    {
+        /// <summary>Raised when an undo record ends or a redo is done.</summary>
+        public static event EventHandler<UndoRedoEventArgs> UndoRedo;
+
+        /// <summary>Ends the undo record of a command, as Rhino does after each command.</summary>
+        public static void EndUndoRecord()
+        {
+            UndoRedo?.Invoke(null, new UndoRedoEventArgs { IsEndRecording = true });
+        }
+    }
+
     public class UndoRedoEventArgs : EventArgs
     {
         public bool IsEndRecording { get; set; }

@@ -26,7 +26,8 @@ namespace Tibo
         public RxClass Parent { get; }
         public TbRxClass* Pointer { get { return (TbRxClass*)Registry.Ptr(this); } }
 
-        /// <summary>The class of this name, made on first use under the given parent.</summary>
+        /// <summary>The class of this name, made on first use under its parent in the kernel's
+        /// class tree (Classes.Parents), else under the given parent.</summary>
         public static RxClass Get(string name, string parentName = null)
         {
             lock (s_classes)
@@ -34,6 +35,9 @@ namespace Tibo
                 RxClass cls;
                 if (!s_classes.TryGetValue(name, out cls))
                 {
+                    string treeParent;
+                    if (Classes.Parents.TryGetValue(name, out treeParent))
+                        parentName = treeParent;
                     RxClass parent = parentName == null ? null : Get(parentName);
                     cls = new RxClass(name, parent);
                     s_classes[name] = cls;
@@ -63,6 +67,9 @@ namespace Tibo
         readonly Dictionary<string, object> m_values = new Dictionary<string, object>();
         readonly List<DbObject> m_children = new List<DbObject>();
 
+        /// <summary>An object of no database, such as one the plug-in builds in its own memory.</summary>
+        public DbObject(RxClass cls) : this(null, cls, 0) { }
+
         internal DbObject(Database database, RxClass cls, long handle)
         {
             Database = database;
@@ -76,7 +83,23 @@ namespace Tibo
         public string Name { get; set; }
         public DbObject Owner { get; private set; }
         public GeometryBase Geometry { get; set; }
-        public bool Erased { get; set; }
+        bool m_erased;
+
+        public bool Erased
+        {
+            get { return m_erased; }
+            set
+            {
+                if (m_erased == value)
+                    return;
+                m_erased = value;
+                if (Database != null)
+                    Database.Raise(this, value ? ObjectChange.Erased : ObjectChange.Unerased);
+            }
+        }
+
+        /// <summary>The Rhino object the object was baked into, if any.</summary>
+        public Guid RhinoObjectId { get; set; }
         public IList<DbObject> Children { get { return m_children; } }
         public IDictionary<string, object> Values { get { return m_values; } }
 
@@ -102,6 +125,8 @@ namespace Tibo
         public DbObject Set(string key, object value)
         {
             m_values[key] = value;
+            if (Database != null)
+                Database.Raise(this, ObjectChange.Modified);
             return this;
         }
 
@@ -116,19 +141,41 @@ namespace Tibo
         }
 
         /// <summary>A copy in the same database, owned by the given owner, with copies of the sub-objects.</summary>
-        public DbObject Clone(DbObject owner)
+        public DbObject Clone(DbObject owner) { return CopyInto(Database, owner); }
+
+        /// <summary>Takes the class, name, values, geometry and sub-objects of another object.</summary>
+        public void CopyFrom(DbObject source)
         {
-            DbObject copy = Database.Add(Class, owner, Name);
+            Class = source.Class;
+            Name = source.Name;
+            m_values.Clear();
+            foreach (var pair in source.m_values)
+                m_values[pair.Key] = pair.Value is GeometryBase g ? g.Duplicate() : pair.Value;
+            Geometry = source.Geometry == null ? null : source.Geometry.Duplicate();
+            foreach (DbObject child in m_children.ToArray())
+                child.Erased = true;
+            m_children.Clear();
+            if (Database != null)
+                foreach (DbObject child in source.m_children.ToArray())
+                    child.CopyInto(Database, this);
+        }
+
+        /// <summary>A copy in the given database, owned by the given owner, with copies of the sub-objects.</summary>
+        public DbObject CopyInto(Database database, DbObject owner)
+        {
+            DbObject copy = database.Add(Class, owner, Name);
             foreach (var pair in m_values)
                 copy.m_values[pair.Key] = pair.Value is GeometryBase g ? g.Duplicate() : pair.Value;
             copy.Geometry = Geometry == null ? null : Geometry.Duplicate();
             foreach (DbObject child in m_children.ToArray())
-                child.Clone(copy);
+                child.CopyInto(database, copy);
             return copy;
         }
 
         public override string ToString() { return (Class == null ? "?" : Class.Name) + " " + (Name ?? Handle.ToString()); }
     }
+
+    public enum ObjectChange { Appended, Modified, Erased, Unerased }
 
     /// <summary>The kernel database of one Rhino document.</summary>
     public sealed unsafe class Database
@@ -142,9 +189,21 @@ namespace Tibo
 
         public static Database For(RhinoDoc document) { return s_databases.GetValue(document, d => new Database(d)); }
         public static Database Active { get { return For(RhinoDoc.ActiveDoc); } }
+
+        /// <summary>The database the host works on when no other is named.</summary>
+        public static Database Working { get { return s_working ?? Active; } set { s_working = value; } }
+        static Database s_working;
         public static Database From(TbDbDatabase* pointer) { return Registry.Get<Database>(pointer); }
 
         public RhinoDoc Document { get; }
+
+        /// <summary>Raised when an object is appended, modified or erased (the database's reactors).</summary>
+        public event Action<DbObject, ObjectChange> ObjectChanged;
+
+        internal void Raise(DbObject obj, ObjectChange change)
+        {
+            ObjectChanged?.Invoke(obj, change);
+        }
         public TbDbDatabase* Pointer { get { return (TbDbDatabase*)Registry.Ptr(this); } }
         public IDictionary<string, object> Settings { get { return m_settings; } }
         public IEnumerable<DbObject> Objects { get { return m_objects.FindAll(o => !o.Erased); } }
@@ -162,6 +221,7 @@ namespace Tibo
             m_objects.Add(obj);
             if (owner != null)
                 obj.SetOwner(owner);
+            Raise(obj, ObjectChange.Appended);
             return obj;
         }
 
@@ -170,9 +230,17 @@ namespace Tibo
             return Add(RxClass.Get(className), owner, name);
         }
 
+        /// <summary>A copy of an object of another database in this one.</summary>
+        public DbObject Adopt(DbObject source, DbObject owner) { return source.CopyInto(this, owner); }
+
         public DbObject FindByHandle(long handle)
         {
             return m_objects.Find(o => o.Handle == handle && !o.Erased);
+        }
+
+        public DbObject FindByRhinoObject(Guid rhinoObjectId)
+        {
+            return m_objects.Find(o => o.RhinoObjectId == rhinoObjectId && rhinoObjectId != Guid.Empty && !o.Erased);
         }
 
         /// <summary>The table of this name (a style table, for instance), made on first use.</summary>

@@ -21,6 +21,7 @@ namespace Tibo
         eDegenerateGeometry = 12,
         eInvalidOpenState = 13,
         eNotInDatabase = 14,
+        eUndefined = 15,
     }
 
     public static class ErrorStatusText
@@ -45,6 +46,7 @@ namespace Tibo
                 case ErrorStatus.eDegenerateGeometry: return "Degenerate geometry";
                 case ErrorStatus.eInvalidOpenState: return "Invalid open state";
                 case ErrorStatus.eNotInDatabase: return "Object not in database";
+                case ErrorStatus.eUndefined: return "Undefined";
             }
             return "Unknown error " + (int)status;
         }

@@ -51,7 +51,12 @@ public struct TbDbHandle : IEquatable<TbDbHandle>
     public override string ToString() { return m_value.ToString("X"); }
 }
 
-public struct TbRxClass { }
+/// <summary>A class of the kernel's run-time type system.</summary>
+public unsafe struct TbRxClass
+{
+    /// <summary>The slab class, by the kernel's own accessor.</summary>
+    public static TbRxClass* TS_rxSlab() { return Tibo.RxClass.Ptr("VaDbSlab"); }
+}
 public struct TbRxObject { }
 public struct TbDbDatabase { }
 public struct TbDbObject { }

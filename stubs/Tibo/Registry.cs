@@ -36,6 +36,24 @@ namespace Tibo
 
         public static void* Ptr(object obj) { return Pin(obj).ToPointer(); }
 
+        /// <summary>Makes memory of the plug-in's own (a block it allocated) stand for the object,
+        /// as a native object constructed in place.</summary>
+        public static void* Bind(void* at, object obj)
+        {
+            if (at == null)
+                return null;
+            lock (s_objects)
+                s_objects[(long)at] = obj;
+            return at;
+        }
+
+        /// <summary>Forgets the object that memory of the plug-in's own stood for.</summary>
+        public static void Unbind(void* at)
+        {
+            lock (s_objects)
+                s_objects.Remove((long)at);
+        }
+
         /// <summary>The object a pointer stands for; null for null or unknown pointers.</summary>
         public static object Get(void* pointer)
         {

@@ -1,8 +1,6 @@
 using Grasshopper.Kernel;
 using System.Runtime.InteropServices;
 using TbDb;
-using Quavevia.Grasshopper.Server.TableServers;
-
 namespace VisualARQ.Grasshopper.Components
 {
     /// <summary>

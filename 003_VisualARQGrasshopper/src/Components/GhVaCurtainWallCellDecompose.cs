@@ -2,7 +2,6 @@ using Grasshopper.Kernel;
 using Rhino.Geometry;
 using System;
 using TbDb;
-using Quavevia.Grasshopper.Server.TableServers;
 using VisualARQ.Grasshopper.Parameters;
 using VisualARQ.Grasshopper.Types;
 

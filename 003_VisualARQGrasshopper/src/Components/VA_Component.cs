@@ -133,12 +133,64 @@ namespace VisualARQ.Grasshopper.Components
         }
 
         /// <summary>
+        /// An empty id array outputs a single null instead of an empty list.
+        /// </summary>
+        unsafe public void SetDataProfileList(IGH_DataAccess DA, int pos, TbDbObjectIdArray* profileIds)
+        {
+            List<VA_Profile> vaProfileList = new List<VA_Profile>();
+            for (int index = 0; index < Module1.ObjectIdArrayLength(profileIds); ++index)
+                vaProfileList.Add(new VA_Profile(*Module1.ObjectIdArrayAt(profileIds, index)));
+            if (vaProfileList.Count == 0)
+                DA.SetData(pos, (object)null);
+            else
+                DA.SetDataList(pos, (IEnumerable<VA_Profile> )vaProfileList);
+            GC.KeepAlive((object)this);
+        }
+
+        /// <summary>
+        /// One id is output as a single item, several as a list, and none as null, so the output's
+        /// shape depends on the count.
+        /// </summary>
+        unsafe public void SetDataProductList(IGH_DataAccess DA, int pos, TbDbObjectIdArray* productIds)
+        {
+            if (Module1.ObjectIdArrayLength(productIds) > 0)
+            {
+                if (Module1.ObjectIdArrayLength(productIds) == 1)
+                {
+                    this.SetDataProduct(DA, pos, *Module1.ObjectIdArrayAt(productIds, 0));
+                }
+                else
+                {
+                    List<GhVaProduct> ghVaProductList = new List<GhVaProduct>();
+                    for (int index = 0; index < Module1.ObjectIdArrayLength(productIds); ++index)
+                    {
+                        GhVaProduct ghVaProduct = this.CreateVARQProduct(*Module1.ObjectIdArrayAt(productIds, index));
+                        ghVaProductList.Add(ghVaProduct);
+                    }
+                    DA.SetDataList(pos, (IEnumerable<GhVaProduct>)ghVaProductList);
+                }
+            }
+            else
+                DA.SetData(pos, (object)null);
+            GC.KeepAlive((object)this);
+        }
+
+        /// <summary>
+        /// The product of the id as the product type of its kernel class (a wall as a GhVaWall);
+        /// a plain product when no type is bound to its class.
+        /// </summary>
+        public GhVaProduct CreateVARQProduct(TbDbObjectId productId)
+        {
+            return KernelClasses.Wrap<GhVaProduct>(productId);
+        }
+
+        /// <summary>
         /// If the status text cannot be converted, no message is added and the failure is silent.
         /// </summary>
         public unsafe void AddVisualARQError(ErrorStatus status)
         {
             string statusMessage = null;
-            if (NativeMethods.tbutNewString(NativeMethods.tiboErrorStatusText(status), ref statusMessage) == ErrorStatus.eOk)
+            if (Module1.tbutNewString(Module1.tiboErrorStatusText(status), ref statusMessage) == ErrorStatus.eOk)
             {
                 AddRuntimeMessage(GH_RuntimeMessageLevel.Error, string.Format("Solution error: {0}", statusMessage));
             }

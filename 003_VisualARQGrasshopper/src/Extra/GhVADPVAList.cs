@@ -45,7 +45,7 @@ namespace VisualARQ.Grasshopper.Extra
     /// the ribbon unless obscure items are shown.
     /// </summary>
     public override GH_Exposure Exposure => GH_Exposure.tertiary | GH_Exposure.obscure;
-    public override Bitmap Icon => Module1.GetResourceBitmap("GhVaOpeningAlignVer");
+    protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaOpeningAlignVer");
   }
 
 
@@ -84,7 +84,7 @@ namespace VisualARQ.Grasshopper.Extra
 
     public override Guid ComponentGuid => new Guid("{AF7446EE-A6B1-4A88-95C0-02CD0162068D}");
     public override GH_Exposure Exposure => GH_Exposure.secondary;
-    public override Bitmap Icon => Module1.GetResourceBitmap("GhVaBeamAlign");
+    protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaBeamAlign");
   }
 
   /// <summary>
@@ -122,7 +122,7 @@ namespace VisualARQ.Grasshopper.Extra
 
     public override Guid ComponentGuid => new Guid("{65A4F18B-65AD-4303-986A-5041078C1D5C}");
     public override GH_Exposure Exposure => GH_Exposure.senary;
-    public override Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallStyleAlignType");
+    protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallStyleAlignType");
   }
 
   /// <summary>
@@ -152,7 +152,7 @@ namespace VisualARQ.Grasshopper.Extra
 
     public override Guid ComponentGuid => new Guid("{F0DB5087-7E16-43E6-83C1-0F9817640C4A}");
     public override GH_Exposure Exposure => GH_Exposure.senary;
-    public override Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallStyleLastFitType");
+    protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallStyleLastFitType");
   }
 
   /// <summary>
@@ -187,7 +187,7 @@ namespace VisualARQ.Grasshopper.Extra
     /// Shares the "GhVaAlignHor" icon resource with the railing horizontal alignment list rather
     /// than using one named after this class.
     /// </summary>
-    public override Bitmap Icon => Module1.GetResourceBitmap("GhVaAlignHor");
+    protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaAlignHor");
   }
 
   /// <summary>
@@ -216,7 +216,7 @@ namespace VisualARQ.Grasshopper.Extra
 
     public override Guid ComponentGuid => new Guid("{34B10BEB-6948-498E-A530-EB24BCE12C87}");
     public override GH_Exposure Exposure => GH_Exposure.senary;
-    public override Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallInfillType");
+    protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallInfillType");
   }
 
   /// <summary>
@@ -244,7 +244,7 @@ namespace VisualARQ.Grasshopper.Extra
 
     public override Guid ComponentGuid => new Guid("{6575DA8B-AC4C-4CC5-9668-918BA1A26F13}");
     public override GH_Exposure Exposure => GH_Exposure.senary;
-    public override Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallSupportType");
+    protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallSupportType");
   }
 
 
@@ -273,7 +273,7 @@ namespace VisualARQ.Grasshopper.Extra
 
     public override Guid ComponentGuid => new Guid("{BD4FA1BA-8722-449C-9E53-D8D89882A569}");
     public override GH_Exposure Exposure => GH_Exposure.tertiary;
-    public override Bitmap Icon => Module1.GetResourceBitmap("GhVaDoorType");
+    protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaDoorType");
   }
 
 
@@ -308,7 +308,7 @@ namespace VisualARQ.Grasshopper.Extra
     /// from the ribbon by default.
     /// </summary>
     public override GH_Exposure Exposure => GH_Exposure.tertiary | GH_Exposure.obscure;
-    public override Bitmap Icon => Module1.GetResourceBitmap("GhVaOpeningSide");
+    protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaOpeningSide");
   }
 
 
@@ -341,7 +341,7 @@ namespace VisualARQ.Grasshopper.Extra
 
     public override Guid ComponentGuid => new Guid("{FFD7ECDF-CC5B-4029-9FDE-A8C9AC71BCDD}");
     public override GH_Exposure Exposure => GH_Exposure.secondary;
-    public override Bitmap Icon => Module1.GetResourceBitmap("GhVaColumnAlign");
+    protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaColumnAlign");
   }
 
 
@@ -394,7 +394,7 @@ namespace VisualARQ.Grasshopper.Extra
 
     public override Guid ComponentGuid => new Guid("{D62D050A-1DA1-4B6B-9129-3A02F795684C}");
     public override GH_Exposure Exposure => GH_Exposure.primary;
-    public override Bitmap Icon => Module1.GetResourceBitmap("GhVaPropertyName");
+    protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaPropertyName");
   }
 
 
@@ -423,7 +423,7 @@ namespace VisualARQ.Grasshopper.Extra
 
     public override Guid ComponentGuid => new Guid("{E3491A53-253D-496F-923E-DD29DF77344C}");
     public override GH_Exposure Exposure => GH_Exposure.quarternary;
-    public override Bitmap Icon => Module1.GetResourceBitmap("GhVaRailingBalusterPathAlign");
+    protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaRailingBalusterPathAlign");
   }
 
 
@@ -454,7 +454,7 @@ namespace VisualARQ.Grasshopper.Extra
     /// <summary>
     /// Reuses the "GhVaAlignHor" icon, the same one the curtain wall alignment list shows.
     /// </summary>
-    public override Bitmap Icon => Module1.GetResourceBitmap("GhVaAlignHor");
+    protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaAlignHor");
   }
 
   // R A I L I N G   E N D   S T Y L E 
@@ -477,7 +477,7 @@ namespace VisualARQ.Grasshopper.Extra
 
     public override Guid ComponentGuid => new Guid("{7D3FD248-2B53-4B70-B921-F013C2C3EF05}");
     public override GH_Exposure Exposure => GH_Exposure.quarternary;
-    public override Bitmap Icon => Module1.GetResourceBitmap("GhVaRailingRailEndStyle");
+    protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaRailingRailEndStyle");
   }
 
 
@@ -503,7 +503,7 @@ namespace VisualARQ.Grasshopper.Extra
 
     public override Guid ComponentGuid => new Guid("{E730B955-01E7-4420-91F6-E4D956D0BCD1}");
     public override GH_Exposure Exposure => GH_Exposure.quarternary;
-    public override Bitmap Icon => Module1.GetResourceBitmap("GhVaRailingRailOrientation");
+    protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaRailingRailOrientation");
   }
 
   // R A I L I N G   R A I L   J O I N T
@@ -528,7 +528,7 @@ namespace VisualARQ.Grasshopper.Extra
 
     public override Guid ComponentGuid => new Guid("{554FA117-7EBC-407C-9ED9-C867246FE9CB}");
     public override GH_Exposure Exposure => GH_Exposure.quarternary;
-    public override Bitmap Icon => Module1.GetResourceBitmap("GhVaRailingRailJoint");
+    protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaRailingRailJoint");
   }
 
   // R A I L I N G   V E R T I C A L   A L I G N
@@ -556,7 +556,7 @@ namespace VisualARQ.Grasshopper.Extra
     /// <summary>
     /// Uses the "GhVaAlignVer" icon name, which differs from this class name.
     /// </summary>
-    public override Bitmap Icon => Module1.GetResourceBitmap("GhVaAlignVer");
+    protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaAlignVer");
   }
 
 
@@ -588,6 +588,6 @@ namespace VisualARQ.Grasshopper.Extra
 
     public override Guid ComponentGuid => new Guid("{9897A8E2-EBAF-4B40-BCA5-CE3D5A91EE2C}");
     public override GH_Exposure Exposure => GH_Exposure.quinary;
-    public override Bitmap Icon => Module1.GetResourceBitmap("GhVaRoofEdgeCut");
+    protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaRoofEdgeCut");
   }
 }

@@ -5,9 +5,6 @@ using System.Drawing;
 
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Special;
-
-using TbGh;
-
 namespace VisualARQ.Grasshopper.Extra
 {
     /// <summary>
@@ -51,7 +48,7 @@ namespace VisualARQ.Grasshopper.Extra
 
         public override GH_Exposure Exposure { get { return GH_Exposure.senary; } }
 
-        public override Bitmap Icon
+        protected override Bitmap Icon
         {
             get {
                 Bitmap bord = Module1.GetResourceBitmap("GhVaAlignHor");

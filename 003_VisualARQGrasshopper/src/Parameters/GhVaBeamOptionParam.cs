@@ -12,6 +12,12 @@ namespace VisualARQ.Grasshopper.Parameters
     /// </summary>
     public class GhVaBeamOptionParam : TB_PersistentParam<GhVaBeamOption>
     {
+        /// <summary>
+        /// Null category and subcategory keep this param off the toolbar, and the false flag goes
+        /// to the base constructor.
+        /// </summary>
+        public GhVaBeamOptionParam() : base(new GH_InstanceDescription("BeamOpts", "BeamOpts", "Beam Options", null, null), false) { }
+
         public override Guid ComponentGuid => new Guid("{44ADEA4B-46C6-4320-80AB-64AC53A6BA91}");
         public override GH_Exposure Exposure => GH_Exposure.hidden;
 

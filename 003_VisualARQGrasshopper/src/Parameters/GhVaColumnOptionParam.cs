@@ -1,6 +1,7 @@
 using Grasshopper.Kernel;
 using System;
 using System.Collections.Generic;
+using Quavevia.Grasshopper;
 using VisualARQ.Grasshopper.Types;
 
 namespace VisualARQ.Grasshopper.Parameters
@@ -11,6 +12,11 @@ namespace VisualARQ.Grasshopper.Parameters
 	/// </summary>
 	public class GhVaColumnOptionParam : TB_PersistentParam<GhVaColumnOption>
 	{
+        public GhVaColumnOptionParam()
+          : base(new GH_InstanceDescription("ColumnOpts", "ColumnOpts", "Column Options", null, null), false)
+        {
+        }
+
 		#region Exposure and ID
 		public override GH_Exposure Exposure { get { return GH_Exposure.hidden; } }
 
@@ -20,7 +26,7 @@ namespace VisualARQ.Grasshopper.Parameters
 		#region Icon
 		protected override System.Drawing.Bitmap Icon
 		{
-			get { return Icons.GhVaColumnOptionParam; }
+			get { return Module1.GetResourceBitmap("GhVaColumnOptionParam"); }
 		}
 		#endregion
 

@@ -29,6 +29,12 @@ namespace VisualARQ.Grasshopper.Parameters
   /// </summary>
   public class GhVaColumnParam : GhVaProductParamT<GhVaColumn>
   {
+        /// <summary>
+        /// Restricts the data to columns, so inputs typed with this parameter accept column objects
+        /// only.
+        /// </summary>
+        public GhVaColumnParam() : base(new GH_InstanceDescription("Column", "Column", "Represents a list of columns.", "Params", "Architectural objects")) { }
+
     public override Guid ComponentGuid
     {
       // This Guid identifies the parameter in saved definitions; keep it unchanged.

@@ -16,8 +16,6 @@ using Grasshopper.GUI.Canvas;
 using Grasshopper.GUI.Canvas.Interaction;
 
 using Quavevia.Grasshopper;
-using Quavevia.Grasshopper.Attributes;
-
 using VisualARQ.Grasshopper.Types;
 using Gradient = Grasshopper.GUI.Gradient.GH_Gradient;
 

@@ -12,6 +12,12 @@ namespace VisualARQ.Grasshopper.Parameters
     /// </summary>
     public class GhVaCurtainWallCellParam : GhVaComponentParam<GhVaCurtainWallCell>
     {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="GhVaCurtainWallCellParam" /> class.
+        /// </summary>
+        public GhVaCurtainWallCellParam()
+            : base(new GH_InstanceDescription("Curtain Wall Cell", "Curtain Wall Cell", "Represents a curtain wall cell.", null, null)) { }
+
         public override Guid ComponentGuid
         {
             get

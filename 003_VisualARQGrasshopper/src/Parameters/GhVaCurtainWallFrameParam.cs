@@ -12,6 +12,12 @@ namespace VisualARQ.Grasshopper.Parameters
     /// </summary>
     public class GhVaCurtainWallFrameParam : GhVaComponentParam<GhVaCurtainWallFrame>
     {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="GhVaCurtainWallFrameParam" /> class.
+        /// </summary>
+        public GhVaCurtainWallFrameParam()
+            : base(new GH_InstanceDescription("Curtain Wall Frame", "Curtain Wall Frame", "Represents a curtain wall frame.", null, null)) { }
+
         public override Guid ComponentGuid
         {
             get

@@ -12,6 +12,12 @@ namespace VisualARQ.Grasshopper.Parameters
     /// </summary>
     public class GhVaCurtainWallMullionParam : GhVaComponentParam<GhVaCurtainWallMullion>
     {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="GhVaCurtainWallMullionParam" /> class.
+        /// </summary>
+        public GhVaCurtainWallMullionParam()
+            : base(new GH_InstanceDescription("Curtain Wall Mullion", "Curtain Wall Mullion", "Represents a curtain wall mullion.", null, null)) { }
+
         public override Guid ComponentGuid
         {
             get

@@ -14,6 +14,13 @@ namespace VisualARQ.Grasshopper.Parameters
     /// </summary>
     public class GhVaCurtainWallOptionParam : TB_PersistentParam<GhVaCurtainWallOption>
     {
+		/// <summary>
+		/// The GUID below identifies this parameter in saved definitions, so changing it would
+		/// break files that already use it.
+		/// </summary>
+		public GhVaCurtainWallOptionParam() 
+			: base(new GH_InstanceDescription("CurtainWallOpts", "CurtainWallOpts", "Curtain Wall Options"), false) { }
+
         public override Guid ComponentGuid => new Guid("{45895822-AF2A-454F-AA27-CC28E77E3507}");
 
         public override GH_Exposure Exposure => GH_Exposure.hidden;
@@ -31,6 +38,6 @@ namespace VisualARQ.Grasshopper.Parameters
             return GH_GetterResult.cancel;
         }
 
-        protected override System.Drawing.Bitmap Icon => Resources.GhVaCurtainWallOptionParam;
+        protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallOptionParam");
     }
 }

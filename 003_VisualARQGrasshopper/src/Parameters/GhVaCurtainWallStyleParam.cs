@@ -10,6 +10,11 @@ namespace VisualARQ.Grasshopper.Parameters
     /// </summary>
     public class GhVaCurtainWallStyleParam : GhVaStyleParam<GhVaCurtainWallStyle>
     {
+        /// <summary>
+        /// The infill type of the cell the style is for (2 = curtain wall).
+        /// </summary>
+        int type;
+
         public GhVaCurtainWallStyleParam() :
             base(new GH_InstanceDescription("Curtain Wall Style", "CurtainWallSty", "Represents a curtain wall style.", "Params", "Architectural styles"))
         {

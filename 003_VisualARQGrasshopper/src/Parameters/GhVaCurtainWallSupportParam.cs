@@ -12,6 +12,12 @@ namespace VisualARQ.Grasshopper.Parameters
     /// </summary>
     public class GhVaCurtainWallSupportParam : GhVaComponentParam<GhVaCurtainWallSupport>
     {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="GhVaCurtainWallSupportParam" /> class.
+        /// </summary>
+        public GhVaCurtainWallSupportParam()
+            : base(new GH_InstanceDescription("Curtain Wall Support", "Curtain Wall Support", "Represents a curtain wall support.", null, null)) { }
+
         public override Guid ComponentGuid
         {
             get

@@ -13,6 +13,11 @@ namespace VisualARQ.Grasshopper.Parameters
     public class GhVaCurveGuideOptionParam : TB_PersistentParam<GhVaCurveGuideOption>
     {
         /// <summary>
+        /// Initializes a new instance of the <see cref="GhVaCurveGuideOptionParam" /> class.
+        /// </summary>
+        public GhVaCurveGuideOptionParam() : base(new GH_InstanceDescription("Guide Options", "GuideOpts", "Guide Options", null, null), false) { }
+
+        /// <summary>
         /// Options cannot be picked from the document. They come only from wires or from persistent
         /// data, and this GUID keeps saved links intact.
         /// </summary>

@@ -15,8 +15,6 @@ using Grasshopper.GUI.Canvas;
 using Grasshopper.GUI.Canvas.Interaction;
 
 using Quavevia.Grasshopper;
-using Quavevia.Grasshopper.Attributes;
-
 using VisualARQ.Grasshopper.Types;
 using Gradient = Grasshopper.GUI.Gradient.GH_Gradient;
 
@@ -28,6 +26,12 @@ namespace VisualARQ.Grasshopper.Parameters
   /// </summary>
   public class GhVaDoorFrameParam : GhVaComponentParam<GhVaDoorFrame>
   {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="GhVaDoorFrameParam" /> class.
+        /// </summary>
+        public GhVaDoorFrameParam()
+            : base(new GH_InstanceDescription("Door Frame", "Door Frame", "Represents an door frame.", null, null)) { }
+
     public override Guid ComponentGuid
     {
       // This Guid identifies the parameter in saved definitions; keep it unchanged.

@@ -12,6 +12,12 @@ namespace VisualARQ.Grasshopper.Parameters
     /// </summary>
     public class GhVaDoorLeafGlassParam : GhVaComponentParam<GhVaDoorLeafGlass>
     {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="GhVaDoorLeafGlassParam" /> class.
+        /// </summary>
+        public GhVaDoorLeafGlassParam()
+            : base(new GH_InstanceDescription("Door Leaf Glass", "Door Leaf Glass", "Represents a door leaf glass.", null, null)) { }
+
         public override Guid ComponentGuid
         {
             get

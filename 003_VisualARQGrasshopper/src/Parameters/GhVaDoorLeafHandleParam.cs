@@ -12,6 +12,12 @@ namespace VisualARQ.Grasshopper.Parameters
     /// </summary>
     public class GhVaDoorLeafHandleParam : GhVaComponentParam<GhVaDoorLeafHandle>
     {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="GhVaDoorLeafHandleParam" /> class.
+        /// </summary>
+        public GhVaDoorLeafHandleParam()
+            : base(new GH_InstanceDescription("Door Leaf Handle", "Door Leaf Handle", "Represents a door leaf handle.", null, null)) { }
+
         public override Guid ComponentGuid
         {
             get

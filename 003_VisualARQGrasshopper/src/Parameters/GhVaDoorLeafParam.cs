@@ -15,8 +15,6 @@ using Grasshopper.GUI.Canvas;
 using Grasshopper.GUI.Canvas.Interaction;
 
 using Quavevia.Grasshopper;
-using Quavevia.Grasshopper.Attributes;
-
 using VisualARQ.Grasshopper.Types;
 using Gradient = Grasshopper.GUI.Gradient.GH_Gradient;
 
@@ -28,6 +26,12 @@ namespace VisualARQ.Grasshopper.Parameters
   /// </summary>
   public class GhVaDoorLeafParam : GhVaComponentParam<GhVaDoorLeaf>
   {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="GhVaDoorLeafParam" /> class.
+        /// </summary>
+        public GhVaDoorLeafParam()
+            : base(new GH_InstanceDescription("Door Leaf", "Door Leaf", "Represents an door leaf.", null, null)) { }
+
     public override Guid ComponentGuid
     {
       // This Guid identifies the parameter in saved definitions; keep it unchanged.

@@ -8,10 +8,15 @@ namespace VisualARQ.Grasshopper.Parameters
 {
 	/// <summary>
 	/// Door parameter that can reference door objects in the document. Selection is filtered by
-	/// GhVaDoor.RuntimeClass.
+	/// Module1.DoorClass().
 	/// </summary>
 	public class GhVaDoorParam : GhVaProductParamT<GhVaDoor>
 	{
+        public GhVaDoorParam()
+          : base(new GH_InstanceDescription("Door", "Door", "Represents a list of doors.", "Params", "Architectural objects"))
+        {
+        }
+
 		#region Exposure and ID
 		public override GH_Exposure Exposure { get { return GH_Exposure.primary; } }
 
@@ -21,7 +26,7 @@ namespace VisualARQ.Grasshopper.Parameters
 		#region Icon
 		protected override System.Drawing.Bitmap Icon
 		{
-			get { return Icons.GhVaDoorParam; }
+			get { return Module1.GetResourceBitmap("GhVaDoorParam"); }
 		}
 		#endregion
 
@@ -29,17 +34,17 @@ namespace VisualARQ.Grasshopper.Parameters
 		/// <summary>
 		/// Asks the user to pick one door object, restricted to the door runtime class.
 		/// </summary>
-		protected override GH_GetterResult Prompt_Singular(ref GhVaDoor value)
+		protected override unsafe GH_GetterResult Prompt_Singular(ref GhVaDoor value)
 		{
-			return Get_ObjectSingular("Door object to reference", GhVaDoor.RuntimeClass, ref value);
+			return Get_ObjectSingular("Door object to reference", Module1.DoorClass(), ref value);
 		}
 
 		/// <summary>
 		/// Asks for several door objects, restricted to the same class as the single prompt.
 		/// </summary>
-		protected override GH_GetterResult Prompt_Plural(ref List<GhVaDoor> values)
+		protected override unsafe GH_GetterResult Prompt_Plural(ref List<GhVaDoor> values)
 		{
-			return Get_ObjectPlural("Doors objects to reference", GhVaDoor.RuntimeClass, ref values);
+			return Get_ObjectPlural("Doors objects to reference", Module1.DoorClass(), ref values);
 		}
 		#endregion
 	}

@@ -12,6 +12,12 @@ namespace VisualARQ.Grasshopper.Parameters
     /// </summary>
     public class GhVaDoorStopParam : GhVaComponentParam<GhVaDoorStop>
     {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="GhVaDoorStopParam" /> class.
+        /// </summary>
+        public GhVaDoorStopParam()
+            : base(new GH_InstanceDescription("Door Stop", "Door Stop", "Represents an door stop.", null, null)) { }
+
         public override Guid ComponentGuid
         {
             get

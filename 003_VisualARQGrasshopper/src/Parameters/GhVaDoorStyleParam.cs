@@ -8,7 +8,6 @@ using Quavevia.Grasshopper.Types;
 
 using VisualARQ.Grasshopper.Components;
 using VisualARQ.Grasshopper.Types;
-using VisualARQ.Grasshopper.Utilities;
 using System.Drawing;
 
 namespace VisualARQ.Grasshopper.Parameters

@@ -9,6 +9,11 @@ namespace VisualARQ.Grasshopper.Parameters
     /// </summary>
     public class GhVaFurnitureOptionParam : Quavevia.Grasshopper.TB_PersistentParam<Types.GhVaFurnitureOption>
     {
+        /// <summary>
+        /// No category or subcategory is given, and the final flag is false.
+        /// </summary>
+        public GhVaFurnitureOptionParam() : base(new GH_InstanceDescription("FurnitureOpts", "FurnitureOpts", "Furniture Options", null, null), false) { }
+
         public override Guid ComponentGuid => new Guid("{B5F1AA5F-DAB6-485A-ABE4-76F7E424DB8D}");
 
         public override GH_Exposure Exposure => GH_Exposure.hidden;

@@ -8,6 +8,10 @@ namespace VisualARQ.Grasshopper.Parameters
 {
     public class GhVaFurnitureParam : GhVaProductParamT<Types.GhVaFurniture>
     {
+        public GhVaFurnitureParam()
+          : base(new GH_InstanceDescription("Furniture", "Furniture", "Represents a list of furniture.", "Params", "Architectural objects"))
+        { }
+
         public override Guid ComponentGuid => new Guid("{4005D149-5355-46A3-9CB3-1792E2346309}");
 
         public override GH_Exposure Exposure => GH_Exposure.primary;

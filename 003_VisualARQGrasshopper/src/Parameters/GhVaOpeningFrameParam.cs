@@ -12,6 +12,12 @@ namespace VisualARQ.Grasshopper.Parameters
     /// </summary>
     public class GhVaOpeningFrameParam : GhVaComponentParam<GhVaOpeningFrame>
     {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="GhVaOpeningFrameParam" /> class.
+        /// </summary>
+        public GhVaOpeningFrameParam()
+            : base(new GH_InstanceDescription("Opening Frame", "Opening Frame", "Represents an opening frame.", null, null)) { }
+
         public override Guid ComponentGuid
         {
             get

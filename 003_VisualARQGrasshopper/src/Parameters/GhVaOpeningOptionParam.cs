@@ -13,6 +13,14 @@ namespace VisualARQ.Grasshopper.Parameters
   /// </summary>
   public class GhVaOpeningOptionParam : TBG.TB_PersistentParam<GhVaOpeningOption>
   {
+		/// <summary>
+		/// No category or subcategory is given, unlike the opening and style parameters.
+		/// </summary>
+		public GhVaOpeningOptionParam()
+			: base(new GH_InstanceDescription("OpeningOpts", "OpeningOpts", "Opening Options", null, null), false)
+		{
+		}
+
     public override Guid ComponentGuid => new Guid("{F5A5D94E-3FC2-49A5-8BB7-BE2E87EFE198}");
     /// <summary>
     /// Hidden, so the parameter does not appear as a standalone toolbar item.
@@ -32,6 +40,6 @@ namespace VisualARQ.Grasshopper.Parameters
       return GH_GetterResult.cancel;
     }
 
-    protected override Bitmap Icon => Native.GetResourceBitmap("GhVaOpeningOptionParam");
+    protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaOpeningOptionParam");
   }
 }

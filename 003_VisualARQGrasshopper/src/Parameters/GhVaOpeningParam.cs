@@ -14,6 +14,11 @@ namespace VisualARQ.Grasshopper.Parameters
   /// </summary>
   public class GhVaOpeningParam : GhVaProductParamT<GhVaOpening>
   {
+		public GhVaOpeningParam()
+			: base(new GH_InstanceDescription("Opening", "Opening", "Represents a list of openings.", "Params", "Architectural objects"))
+		{
+		}
+
     public override Guid ComponentGuid => new Guid("{7F73809F-8FD7-49E2-992F-3BA66216A825}");
     public override GH_Exposure Exposure => GH_Exposure.primary;
 
@@ -21,16 +26,16 @@ namespace VisualARQ.Grasshopper.Parameters
     {
       // The native opening class is passed so that the pick accepts only openings. The plural
       // prompt below does the same.
-      TB.TbRxClass* pOpeningClass = Native.vadbGetOpeningClass();
+      TbRxClass* pOpeningClass = Module1.vadbGetOpeningClass();
       return Get_ObjectSingular("Opening object to reference", pOpeningClass, ref value);
     }
 
     protected override unsafe GH_GetterResult Prompt_Plural(ref List<GhVaOpening> values)
     {
-      TB.TbRxClass* pOpeningClass = Native.vadbGetOpeningClass();
+      TbRxClass* pOpeningClass = Module1.vadbGetOpeningClass();
       return Get_ObjectPlural("Openings objects to reference", pOpeningClass, ref values);
     }
 
-    protected override Bitmap Icon => Native.GetResourceBitmap("GhVaOpeningParam");
+    protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaOpeningParam");
   }
 }

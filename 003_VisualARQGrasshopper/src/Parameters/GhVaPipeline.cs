@@ -518,7 +518,7 @@ namespace VisualARQ.Grasshopper.Parameters
 			}
 		}
 
-		public sealed override void Dispose()
+		public void Dispose()
 		{
 			Dispose(disposing: true);
 			GC.SuppressFinalize(this);

@@ -7,8 +7,6 @@ using Grasshopper.Kernel;
 using Grasshopper.GUI;
 using Grasshopper.GUI.Base;
 using Grasshopper.GUI.Canvas;
-using TbGh;
-
 namespace VisualARQ.Grasshopper.Parameters
 {
     /// <summary>

@@ -13,6 +13,10 @@ namespace VisualARQ.Grasshopper.Parameters
     /// </summary>
     public class GhVaPlanViewOptionParam: TB_PersistentParam<GhVaPlanViewOption>
     {
+    public GhVaPlanViewOptionParam()
+    : base(new GH_InstanceDescription("PlanViewOpts", "PlanViewOpts", "Plan View Options", null, null), false)
+    { }
+
         public override Guid ComponentGuid => new Guid("{2058BBE8-8FA8-49E0-8D64-8CD1328E704F}");
 
         /// <summary>

@@ -18,6 +18,10 @@ namespace VisualARQ.Grasshopper.Parameters
     /// </summary>
     public class GhVaPlanViewParam: GhVaProductParamT<GhVaPlanView>
     {
+    public GhVaPlanViewParam()
+      : base(new GH_InstanceDescription("PlanView", "PlanView", "Represents a list of plan views.", "Params", "Architectural objects"))
+    { }
+
         public override Guid ComponentGuid => new Guid("{D1A0BE43-97E5-4F0B-87C9-D2E862770F6A}");
 
         public override GH_Exposure Exposure => GH_Exposure.primary;
@@ -26,7 +30,7 @@ namespace VisualARQ.Grasshopper.Parameters
         {
             // Restricts picking in the document to objects of the plan view runtime class, the
             // same one bound by GhVaPlanView.
-            var rxClass = Module1.eas();
+            var rxClass = Module1.vadbGetPlanViewClass();
             var rc = Get_ObjectSingular("Plan view object to reference", rxClass, ref value);
             return rc;
         }
@@ -34,7 +38,7 @@ namespace VisualARQ.Grasshopper.Parameters
         protected override unsafe GH_GetterResult Prompt_Plural(ref List<GhVaPlanView> values)
         {
             // Same class filter as the singular prompt, for picking several plan views.
-            var rxClass = Module1.eas();
+            var rxClass = Module1.vadbGetPlanViewClass();
             var rc = Get_ObjectPlural("Plan view objects to reference", rxClass, ref values);
             return rc;
         }

@@ -12,6 +12,13 @@ namespace VisualARQ.Grasshopper.Parameters
     public class GhVaProductContextualParam : TB_ContextualEntityParam<GhVaProduct>
     {
         /// <summary>
+        /// AllowedClassSetMask of 2 limits which object classes the pick accepts; the set is
+        /// defined in the base param.
+        /// </summary>
+        public GhVaProductContextualParam() : base("Get Object", "Get Object", "Contextual VisualARQ object input.", "Params",
+            "Architectural objects") { AllowedClassSetMask = 2L; }
+
+        /// <summary>
         /// Saved definitions find this parameter by this GUID.
         /// </summary>
         public override Guid ComponentGuid => new Guid("{7758683F-3A8E-401A-A408-43809719D8BD}");
@@ -23,6 +30,6 @@ namespace VisualARQ.Grasshopper.Parameters
         /// <summary>
         /// Reuses the product parameter bitmap with the contextual decoration added.
         /// </summary>
-        public override Bitmap Icon => TB_ContextualParam<GhVaProduct>.ContextualiseIcon(Module1.GetResourceBitmap("GhVaProductParam"));
+        protected override Bitmap Icon => TB_ContextualParam<GhVaProduct>.ContextualiseIcon(Module1.GetResourceBitmap("GhVaProductParam"));
     }
 }

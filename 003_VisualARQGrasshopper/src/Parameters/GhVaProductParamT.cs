@@ -63,6 +63,13 @@ namespace VisualARQ.Grasshopper.Parameters
       }
     }
 
+    bool mIsHidden;
+
+    public GhVaProductParamT() : base(new GH_InstanceDescription("Object", "Object", "Represents a list of VARQ objects.", "Params", "Architectural objects"), false)
+    {
+      mIsHidden = false;
+    }
+
     public GhVaProductParamT(GH_InstanceDescription desc)
       : base(desc, false)
     {

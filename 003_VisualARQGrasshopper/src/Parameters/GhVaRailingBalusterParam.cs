@@ -12,6 +12,12 @@ namespace VisualARQ.Grasshopper.Parameters
     /// </summary>
     public class GhVaRailingBalusterParam : GhVaComponentParam<GhVaRailingBaluster>
     {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="GhVaRailingBalusterParam" /> class.
+        /// </summary>
+        public GhVaRailingBalusterParam()
+            : base(new GH_InstanceDescription("Railing Baluster", "Railing Baluster", "Represents a railing baluster.", null, null)) { }
+
 
         public override Guid ComponentGuid
         {

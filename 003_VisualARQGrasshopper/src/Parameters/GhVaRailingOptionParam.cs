@@ -21,6 +21,11 @@ namespace VisualARQ.Grasshopper.Parameters
   /// </summary>
   public class GhVaRailingOptionParam : Quavevia.Grasshopper.TB_PersistentParam<GhVaRailingOption>
   {
+        /// <summary>
+        /// The false argument is passed through to the TB_PersistentParam base.
+        /// </summary>
+        public GhVaRailingOptionParam() : base(new GH_InstanceDescription("RailingOpts", "RailingOpts", "Railing Options", null, null), false) { }
+
     public override Guid ComponentGuid { get { return new Guid("{C0AC5865-D8E0-43E1-A57A-FC74ECCFA32D}"); } }
     public override GH_Exposure Exposure { get { return GH_Exposure.hidden; } }
 
@@ -32,7 +37,7 @@ namespace VisualARQ.Grasshopper.Parameters
     #endregion
     #region Properties
 
-    protected override Bitmap Icon { get { return Resources.GhVaRailingOptionParam; } }
+    protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GhVaRailingOptionParam"); } }
 
     #endregion
   }

@@ -10,6 +10,8 @@ namespace VisualARQ.Grasshopper.Parameters
 {
   public class GhVaRailingParam : GhVaProductParamT<GhVaRailing>
   {
+        public GhVaRailingParam() : base(new GH_InstanceDescription("Railing", "Railing", "Represents a list of railings.", "Params", "Architectural objects")) { }
+
     public override Guid ComponentGuid { get { return new Guid("{5FE18CEF-00D2-4842-9FA4-7687E0EC0BFD}"); } }
     public override GH_Exposure Exposure { get { return GH_Exposure.secondary; } }
 
@@ -33,7 +35,7 @@ namespace VisualARQ.Grasshopper.Parameters
     #endregion
     #region Properties
 
-    protected override Bitmap Icon { get { return Resources.GhVaRailingParam; } }
+    protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GhVaRailingParam"); } }
 
     #endregion
   }

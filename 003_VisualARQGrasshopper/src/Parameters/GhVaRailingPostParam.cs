@@ -12,6 +12,12 @@ namespace VisualARQ.Grasshopper.Parameters
     /// </summary>
     public class GhVaRailingPostParam : GhVaComponentParam<GhVaRailingPost>
     {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="GhVaRailingPostParam" /> class.
+        /// </summary>
+        public GhVaRailingPostParam()
+            : base(new GH_InstanceDescription("Railing Post", "Railing Post", "Represents a railing post.", null, null)) { }
+
 
         public override Guid ComponentGuid
         {

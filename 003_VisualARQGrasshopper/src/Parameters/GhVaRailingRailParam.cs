@@ -12,6 +12,12 @@ namespace VisualARQ.Grasshopper.Parameters
     /// </summary>
     public class GhVaRailingRailParam : GhVaComponentParam<GhVaRailingRail>
     {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="GhVaRailingRailParam" /> class.
+        /// </summary>
+        public GhVaRailingRailParam()
+            : base(new GH_InstanceDescription("Railing Rail", "Railing Rail", "Represents a railing rail", null, null)) { }
+
 
         public override Guid ComponentGuid
         {

@@ -21,6 +21,9 @@ namespace VisualARQ.Grasshopper.Parameters
     /// </summary>
     public class GhVaRoofOptionParam : TB_PersistentParam<GhVaRoofOption>
     {
+        public GhVaRoofOptionParam()
+          : base(new GH_InstanceDescription("RoofOpts", "RoofOpts", "Roof Options", null, null), false) { }
+
         /// <summary>
         /// Gets the unique ID for this Param. Do not change this ID after release.
         /// </summary>

@@ -14,6 +14,9 @@ namespace VisualARQ.Grasshopper.Parameters
 {
   public class GhVaRoofParam : GhVaProductParamT<GhVaRoof>
   {
+        public GhVaRoofParam() : base(new GH_InstanceDescription("Roof", "Roof",
+            "Represents a list of roofs.", "Params", "Architectural objects")) { }
+
     public override Guid ComponentGuid
     {
       // Persisted identity in saved definitions; must not change.
@@ -32,7 +35,7 @@ namespace VisualARQ.Grasshopper.Parameters
     unsafe protected override GH_GetterResult Prompt_Singular(ref GhVaRoof value)
     {
       TbRxClass* roofClass = Module1.RoofClass();
-      return Get_ObjectSingular("Roof object to reference", roofClass, out value);
+      return Get_ObjectSingular("Roof object to reference", roofClass, ref value);
     }
 
     /// <summary>
@@ -41,7 +44,7 @@ namespace VisualARQ.Grasshopper.Parameters
     unsafe protected override GH_GetterResult Prompt_Plural(ref List<GhVaRoof> values)
     {
       TbRxClass* roofClass = Module1.RoofClass();
-      return Get_ObjectPlural("Roofs objects to reference", roofClass, out values);
+      return Get_ObjectPlural("Roofs objects to reference", roofClass, ref values);
     }
 
     protected override System.Drawing.Bitmap Icon

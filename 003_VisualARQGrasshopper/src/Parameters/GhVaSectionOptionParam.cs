@@ -40,7 +40,7 @@ namespace VisualARQ.Grasshopper.Parameters
 			return GH_GetterResult.cancel;
 		}
 
-		protected override Bitmap Icon { get { return Properties.Resources.GhVaSectionOptionParam; } }
+		protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GhVaSectionOptionParam"); } }
 
 		#endregion
 	}

@@ -13,6 +13,13 @@ namespace VisualARQ.Grasshopper.Parameters
 	/// </summary>
 	public class GhVaSectionParam : GhVaProductParamT<GhVaSection>
 	{
+        public GhVaSectionParam()
+            : base(new GH_InstanceDescription("Section", "Section",
+                "Represents a list of sections.",
+                "Params", "Architectural objects"))
+        {
+        }
+
 		#region Public properties
 
 		/// <summary>Gets the GUID for this Grasshopper component.</summary>
@@ -43,7 +50,7 @@ namespace VisualARQ.Grasshopper.Parameters
 			return Get_ObjectPlural( "Section objects to reference", sectionClass, ref values );
 		}
 
-		protected override Bitmap Icon { get { return Properties.Resources.GhVaSectionParam; } }
+		protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GhVaSectionParam"); } }
 
 		#endregion
 	}

@@ -5,9 +5,6 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 
 using VisualARQ.Grasshopper.Types;
-using VisualARQ.Grasshopper.Kernel;
-using VisualARQ.Grasshopper.Properties;
-
 namespace VisualARQ.Grasshopper.Parameters
 {
 	/// <summary>
@@ -41,7 +38,7 @@ namespace VisualARQ.Grasshopper.Parameters
 
 		#region Protected override methods
 
-		protected override Bitmap Icon { get { return Resources.GhVaSectionStyleParam; } }
+		protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GhVaSectionStyleParam"); } }
 
 		#endregion
 	}

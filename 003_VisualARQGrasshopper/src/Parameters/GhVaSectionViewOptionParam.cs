@@ -39,7 +39,7 @@ namespace VisualARQ.Grasshopper.Parameters
 			return GH_GetterResult.cancel;
 		}
 
-		protected override Bitmap Icon { get { return Properties.Resources.GhVaSectionViewOptionParam; } }
+		protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GhVaSectionViewOptionParam"); } }
 
 		#endregion
 	}

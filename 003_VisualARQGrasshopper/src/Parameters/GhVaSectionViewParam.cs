@@ -55,7 +55,7 @@ namespace VisualARQ.Grasshopper.Parameters
 			return Get_ObjectPlural( "Section view objects to reference", sectionViewClass, ref values );
 		}
 
-		protected override Bitmap Icon { get { return Properties.Resources.GhVaSectionViewParam; } }
+		protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GhVaSectionViewParam"); } }
 
 		#endregion
 	}

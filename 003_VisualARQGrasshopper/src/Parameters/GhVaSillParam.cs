@@ -12,6 +12,12 @@ namespace VisualARQ.Grasshopper.Parameters
     /// </summary>
     public class GhVaSillParam : GhVaComponentParam<GhVaSill>
     {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="GhVaSillParam" /> class.
+        /// </summary>
+        public GhVaSillParam()
+            : base(new GH_InstanceDescription("Window Sill", "Window Sill", "Represents an window sill.", null, null)) { }
+
         public override Guid ComponentGuid
         {
             get

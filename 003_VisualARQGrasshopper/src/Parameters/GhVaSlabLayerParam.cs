@@ -12,6 +12,12 @@ namespace VisualARQ.Grasshopper.Parameters
     /// </summary>
     public class GhVaSlabLayerParam : GhVaComponentParam<GhVaSlabLayer>
     {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="GhVaSlabLayerParam" /> class.
+        /// </summary>
+        public GhVaSlabLayerParam()
+            : base(new GH_InstanceDescription("Slab Layer", "Slab Layer", "Represents a slab layer.", null, null)) { }
+
         public override Guid ComponentGuid
         {
             get

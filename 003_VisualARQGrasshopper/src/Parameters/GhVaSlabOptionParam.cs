@@ -15,6 +15,10 @@ namespace VisualARQ.Grasshopper.Parameters
 	/// </summary>
 	public class GhVaSlabOptionParam : TB_PersistentParam<GhVaSlabOption>
 	{
+        public GhVaSlabOptionParam() : base(
+            new global::Grasshopper.Kernel.GH_InstanceDescription("SlabOpts", "SlabOpts", "Slab Options", null, null), false)
+        { }
+
 		/// <summary>
 		/// Saved definitions refer to this parameter by GUID, so it must stay fixed.
 		/// </summary>

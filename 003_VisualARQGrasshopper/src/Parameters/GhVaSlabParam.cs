@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using Grasshopper.Kernel;
 using VisualARQ.Grasshopper.Types;
 using System.Drawing;
-using TbRx;
-
 namespace VisualARQ.Grasshopper.Parameters
 {
     /// <summary>
@@ -12,6 +10,10 @@ namespace VisualARQ.Grasshopper.Parameters
     /// </summary>
     public class GhVaSlabParam : GhVaProductParamT<GhVaSlab>
     {
+        public GhVaSlabParam() : base(
+            new GH_InstanceDescription("Slab", "Slab", "Represents a list of slabs.", "Params", "Architectural objects"))
+        { }
+
         /// <summary>
         /// Gets the unique ID for this Param. Do not change this ID after release.
         /// </summary>

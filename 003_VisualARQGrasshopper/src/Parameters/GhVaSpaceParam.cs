@@ -10,6 +10,8 @@ namespace VisualARQ.Grasshopper.Parameters
   /// </summary>
   public class GhVaSpaceParam : GhVaProductParamT<GhVaSpace>
   {
+    public GhVaSpaceParam() : base(new GH_InstanceDescription("Space", "Space", "Represents a list of spaces.", "Params", "Architectural objects")) { }
+
     /// <summary>
     /// Grasshopper stores this id in saved definitions to find the parameter again, so it must stay
     /// unchanged.
@@ -21,19 +23,19 @@ namespace VisualARQ.Grasshopper.Parameters
     /// <summary>
     /// Lets the user pick one space object in Rhino; the type filter limits what can be selected.
     /// </summary>
-    protected override GH_GetterResult Prompt_Singular(ref GhVaSpace value)
+    protected override unsafe GH_GetterResult Prompt_Singular(ref GhVaSpace value)
     {
-      return Get_ObjectSingular("Space object to reference", VaUtil.RhinoObjectTypeFilter, ref value);
+      return Get_ObjectSingular("Space object to reference", Module1.vadbGetSpaceClass(), ref value);
     }
 
     /// <summary>
     /// Same filter as the single pick, for picking several spaces at once.
     /// </summary>
-    protected override GH_GetterResult Prompt_Plural(ref List<GhVaSpace> values)
+    protected override unsafe GH_GetterResult Prompt_Plural(ref List<GhVaSpace> values)
     {
-      return Get_ObjectPlural("Space objects to reference", VaUtil.RhinoObjectTypeFilter, ref values);
+      return Get_ObjectPlural("Space objects to reference", Module1.vadbGetSpaceClass(), ref values);
     }
 
-    protected override Bitmap Icon => Properties.Resources.VA_GhVaSpaceParam;
+    protected override Bitmap Icon => Module1.GetResourceBitmap("VA_GhVaSpaceParam");
   }
 }

@@ -23,6 +23,6 @@ namespace VisualARQ.Grasshopper.Parameters
 
     public override GH_Exposure Exposure => GH_Exposure.secondary;
 
-    protected override Bitmap Icon => Properties.Resources.VA_GhVaSpaceStyleParam;
+    protected override Bitmap Icon => Module1.GetResourceBitmap("VA_GhVaSpaceStyleParam");
   }
 }

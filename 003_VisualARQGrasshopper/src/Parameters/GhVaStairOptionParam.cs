@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
 using Grasshopper.Kernel;
-using VisualARQ.Grasshopper.GUI;
 using VisualARQ.Grasshopper.Types;
 using Quavevia.Grasshopper;
 
@@ -12,6 +11,8 @@ namespace VisualARQ.Grasshopper.Parameters
   /// </summary>
   public class GhVaStairOptionParam : TB_PersistentParam<GhVaStairOption>
   {
+        public GhVaStairOptionParam() : base(new GH_InstanceDescription("StairOpts", "StairOpts", "Stair Options", null, null), false) { }
+
     public override System.Guid ComponentGuid => new System.Guid("{135D16E1-517F-4B8C-BBF7-0C7942E39D32}");
 
     /// <summary>
@@ -33,6 +34,6 @@ namespace VisualARQ.Grasshopper.Parameters
       return GH_GetterResult.cancel;
     }
 
-    protected override Bitmap Icon => Properties.Resources.VA_GhVaStairOptionParam;
+    protected override Bitmap Icon => Module1.GetResourceBitmap("VA_GhVaStairOptionParam");
   }
 }

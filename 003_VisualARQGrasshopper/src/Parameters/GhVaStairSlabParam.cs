@@ -12,6 +12,12 @@ namespace VisualARQ.Grasshopper.Parameters
     /// </summary>
     public class GhVaStairSlabParam : GhVaComponentParam<GhVaStairSlab>
     {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="GhVaStairSlabParam" /> class.
+        /// </summary>
+        public GhVaStairSlabParam()
+            : base(new GH_InstanceDescription("Stair Slab", "Stair Slab", "Represents a stair slab.", null, null)) { }
+
         public override Guid ComponentGuid
         {
             get

@@ -14,8 +14,6 @@ using Rhino.DocObjects;
 using VisualARQ;
 
 using Quavevia.Grasshopper;
-using Quavevia.Grasshopper.Menu;
-
 using Grasshopper.GUI;
 using Grasshopper.GUI.Canvas.Interaction;
 
@@ -44,7 +42,7 @@ namespace VisualARQ.Grasshopper.Parameters
     /// Loading only happens when the parameter has no wires in, meaning the values were set on the
     /// parameter itself.
     /// </summary>
-    public override void OnVolatileDataCollected()
+    protected override void OnVolatileDataCollected()
     {
       if (SourceCount == 0)
       {

@@ -9,10 +9,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Text;
 using TbDb;
-using Quavevia.Grasshopper.Persistents;
 using VisualARQ.Grasshopper.Types;
-using VA = VisualArq;
-
 namespace VisualARQ.Grasshopper.Parameters
 {
     /// <summary>
@@ -20,6 +17,11 @@ namespace VisualARQ.Grasshopper.Parameters
     /// </summary>
     public class GhVaUserAnnotationOptionParam : Quavevia.Grasshopper.TB_PersistentParam<GhVaUserAnnotationOption>
     {
+        /// <summary>
+        /// The description passes null for category and subcategory, and the final flag is false.
+        /// </summary>
+        public GhVaUserAnnotationOptionParam() : base(new GH_InstanceDescription("AnnotationOpts", "AnnotationOpts", "Annotation Options", null, null), false) { }
+
         #region Properties
         // precalculated component unique GUID 
         public override Guid ComponentGuid

@@ -7,7 +7,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using TbDb;
-using VA = VisualArq;
 using Svg;
 using System.Drawing.Text;
 using Quavevia;
@@ -20,6 +19,10 @@ namespace VisualARQ.Grasshopper.Parameters
     /// </summary>
     public class GhVaUserAnnotationParam : GhVaProductParamT<GhVaUserAnnotation>
     {
+        public GhVaUserAnnotationParam()
+          : base(new GH_InstanceDescription("Annotation", "Annotation", "Represents a list of annotations.", "Params", "Architectural objects"))
+        { }
+
         #region Properties
         // precalculated component unique GUID 
         public override Guid ComponentGuid
@@ -42,7 +45,7 @@ namespace VisualARQ.Grasshopper.Parameters
         protected override unsafe GH_GetterResult Prompt_Singular(ref GhVaUserAnnotation value)
         {
             TbRxClass* type;
-            type = VA.UserAnnotation.GetClass();
+            type = Module1.vadbGetUserAnnotationClass();
             return Get_ObjectSingular("Annotation object to reference",
                                       type,
                                       ref value);
@@ -54,7 +57,7 @@ namespace VisualARQ.Grasshopper.Parameters
         protected override unsafe GH_GetterResult Prompt_Plural(ref List<GhVaUserAnnotation> values)
         {
             TbRxClass* type;
-            type = VA.UserAnnotation.GetClass();
+            type = Module1.vadbGetUserAnnotationClass();
             return Get_ObjectPlural("Annotation objects to reference",
                                     type,
                                     ref values);

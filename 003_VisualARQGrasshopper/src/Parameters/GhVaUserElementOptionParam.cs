@@ -15,6 +15,12 @@ namespace VisualARQ.Grasshopper.Parameters
     /// </summary>
     public class GhVaUserElementOptionParam : TB_PersistentParam<GhVaUserElementOption>
     {
+    /// <summary>
+    /// The false argument goes to the base constructor; the category and subcategory are null,
+    /// unlike the element parameter.
+    /// </summary>
+    public GhVaUserElementOptionParam() : base(new GH_InstanceDescription("ElementOpts", "ElementOpts", "Element Options", null, null), false) { }
+
         public override Guid ComponentGuid => new Guid("{C4927826-3B30-483A-8C39-997A8F10E61F}");
         public override GH_Exposure Exposure => GH_Exposure.hidden;
 

@@ -14,6 +14,8 @@ namespace VisualARQ.Grasshopper.Parameters
   /// </summary>
   public class GhVaUserElementParam : GhVaProductParamT<GhVaUserElement>
   {
+    public GhVaUserElementParam() : base(new GH_InstanceDescription("Element", "Element", "Represents a list of elements.", "Params", "Architectural objects")) { }
+
 
     public override Guid  ComponentGuid
     {

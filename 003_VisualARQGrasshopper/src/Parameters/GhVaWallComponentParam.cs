@@ -15,8 +15,6 @@ using Grasshopper.GUI.Canvas;
 using Grasshopper.GUI.Canvas.Interaction;
 
 using Quavevia.Grasshopper;
-using Quavevia.Grasshopper.Attributes;
-
 using VisualARQ.Grasshopper.Types;
 using Gradient = Grasshopper.GUI.Gradient.GH_Gradient;
 
@@ -27,6 +25,12 @@ namespace VisualARQ.Grasshopper.Parameters
   /// </summary>
   public class GhVaWallComponentParam : GhVaComponentParam<GhVaWallComponent>
   {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="GhVaWallComponentParam" /> class.
+        /// </summary>
+        public GhVaWallComponentParam() 
+            : base(new GH_InstanceDescription("Wall Layer", "Wall Layer", "Represents a wall layer.", null, null)) { }
+
     public override Guid ComponentGuid
     {
       // This Guid identifies the parameter in saved definitions; keep it unchanged.

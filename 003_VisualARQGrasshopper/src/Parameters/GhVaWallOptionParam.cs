@@ -15,6 +15,11 @@ namespace VisualARQ.Grasshopper.Parameters
   /// </summary>
   public class GhVaWallOptionParam : TB_PersistentParam<GhVaWallOption>
   {
+    public GhVaWallOptionParam() : base
+    (
+      new GH_InstanceDescription("WallOpts", "WallOpts", "Wall Options", null, null), false
+    ) { }
+
 
     public override Guid  ComponentGuid { get { return new Guid("{4A4FB483-380B-4C48-85E0-6B3C394F7564}"); } }
 

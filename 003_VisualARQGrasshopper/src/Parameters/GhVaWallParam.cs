@@ -16,6 +16,19 @@ namespace VisualARQ.Grasshopper.Parameters
   /// </summary>
   public class GhVaWallParam : GhVaHostParam<GhVaWall>
   {
+    public GhVaWallParam() : base
+    (
+      new GH_InstanceDescription
+      (
+        "Wall",
+        "Wall",
+        "Represents a list of walls.",
+        "Params",
+        "Architectural objects"
+      )
+    )
+    { }
+
 
     public override Guid  ComponentGuid
     {

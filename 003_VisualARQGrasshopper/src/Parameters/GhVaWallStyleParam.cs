@@ -22,6 +22,6 @@ namespace VisualARQ.Grasshopper.Parameters
         public override Guid ComponentGuid { get { return new Guid("{45cf0438-dd28-4813-ad3d-dd93ebd0dda7}"); } }
         public override GH_Exposure Exposure { get { return GH_Exposure.secondary; } }
 
-        protected override Bitmap Icon { get { return LoadIcon.GetResourceBitmap("GhVaWallStyleParam"); } }
+        protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GhVaWallStyleParam"); } }
     }
 }

@@ -12,6 +12,12 @@ namespace VisualARQ.Grasshopper.Parameters
     /// </summary>
     public class GhVaWindowFrameParam : GhVaComponentParam<GhVaWindowFrame>
     {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="GhVaWindowFrameParam" /> class.
+        /// </summary>
+        public GhVaWindowFrameParam()
+            : base(new GH_InstanceDescription("Window Frame", "Window Frame", "Represents an window frame.", null, null)) { }
+
         public override Guid ComponentGuid
         {
             get

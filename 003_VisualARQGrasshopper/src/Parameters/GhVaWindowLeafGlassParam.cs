@@ -12,6 +12,12 @@ namespace VisualARQ.Grasshopper.Parameters
     /// </summary>
     public class GhVaWindowLeafGlassParam : GhVaComponentParam<GhVaWindowLeafGlass>
     {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="GhVaWindowLeafGlassParam" /> class.
+        /// </summary>
+        public GhVaWindowLeafGlassParam()
+            : base(new GH_InstanceDescription("Window Leaf Glass", "Window Leaf Glass", "Represents an window leaf glass.", null, null)) { }
+
         public override Guid ComponentGuid
         {
             get

@@ -12,6 +12,12 @@ namespace VisualARQ.Grasshopper.Parameters
     /// </summary>
     public class GhVaWindowLeafHandleParam : GhVaComponentParam<GhVaWindowLeafHandle>
     {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="GhVaWindowLeafHandleParam" /> class.
+        /// </summary>
+        public GhVaWindowLeafHandleParam()
+            : base(new GH_InstanceDescription("Window Leaf Handle", "Window Leaf Handle", "Represents an window leaf handle.", null, null)) { }
+
         public override Guid ComponentGuid
         {
             get

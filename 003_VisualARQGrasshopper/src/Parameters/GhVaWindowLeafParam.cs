@@ -12,6 +12,12 @@ namespace VisualARQ.Grasshopper.Parameters
     /// </summary>
     public class GhVaWindowLeafParam : GhVaComponentParam<GhVaWindowLeaf>
     {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="GhVaWindowLeafParam" /> class.
+        /// </summary>
+        public GhVaWindowLeafParam()
+            : base(new GH_InstanceDescription("Window Leaf", "Window Leaf", "Represents an window leaf.", null, null)) { }
+
         public override Guid ComponentGuid
         {
             get

@@ -5,7 +5,6 @@ using System.Drawing;
 using Grasshopper.Kernel;
 using Rhino.Geometry;
 using VisualARQ.Grasshopper.Types;
-using VisualARQ.Windows;
 using Quavevia.Grasshopper;
 using Grasshopper.GUI.Canvas;
 using Rhino.UI;
@@ -17,6 +16,8 @@ namespace VisualARQ.Grasshopper.Parameters
     /// </summary>
     public class GhVaWindowOptionParam : TB_PersistentParam<GhVaWindowOption>
     {
+        public GhVaWindowOptionParam() : base(new GH_InstanceDescription("WindowOpts", "WindowOpts", "Window Options", null, null), false) { }
+
     public override Guid ComponentGuid { get { return new Guid("19b210e4-41e0-487c-8ceb-916620dddc74"); } }
     public override GH_Exposure Exposure { get { return GH_Exposure.hidden; } }
     /// <summary>
@@ -26,6 +27,6 @@ namespace VisualARQ.Grasshopper.Parameters
     protected override GH_GetterResult Prompt_Singular(ref GhVaWindowOption value) {return GH_GetterResult.cancel; }
     protected override GH_GetterResult Prompt_Plural(ref List<GhVaWindowOption> values) { return GH_GetterResult.cancel; }
 
-    protected override Bitmap Icon { get { return LoadIcon.GetResourceBitmap("GhVaWindowOptionParam"); } }
+    protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GhVaWindowOptionParam"); } }
     }
 }

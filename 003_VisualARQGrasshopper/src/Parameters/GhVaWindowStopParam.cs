@@ -12,6 +12,12 @@ namespace VisualARQ.Grasshopper.Parameters
     /// </summary>
     public class GhVaWindowStopParam : GhVaComponentParam<GhVaWindowStop>
     {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="GhVaWindowStopParam" /> class.
+        /// </summary>
+        public GhVaWindowStopParam()
+            : base(new GH_InstanceDescription("Window Stop", "Window Stop", "Represents an window stop.", null, null)) { }
+
         public override Guid ComponentGuid
         {
             get

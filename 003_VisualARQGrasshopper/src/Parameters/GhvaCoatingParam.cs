@@ -15,8 +15,6 @@ using Grasshopper.GUI.Canvas;
 using Grasshopper.GUI.Canvas.Interaction;
 
 using Quavevia.Grasshopper;
-using Quavevia.Grasshopper.Attributes;
-
 using VisualARQ.Grasshopper.Types;
 using Gradient = Grasshopper.GUI.Gradient.GH_Gradient;
 
@@ -27,6 +25,12 @@ namespace VisualARQ.Grasshopper.Parameters
   /// </summary>
   public class GhVaCoatingParam : GhVaComponentParam<GhVaCoating>
   {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="GhVaCoatingParam" /> class.
+        /// </summary>
+        public GhVaCoatingParam()
+            : base(new GH_InstanceDescription("Column Coating", "Column Coating", "Represents a column coating.", null, null)) { }
+
     public override Guid ComponentGuid
     {
       // This Guid identifies the parameter in saved definitions; keep it unchanged.

@@ -37,8 +37,8 @@ namespace VisualARQ.Grasshopper.Types
         /// </summary>
         unsafe public TbDbObjectId* profileId(TbDbObjectId* profileId)
         {
-            NativeMethods.ObjectIdInit(profileId);
-            NativeMethods.ObjectIdSet(profileId, (System.IntPtr)this.mProfileId);
+            Module1.ObjectIdInit(profileId);
+            Module1.ObjectIdSet(profileId, (System.IntPtr)this.mProfileId);
             GC.KeepAlive((object)this);
             return profileId;
         }
@@ -82,7 +82,7 @@ namespace VisualARQ.Grasshopper.Types
         /// </summary>
         unsafe public TbGeVector2d* alignmentOffset(TbGeVector2d* alignmentOffset)
         {
-            NativeMethods.Vector2dInit(alignmentOffset, this.mAlignmentOffsetX, this.mAlignmentOffsetY);
+            Module1.Vector2dInit(alignmentOffset, this.mAlignmentOffsetX, this.mAlignmentOffsetY);
             return alignmentOffset;
         }
 
@@ -96,23 +96,23 @@ namespace VisualARQ.Grasshopper.Types
             switch (mitter)
             {
                 case 0:
-                    NativeMethods.Vector3dInit(vector, 0.0, 0.0, -1E+300);
+                    Module1.Vector3dInit(vector, 0.0, 0.0, -1E+300);
                     return vector;
                 case 1:
 
-                    NativeMethods.Vector3dInit(vector, 0.0, 0.0, -1E+301);
+                    Module1.Vector3dInit(vector, 0.0, 0.0, -1E+301);
                     return vector;
                 case 2:
 
-                    NativeMethods.Vector3dInit(vector, 0.0, 0.0, -1E+302);
+                    Module1.Vector3dInit(vector, 0.0, 0.0, -1E+302);
                     return vector;
                 case 3:
 
-                    NativeMethods.Vector3dInit(vector, 0.0, 0.0, -1E+303);
+                    Module1.Vector3dInit(vector, 0.0, 0.0, -1E+303);
                     return vector;
                 default:
 
-                    NativeMethods.Vector3dInit(vector, 0.0, 0.0, -1E+300);
+                    Module1.Vector3dInit(vector, 0.0, 0.0, -1E+300);
                     return vector;
             }
         }
@@ -152,7 +152,7 @@ namespace VisualARQ.Grasshopper.Types
         /// </summary>
         unsafe static GhVaBeam()
         {
-            Class = NativeMethods.BeamClass();
+            Class = Module1.BeamClass();
         }
 
     }

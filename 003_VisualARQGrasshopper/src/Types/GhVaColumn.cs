@@ -36,8 +36,8 @@ namespace VisualARQ.Grasshopper.Types
         /// </summary>
         unsafe public TbDbObjectId* profileId(TbDbObjectId* profileId)
         {
-            NativeMethods.ObjectIdInit(profileId);
-            NativeMethods.ObjectIdSet(profileId, (System.IntPtr)this.mProfileId);
+            Module1.ObjectIdInit(profileId);
+            Module1.ObjectIdSet(profileId, (System.IntPtr)this.mProfileId);
             GC.KeepAlive((object)this);
             return profileId;
         }
@@ -67,7 +67,7 @@ namespace VisualARQ.Grasshopper.Types
         /// </summary>
         unsafe public TbGeVector2d* alignmentOffset(TbGeVector2d* alignmentOffset)
         {
-            NativeMethods.Vector2dInit(alignmentOffset, this.mAlignmentOffsetX, this.mAlignmentOffsetY);
+            Module1.Vector2dInit(alignmentOffset, this.mAlignmentOffsetX, this.mAlignmentOffsetY);
             return alignmentOffset;
         }
 
@@ -121,7 +121,7 @@ namespace VisualARQ.Grasshopper.Types
         /// </summary>
         unsafe static GhVaColumn()
         {
-            Class = NativeMethods.ColumnClass();
+            Class = Module1.GetColumnClass();
         }
 
     }

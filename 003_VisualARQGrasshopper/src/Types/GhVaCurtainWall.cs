@@ -105,7 +105,7 @@ namespace VisualARQ.Grasshopper.Types
         /// </summary>
         unsafe static GhVaCurtainWall()
         {
-            Class = NativeMethods.CurtainWallClass();
+            Class = Module1.CurtainWallClass();
         }
     }
 }

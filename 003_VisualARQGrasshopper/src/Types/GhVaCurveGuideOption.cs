@@ -8,7 +8,7 @@ namespace VisualARQ.Grasshopper.Types
     /// Represents a <see cref="CurveGuide"/> options wrapped in a <see cref="Quavevia.Grasshopper.TB_Option"/>
     /// for use with the Quavevia Grasshopper.
     /// </summary>
-    public class GhVaCurveGuideOption : TB_Option
+    public partial class GhVaCurveGuideOption : TB_Option
     {
 
         /// <summary>

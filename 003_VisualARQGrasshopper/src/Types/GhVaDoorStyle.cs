@@ -6,9 +6,6 @@ using Rhino.Geometry;
 
 using Quavevia;
 using Quavevia.Grasshopper.Types;
-
-using VisualArq.Database;
-
 namespace VisualARQ.Grasshopper.Types
 {
   /// <summary>

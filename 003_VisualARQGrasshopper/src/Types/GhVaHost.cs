@@ -43,5 +43,13 @@ namespace VisualARQ.Grasshopper.Types
             *pSrf = null;
             return ErrorStatus.eUndefined;
         }
+
+        /// <summary>
+        /// Hosts use the same native product class as the base type.
+        /// </summary>
+        unsafe static GhVaHost()
+        {
+            Class = Module1.GetProductClass();
+        }
     }
 } // namespace

@@ -31,5 +31,13 @@ namespace VisualARQ.Grasshopper.Types
         {
             return new GhVaOpening(id);
         }
+
+        /// <summary>
+        /// The class reference is assigned once per type in this static constructor.
+        /// </summary>
+        static unsafe GhVaOpening()
+        {
+            Class = Module1.vadbGetOpeningClass();
+        }
     }
 } // namespace

@@ -12,8 +12,8 @@ namespace VisualARQ.Grasshopper.Types
   {
     #region Constructor
 
-    public GhVaOpeningStyle(TB.TbDbObjectId objectId) : base(objectId) { }
-    public GhVaOpeningStyle(TB.TbDbHandle h, string name) : base(h, name) { }
+    public GhVaOpeningStyle(TbDbObjectId objectId) : base(objectId) { }
+    public GhVaOpeningStyle(TbDbHandle h, string name) : base(h, name) { }
     public GhVaOpeningStyle() { }
     #endregion
 
@@ -26,7 +26,7 @@ namespace VisualARQ.Grasshopper.Types
     #region Privates methods
 
     public unsafe override bool CastFrom(object pObject) { return base.CastFrom(pObject); }
-    public override GhVaStyle Instantiate(TB.TbDbObjectId id) { return new GhVaOpeningStyle(id); }
+    public override GhVaStyle Instantiate(TbDbObjectId id) { return new GhVaOpeningStyle(id); }
 
     #region P/Invokes
 
@@ -34,10 +34,10 @@ namespace VisualARQ.Grasshopper.Types
     /// Resets *e before the native call, which fills the opening style table id into the
     /// caller-owned buffer and returns the same pointer.
     /// </summary>
-    protected unsafe override TB.TbDbObjectId* GetTableID(TB.TbDbObjectId* e, TB.TbDbDatabase* pDatabase)
+    protected unsafe override TbDbObjectId* GetTableID(TbDbObjectId* e, TbDbDatabase* pDatabase)
     {
-      *e = new TB.TbDbObjectId();
-      Native.vadbGetOpeningStyleTableId(e, pDatabase, true);
+      *e = new TbDbObjectId();
+      Module1.vadbGetOpeningStyleTableId(e, pDatabase, true);
       return e;
     }
 

@@ -1,6 +1,4 @@
 using System;
-using VisualArq;
-using VisualARQ.Grasshopper.Goos;
 using Guid = System.Guid;
 
 namespace VisualARQ.Grasshopper.Types
@@ -35,7 +33,7 @@ namespace VisualARQ.Grasshopper.Types
     /// </summary>
     static unsafe GhVaPlanView()
     {
-      Class = VADb.vadbGetPlanViewClass();
+      Class = Module1.vadbGetPlanViewClass();
     }
   }
 }

@@ -1,9 +1,6 @@
 using System;
 using Quavevia.Grasshopper;
-using VisualArq;
 using System.Runtime.InteropServices;
-using VisualARQ.Grasshopper.Goos;
-
 namespace VisualARQ.Grasshopper.Types
 {
   public partial class GhVaPlanViewOption : TB_Option

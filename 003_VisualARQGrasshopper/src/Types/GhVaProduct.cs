@@ -11,8 +11,6 @@ using Rhino.DocObjects;
 using Quavevia.Grasshopper;
 using System.Drawing;
 using Grasshopper.Kernel.Geometry;
-using Quavevia.Grasshopper.TB_Forms;
-
 namespace VisualARQ.Grasshopper.Types
 {
     /// <summary>
@@ -268,7 +266,7 @@ namespace VisualARQ.Grasshopper.Types
         /// </summary>
         unsafe static GhVaProduct()
         {
-            GhVaProduct.Class = NativeMethods.ProductClass();
+            GhVaProduct.Class = Module1.GetProductClass();
         }
     }
 }

@@ -11,8 +11,8 @@ namespace VisualARQ.Grasshopper.Types
   {
     #region Constructor
 
-    public GhVaRailingStyle(TB.TbDbObjectId objectId) : base(objectId) { }
-    public GhVaRailingStyle(TB.TbDbHandle h, string name) : base(h, name) { }
+    public GhVaRailingStyle(TbDbObjectId objectId) : base(objectId) { }
+    public GhVaRailingStyle(TbDbHandle h, string name) : base(h, name) { }
     public GhVaRailingStyle() { }
     #endregion
 
@@ -25,7 +25,7 @@ namespace VisualARQ.Grasshopper.Types
     #region Privates methods
 
     public unsafe override bool CastFrom(object pObject) { return base.CastFrom(pObject); }
-    public override GhVaStyle Instantiate(TB.TbDbObjectId id) { return new GhVaRailingStyle(id); }
+    public override GhVaStyle Instantiate(TbDbObjectId id) { return new GhVaRailingStyle(id); }
 
     #region P/Invokes
 
@@ -33,10 +33,10 @@ namespace VisualARQ.Grasshopper.Types
     /// The railing table lookup is called with two arguments, without the trailing true that some
     /// other style lookups pass.
     /// </summary>
-    protected unsafe override TB.TbDbObjectId* GetTableID(TB.TbDbObjectId* e, TB.TbDbDatabase* pDatabase)
+    protected unsafe override TbDbObjectId* GetTableID(TbDbObjectId* e, TbDbDatabase* pDatabase)
     {
-      *e = new TB.TbDbObjectId();
-      Native.vadbGetRailingStyleTableId(e, pDatabase);
+      *e = new TbDbObjectId();
+      Module1.vadbGetRailingStyleTableId(e, pDatabase);
       return e;
     }
 

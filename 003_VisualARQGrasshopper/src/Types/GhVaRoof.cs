@@ -133,7 +133,7 @@ namespace VisualARQ.Grasshopper.Types
     static unsafe GhVaRoof()
     {
       // Set once for the type, before the first use.
-      Class = Module1.GetRoofClass();
+      Class = Module1.RoofClass();
     }
   };
 }

@@ -10,8 +10,8 @@ namespace VisualARQ.Grasshopper.Types
   {
     #region Constructor
 
-    public GhVaRoofStyle(TB.TbDbObjectId objectId) : base(objectId) { }
-    public GhVaRoofStyle(TB.TbDbHandle h, string name) : base(h, name) { }
+    public GhVaRoofStyle(TbDbObjectId objectId) : base(objectId) { }
+    public GhVaRoofStyle(TbDbHandle h, string name) : base(h, name) { }
     public GhVaRoofStyle() { }
     #endregion
 
@@ -24,7 +24,7 @@ namespace VisualARQ.Grasshopper.Types
     #region Privates methods
 
     public unsafe override bool CastFrom(object pObject) { return base.CastFrom(pObject); }
-    public override GhVaStyle Instantiate(TB.TbDbObjectId id) { return new GhVaRoofStyle(id); }
+    public override GhVaStyle Instantiate(TbDbObjectId id) { return new GhVaRoofStyle(id); }
 
     #region P/Invokes
 
@@ -32,10 +32,10 @@ namespace VisualARQ.Grasshopper.Types
     /// Clears the caller's buffer, then lets the native call write the roof style table id into it.
     /// The lookup takes only the id and the database.
     /// </summary>
-    protected unsafe override TB.TbDbObjectId* GetTableID(TB.TbDbObjectId* e, TB.TbDbDatabase* pDatabase)
+    protected unsafe override TbDbObjectId* GetTableID(TbDbObjectId* e, TbDbDatabase* pDatabase)
     {
-      *e = new TB.TbDbObjectId();
-      Native.vadbGetRoofStyleTableId(e, pDatabase);
+      *e = new TbDbObjectId();
+      Module1.vadbGetRoofStyleTableId(e, pDatabase);
       return e;
     }
 

@@ -22,9 +22,9 @@ namespace VisualARQ.Grasshopper.Types
         /// <summary>
         /// The class reference is assigned once per type in this static constructor.
         /// </summary>
-        static GhVaSectionView()
+        static unsafe GhVaSectionView()
         {
-            Class = Module1.dzj();
+            Class = Module1.GetSectionViewClass();
         }
     }
 }

@@ -1,8 +1,6 @@
 using Grasshopper.Kernel.Types;
 using Quavevia;
 using Quavevia.Grasshopper.Types;
-using VA = VisualArq;
-
 namespace VisualARQ.Grasshopper.Types
 {
     /// <summary>

@@ -1,7 +1,4 @@
 using System;
-using VisualArq;
-using VisualARQ.Grasshopper.Goos;
-
 namespace VisualARQ.Grasshopper.Types
 {
   public class GhVaSpace : GhVaProduct
@@ -31,7 +28,7 @@ namespace VisualARQ.Grasshopper.Types
     /// </summary>
     static unsafe GhVaSpace()
     {
-      Class = VADb.vadbGetSpaceClass();
+      Class = Module1.vadbGetSpaceClass();
     }
   }
 }

@@ -1,8 +1,5 @@
 using System;
 using Quavevia.Grasshopper;
-using VisualArq;
-using VisualARQ.Grasshopper.Goos;
-
 namespace VisualARQ.Grasshopper.Types
 {
   public partial class GhVaSpaceOption : TB_Option

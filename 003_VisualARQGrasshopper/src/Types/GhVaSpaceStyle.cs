@@ -10,8 +10,8 @@ namespace VisualARQ.Grasshopper.Types
   {
     #region Constructor
 
-    public GhVaSpaceStyle(TB.TbDbObjectId objectId) : base(objectId) { }
-    public GhVaSpaceStyle(TB.TbDbHandle h, string name) : base(h, name) { }
+    public GhVaSpaceStyle(TbDbObjectId objectId) : base(objectId) { }
+    public GhVaSpaceStyle(TbDbHandle h, string name) : base(h, name) { }
     public GhVaSpaceStyle() { }
 
     #endregion
@@ -25,7 +25,7 @@ namespace VisualARQ.Grasshopper.Types
     #region Privates methods
 
     public unsafe override bool CastFrom(object pObject) { return base.CastFrom(pObject); }
-    public override GhVaStyle Instantiate(TB.TbDbObjectId id) { return new GhVaSpaceStyle(id); }
+    public override GhVaStyle Instantiate(TbDbObjectId id) { return new GhVaSpaceStyle(id); }
 
     #region P/Invokes
 
@@ -33,10 +33,10 @@ namespace VisualARQ.Grasshopper.Types
     /// Writes a default id into *e, then the native space style lookup fills it. Like roof and
     /// railing, no third argument is passed.
     /// </summary>
-    protected unsafe override TB.TbDbObjectId* GetTableID(TB.TbDbObjectId* e, TB.TbDbDatabase* pDatabase)
+    protected unsafe override TbDbObjectId* GetTableID(TbDbObjectId* e, TbDbDatabase* pDatabase)
     {
-      *e = new TB.TbDbObjectId();
-      Native.vadbGetSpaceStyleTableId(e, pDatabase);
+      *e = new TbDbObjectId();
+      Module1.vadbGetSpaceStyleTableId(e, pDatabase);
       return e;
     }
 

@@ -9,8 +9,8 @@ namespace VisualARQ.Grasshopper.Types
   {
     #region Constructor
 
-    public GhVaStairStyle(TB.TbDbObjectId objectId) : base(objectId) { }
-    public GhVaStairStyle(TB.TbDbHandle h, string name) : base(h, name) { }
+    public GhVaStairStyle(TbDbObjectId objectId) : base(objectId) { }
+    public GhVaStairStyle(TbDbHandle h, string name) : base(h, name) { }
     public GhVaStairStyle() { }
     #endregion
 
@@ -23,7 +23,7 @@ namespace VisualARQ.Grasshopper.Types
     #region Privates methods
 
     public unsafe override bool CastFrom(object pObject) { return base.CastFrom(pObject); }
-    public override GhVaStyle Instantiate(TB.TbDbObjectId id) { return new GhVaStairStyle(id); }
+    public override GhVaStyle Instantiate(TbDbObjectId id) { return new GhVaStairStyle(id); }
 
     #region P/Invokes
 
@@ -31,10 +31,10 @@ namespace VisualARQ.Grasshopper.Types
     /// *e is reset before the native stair table lookup writes into it. The call passes true as a
     /// third argument, as the window style lookup does.
     /// </summary>
-    protected unsafe override TB.TbDbObjectId* GetTableID(TB.TbDbObjectId* e, TB.TbDbDatabase* pDatabase)
+    protected unsafe override TbDbObjectId* GetTableID(TbDbObjectId* e, TbDbDatabase* pDatabase)
     {
-      *e = new TB.TbDbObjectId();
-      Native.vadbGetStairStyleTableId(e, pDatabase, true);
+      *e = new TbDbObjectId();
+      Module1.vadbGetStairStyleTableId(e, pDatabase, true);
       return e;
     }
 

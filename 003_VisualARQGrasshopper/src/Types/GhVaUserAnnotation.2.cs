@@ -1,6 +1,4 @@
 using System;
-using VisualArq;
-using VisualARQ.Grasshopper.Goos;
 using Guid = System.Guid;
 
 namespace VisualARQ.Grasshopper.Types
@@ -36,7 +34,7 @@ namespace VisualARQ.Grasshopper.Types
     /// </summary>
     static unsafe GhVaUserAnnotation()
     {
-      Class = VADb.vadbGetUserAnnotationClass();
+      Class = Module1.vadbGetUserAnnotationClass();
     }
   }
 }

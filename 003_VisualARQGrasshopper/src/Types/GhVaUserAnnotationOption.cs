@@ -1,9 +1,6 @@
 using System;
 using Rhino.Geometry;
 using Quavevia.Grasshopper;
-using VisualARQ.Grasshopper.Goos;
-using VisualArq;
-
 namespace VisualARQ.Grasshopper.Types
 {
   public partial class GhVaUserAnnotationOption : TB_Option

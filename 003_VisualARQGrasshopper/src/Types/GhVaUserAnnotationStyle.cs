@@ -1,8 +1,6 @@
 using Grasshopper.Kernel.Types;
 using Quavevia;
 using Quavevia.Grasshopper.Types;
-using VA = VisualArq;
-
 namespace VisualARQ.Grasshopper.Types
 {
     /// <summary>
@@ -18,7 +16,7 @@ namespace VisualARQ.Grasshopper.Types
         /// </summary>
         static unsafe GhVaUserAnnotationStyle()
         {
-            Class = VA.UserAnnotationStyle.GetClass();
+            Class = Module1.GetUserAnnotationStyleClass();
         }
 
         /// <summary>

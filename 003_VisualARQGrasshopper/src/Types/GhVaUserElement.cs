@@ -85,7 +85,7 @@ namespace VisualARQ.Grasshopper.Types
     static unsafe GhVaUserElement()
     {
       // Set once for the type, before the first use.
-      Class = Module1.GetUserElementClass();
+      Class = Module1.UserElementRxClass();
     }
   };
 }

@@ -10,8 +10,8 @@ namespace VisualARQ.Grasshopper.Types
   {
     #region Constructor
 
-    public GhVaUserElementStyle(TB.TbDbObjectId objectId) : base(objectId) { }
-    public GhVaUserElementStyle(TB.TbDbHandle h, string name) : base(h, name) { }
+    public GhVaUserElementStyle(TbDbObjectId objectId) : base(objectId) { }
+    public GhVaUserElementStyle(TbDbHandle h, string name) : base(h, name) { }
     public GhVaUserElementStyle() { }
 
     #endregion
@@ -25,7 +25,7 @@ namespace VisualARQ.Grasshopper.Types
     #region Privates methods
 
     public unsafe override bool CastFrom(object pObject) { return base.CastFrom(pObject); }
-    public override GhVaStyle Instantiate(TB.TbDbObjectId id) { return new GhVaUserElementStyle(id); }
+    public override GhVaStyle Instantiate(TbDbObjectId id) { return new GhVaUserElementStyle(id); }
 
     #region P/Invokes
 
@@ -33,10 +33,10 @@ namespace VisualARQ.Grasshopper.Types
     /// The buffer is reset, then the native user element style table id is written into it. The
     /// pointer returned is the one passed in, not a new allocation.
     /// </summary>
-    protected unsafe override TB.TbDbObjectId* GetTableID(TB.TbDbObjectId* e, TB.TbDbDatabase* pDatabase)
+    protected unsafe override TbDbObjectId* GetTableID(TbDbObjectId* e, TbDbDatabase* pDatabase)
     {
-      *e = new TB.TbDbObjectId();
-      Native.vadbGetUserElementStyleTableId(e, pDatabase, true);
+      *e = new TbDbObjectId();
+      Module1.vadbGetUserElementStyleTableId(e, pDatabase, true);
       return e;
     }
 

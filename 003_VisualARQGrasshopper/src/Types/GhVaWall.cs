@@ -117,7 +117,7 @@ namespace VisualARQ.Grasshopper.Types
         /// </summary>
         unsafe static GhVaWall()
         {
-            Class = NativeMethods.WallClass();
+            Class = Module1.WallRxClass();
         }
 
     }

@@ -10,8 +10,8 @@ namespace VisualARQ.Grasshopper.Types
   {
     #region Constructor
 
-    public GhVaWindowStyle(TB.TbDbObjectId objectId) : base(objectId) { }
-    public GhVaWindowStyle(TB.TbDbHandle h, string name) : base(h, name) { }
+    public GhVaWindowStyle(TbDbObjectId objectId) : base(objectId) { }
+    public GhVaWindowStyle(TbDbHandle h, string name) : base(h, name) { }
     public GhVaWindowStyle() { }
     #endregion
 
@@ -27,7 +27,7 @@ namespace VisualARQ.Grasshopper.Types
     /// <summary>
     /// Returns a window style, so ids resolved through this type keep the concrete style class.
     /// </summary>
-    public override GhVaStyle Instantiate(TB.TbDbObjectId id) { return new GhVaWindowStyle(id); }
+    public override GhVaStyle Instantiate(TbDbObjectId id) { return new GhVaWindowStyle(id); }
 
     #region P/Invokes
 
@@ -35,10 +35,10 @@ namespace VisualARQ.Grasshopper.Types
     /// Writes a fresh id into the caller's buffer first. The native lookup then fills it, and the
     /// same pointer is returned.
     /// </summary>
-    protected unsafe override TB.TbDbObjectId* GetTableID(TB.TbDbObjectId* e, TB.TbDbDatabase* pDatabase)
+    protected unsafe override TbDbObjectId* GetTableID(TbDbObjectId* e, TbDbDatabase* pDatabase)
     {
-      *e = new TB.TbDbObjectId();
-      Native.vadbGetWindowStyleTableId(e, pDatabase, true);
+      *e = new TbDbObjectId();
+      Module1.vadbGetWindowStyleTableId(e, pDatabase, true);
       return e;
     }
 

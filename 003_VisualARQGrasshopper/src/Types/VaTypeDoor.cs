@@ -94,5 +94,13 @@ namespace VisualARQ.Grasshopper.Types
         {
             return new GhVaDoor(id);
         }
+
+        /// <summary>
+        /// Binds the door native class for this type.
+        /// </summary>
+        unsafe static GhVaDoor()
+        {
+            Class = Module1.DoorClass();
+        }
     }
 } // namespace

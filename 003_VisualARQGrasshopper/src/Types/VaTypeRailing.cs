@@ -71,5 +71,13 @@ namespace VisualARQ.Grasshopper.Types
         {
             return new GhVaRailing(id);
         }
+
+        /// <summary>
+        /// The class reference is assigned once per type in this static constructor.
+        /// </summary>
+        static unsafe GhVaRailing()
+        {
+            Class = Module1.GetRailingRxClass();
+        }
     }
 } // namespace

@@ -117,5 +117,13 @@ namespace VisualARQ.Grasshopper.Types
         {
             return new GhVaSlab(id);
         }
+
+        /// <summary>
+        /// The class reference is assigned once per type in this static constructor.
+        /// </summary>
+        static unsafe GhVaSlab()
+        {
+            Class = TbRxClass.TS_rxSlab();
+        }
     }
 } // namespace

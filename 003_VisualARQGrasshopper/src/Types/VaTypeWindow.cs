@@ -89,5 +89,13 @@ namespace VisualARQ.Grasshopper.Types
         {
             return new GhVaWindow(id);
         }
+
+        /// <summary>
+        /// The static constructor sets the class reference once, before the first use of this type.
+        /// </summary>
+        static unsafe GhVaWindow()
+        {
+            Class = Module1.GetWindowClass();
+        }
     }
 } // namespace

@@ -204,7 +204,7 @@ namespace VisualARQ.Grasshopper.Parameters
 
 		public override GH_Exposure Exposure => GH_Exposure.tertiary;
 
-		public override Bitmap Icon
+		protected override Bitmap Icon
 		{
 			get
 			{
@@ -251,7 +251,7 @@ namespace VisualARQ.Grasshopper.Extra
 
 		public override GH_Exposure Exposure => GH_Exposure.tertiary;
 
-		public override Bitmap Icon
+		protected override Bitmap Icon
 		{
 			get
 			{
@@ -293,7 +293,7 @@ namespace VisualARQ.Grasshopper.Extra
 
 		public override GH_Exposure Exposure => GH_Exposure.primary;
 
-		public override Bitmap Icon
+		protected override Bitmap Icon
 		{
 			get
 			{
@@ -321,7 +321,7 @@ namespace VisualARQ.Grasshopper.Extra
 }
 namespace VisualARQ.Grasshopper.Types
 {
-	public abstract class GhVaSpatial : TB_Object
+	public abstract partial class GhVaSpatial : TB_Object
 	{
 		private string mpReferenceName;
 
@@ -444,7 +444,7 @@ namespace VisualARQ.Grasshopper.Types
 			base.Dispose(false);
 		}
 	}
-	public class GhVaLevel : GhVaSpatial
+	public partial class GhVaLevel : GhVaSpatial
 	{
 		public override string TypeName => "Level";
 
@@ -462,7 +462,7 @@ namespace VisualARQ.Grasshopper.Types
 		{
 		}
 	}
-	public class GhVaBuilding : GhVaSpatial, IGH_BakeAwareData
+	public partial class GhVaBuilding : GhVaSpatial, IGH_BakeAwareData
 	{
 		public override string TypeName => "Building";
 

@@ -1,0 +1,162 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using Grasshopper.Kernel;
+using Grasshopper.Kernel.Parameters;
+using Grasshopper.Kernel.Types;
+using Quavevia.Grasshopper.Types;
+
+namespace Quavevia.Grasshopper
+{
+    /// <summary>
+    /// A class of the kernel's type system, as the library names it.
+    /// </summary>
+    public sealed class TB_Class
+    {
+    }
+
+    /// <summary>
+    /// Conversions between the kernel's geometry and Rhino's.
+    /// </summary>
+    public static class TB_GeCompatibility
+    {
+        /// <summary>
+        /// The transform that maps the world XY plane onto the plane.
+        /// </summary>
+        public static Rhino.Geometry.Transform TB_GeTransformToRTTransform(Rhino.Geometry.Plane plane)
+        {
+            return Rhino.Geometry.Transform.PlaneToPlane(Rhino.Geometry.Plane.WorldXY, plane);
+        }
+    }
+
+    /// <summary>
+    /// An integer parameter whose values have names and, optionally, icons.
+    /// </summary>
+    public class Param_Enum : Param_Integer
+    {
+        readonly Dictionary<int, Bitmap> mIcons = new Dictionary<int, Bitmap>();
+
+        public void AddNamedValue(string name, int value, Bitmap icon)
+        {
+            AddNamedValue(name, value);
+            mIcons[value] = icon;
+        }
+
+        public Bitmap ValueIcon(int value)
+        {
+            Bitmap icon;
+            return mIcons.TryGetValue(value, out icon) ? icon : null;
+        }
+    }
+
+    /// <summary>
+    /// Holds objects of the kernel that have geometry, picked by the kernel class they belong to.
+    /// </summary>
+    public abstract class TB_PersistentGeometryParam<T> : TB_PersistentParam<T> where T : TB_Entity
+    {
+        protected TB_PersistentGeometryParam(GH_InstanceDescription description, bool tagIsOptional)
+            : base(description, tagIsOptional)
+        {
+        }
+
+        /// <summary>
+        /// Picking an object in Rhino needs its viewports, so the pick is cancelled.
+        /// </summary>
+        protected static unsafe GH_GetterResult Get_ObjectSingular(string prompt, TbRxClass* objectClass, ref T value)
+        {
+            return GH_GetterResult.cancel;
+        }
+
+        protected static unsafe GH_GetterResult Get_ObjectPlural(string prompt, TbRxClass* objectClass, ref List<T> values)
+        {
+            return GH_GetterResult.cancel;
+        }
+    }
+
+    /// <summary>
+    /// A parameter that can take its value from the context a definition runs in.
+    /// </summary>
+    public abstract class TB_ContextualParam<T> : TB_PersistentParam<T> where T : class, IGH_Goo
+    {
+        protected TB_ContextualParam()
+        {
+        }
+
+        protected TB_ContextualParam(string name, string nickname, string description, string category, string subcategory)
+            : base(new GH_InstanceDescription(name, nickname, description, category, subcategory), false)
+        {
+        }
+
+        /// <summary>
+        /// The icon of the plain parameter with a mark in its corner.
+        /// </summary>
+        public static Bitmap ContextualiseIcon(Bitmap icon)
+        {
+            if (icon == null)
+                return null;
+            var contextual = new Bitmap(icon);
+            using (Graphics graphics = Graphics.FromImage(contextual))
+                graphics.FillEllipse(Brushes.Orange, contextual.Width - 8, contextual.Height - 8, 7, 7);
+            return contextual;
+        }
+    }
+
+    public abstract class TB_ContextualEntityParam<T> : TB_ContextualParam<T> where T : TB_Entity
+    {
+        protected TB_ContextualEntityParam()
+        {
+        }
+
+        protected TB_ContextualEntityParam(string name, string nickname, string description, string category, string subcategory)
+            : base(name, nickname, description, category, subcategory)
+        {
+        }
+
+        /// <summary>
+        /// The sets of object classes the context may give, one bit a set.
+        /// </summary>
+        public long AllowedClassSetMask { get; set; }
+    }
+
+    /// <summary>
+    /// Holds block definitions.
+    /// </summary>
+    public class TB_BlockParam : TB_PersistentParam<TB_Block>
+    {
+        public TB_BlockParam()
+            : base(new GH_InstanceDescription("Block", "Block", "Represents a list of block definitions", "Params", "Geometry"), false)
+        {
+        }
+
+        public override Guid ComponentGuid
+        {
+            get { return new Guid("{B7E1C4A2-5D3F-4E8A-9C16-2A7D0F4B8E53}"); }
+        }
+
+        public override GH_Exposure Exposure
+        {
+            get { return GH_Exposure.hidden; }
+        }
+    }
+
+    /// <summary>
+    /// Holds the block instances that exploding an object gives.
+    /// </summary>
+    public class TB_BlockReferenceParam : TB_PersistentParam<TB_Entity>
+    {
+        public TB_BlockReferenceParam()
+            : base(new GH_InstanceDescription("Block Instance", "BlockInst", "Represents a list of block instances", "Params", "Geometry"), false)
+        {
+        }
+
+        public override Guid ComponentGuid
+        {
+            get { return new Guid("{4C9D2E61-8B0A-4F37-A5E2-93D1C7F6B0A8}"); }
+        }
+
+        public override GH_Exposure Exposure
+        {
+            get { return GH_Exposure.hidden; }
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using System.Collections.Generic;
+using Rhino.Geometry;
+
+namespace VisualARQ.Grasshopper.Types
+{
+    public partial class GhVaProduct
+    {
+        /// <summary>
+        /// The preview shows the geometry the kernel gives for the product; the wire and mesh
+        /// caches are rebuilt from it.
+        /// </summary>
+        public override void UpdatePreview()
+        {
+            if (mPreviewGeometry != null)
+                return;
+            mPreviewGeometry = Geometry();
+            mWires = null;
+            mMeshes = null;
+        }
+
+        /// <summary>
+        /// The value the product's kernel object holds under the name, else the fallback.
+        /// </summary>
+        protected T Value<T>(string name, T fallback = default(T))
+        {
+            Tibo.DbObject obj = DbObject;
+            return obj == null ? fallback : obj.Get(name, fallback);
+        }
+
+        /// <summary>
+        /// The product's style id; a null id when it has the default style.
+        /// </summary>
+        protected TbDbObjectId StyleId()
+        {
+            return Value("Style", TbDbObjectId.Null);
+        }
+    }
+}
