@@ -32,7 +32,32 @@ namespace Example
             }
             foreach (string error in server.LoadErrors)
                 Console.WriteLine("Could not load " + error);
+
+            // A value list and an option parameter holding its default, solved in a document.
+            var doc = new GH_Document();
+            var alignment = (Grasshopper.Kernel.Special.GH_ValueList)Place(doc, server, "Wall Alignment");
+            alignment.SelectItem(2);
+            var options = (IGH_Param)Place(doc, server, "WallOpts");
+            Type optionType = options.Type.Assembly.GetType("VisualARQ.Grasshopper.Types.GhVaWallOption");
+            options.GetType().GetMethod("SetPersistentData", new[] { typeof(object[]) }).Invoke(options, new object[] { new[] { Activator.CreateInstance(optionType) } });
+            doc.NewSolution(false);
+            Console.WriteLine();
+            Print(alignment);
+            Print(options);
             return 0;
+        }
+
+        /// <summary>Places a new object of the plug-in, found by its name, in the document.</summary>
+        static IGH_DocumentObject Place(GH_Document doc, GH_ComponentServer server, string name)
+        {
+            IGH_DocumentObject obj = server.FindObjectByName(name, true, false).CreateInstance();
+            doc.AddObject(obj, false);
+            return obj;
+        }
+
+        static void Print(IGH_Param param)
+        {
+            Console.WriteLine("{0}: {1}", param.Name, string.Join(", ", param.VolatileItems.Select(item => item == null ? "<null>" : item.ToString())));
         }
     }
 }

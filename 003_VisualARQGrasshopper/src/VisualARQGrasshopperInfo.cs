@@ -15,6 +15,11 @@ namespace VisualARQ.Grasshopper
             get { return "VisualARQ"; }
         }
 
+        public override Bitmap Icon
+        {
+            get { return Module1.GetResourceBitmap("logo"); }
+        }
+
         public override string Description
         {
             get { return "VisualARQ Grasshopper Components"; }

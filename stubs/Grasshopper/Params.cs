@@ -55,7 +55,15 @@ namespace Grasshopper.Kernel
         }
         public IGH_ActiveObject OwnerObject { get; set; }
         public Type Type { get { return typeof(T); } }
-        public virtual string TypeName { get { return typeof(T).Name; } }
+        /// <summary>The name of the goo the parameter holds.</summary>
+        public virtual string TypeName
+        {
+            get
+            {
+                T instance = InstantiateT();
+                return instance != null ? instance.TypeName : typeof(T).Name;
+            }
+        }
 
         public GH_Structure<T> VolatileData { get { return m_data; } }
         public int VolatileDataCount { get { return m_data.DataCount; } }

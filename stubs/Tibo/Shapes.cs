@@ -71,7 +71,10 @@ namespace Tibo
         }
     }
 
-    /// <summary>The properties of kernel objects, by name.</summary>
+    /// <summary>The properties of kernel objects, by name: the names of the plug-in's property list
+    /// (name, description, tag, volume, area, length, width, height, elevation, alignment, ...),
+    /// compared without case, so a value stored as "AlignmentOffset" is the property
+    /// "alignmentOffset".</summary>
     public static class Properties
     {
         static readonly Dictionary<string, Func<DbObject, string, object>> s_providers = Shapes.Collect<Func<DbObject, string, object>, PropertyOfAttribute>(a => a.ClassName);
@@ -82,6 +85,8 @@ namespace Tibo
         {
             if (obj == null || name == null)
                 return null;
+            if (string.Equals(name, "name", StringComparison.OrdinalIgnoreCase))
+                return obj.Name;
             foreach (var pair in obj.Values)
                 if (string.Equals(pair.Key, name, StringComparison.OrdinalIgnoreCase))
                     return pair.Value;

@@ -25,9 +25,10 @@ namespace VisualARQ.Grasshopper.Util
         {
             if (rm == null)
             {
-                // "GhVa.resources" must be the embedded resource name inside the running assembly,
-                // or lookups fail when a resource is read.
-                rm = new ResourceManager("GhVa.resources", System.Reflection.Assembly.GetExecutingAssembly());
+                // "GhVa.resources" must be the embedded resource name inside the running assembly
+                // (the manager adds ".resources" to the base name), or lookups fail when a resource
+                // is read.
+                rm = new ResourceManager("GhVa", System.Reflection.Assembly.GetExecutingAssembly());
             }
             return rm;
         }

@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using GH_IO.Serialization;
+using Grasshopper.Kernel;
+using Grasshopper.Kernel.Parameters;
+using Grasshopper.Kernel.Types;
+using Rhino;
+using Rhino.Geometry;
+using VisualARQ.Grasshopper.Parameters;
+using VisualARQ.Grasshopper.Types;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The plug-in's parameters holding its goo in a document.</summary>
+    public class ParameterTests
+    {
+        static List<IGH_Goo> Collect(IGH_Param param)
+        {
+            var doc = new GH_Document();
+            doc.AddObject(param, false);
+            doc.NewSolution(false);
+            return param.VolatileItems.ToList();
+        }
+
+        [Fact]
+        public void ProductParamBakesItsObjectIntoTheDocument()
+        {
+            var doc = new RhinoDoc();
+            Tibo.DbObject wall = Tibo.Database.For(doc).Add("VaDbWall");
+            wall.Geometry = new Box(Plane.WorldXY, new Interval(0, 4), new Interval(0, 0.2), new Interval(0, 3)).ToBrep();
+            var param = new GhVaWallParam();
+            param.SetPersistentData(new GhVaWall(wall.Id));
+            Collect(param);
+
+            var ids = new List<Guid>();
+            Assert.True(param.IsBakeCapable);
+            param.BakeGeometry(doc, ids);
+
+            Guid id = Assert.Single(ids);
+            Assert.Equal(id, wall.RhinoObjectId);
+            Assert.Equal(new BoundingBox(0, 0, 0, 4, 0.2, 3), doc.Objects.Find(id).Geometry.GetBoundingBox(true));
+        }
+
+        [Fact]
+        public void StyleParamTakesAStyleByItsNameAsText()
+        {
+            Tibo.Database db = Tibo.Database.Active;
+            Tibo.DbObject style = db.Add("VaDbWallStyle", db.Table("VaDbWallStyle"), "Exterior 30");
+            var text = new Param_String();
+            text.SetPersistentData("Exterior 30", "Nowhere");
+            var param = new GhVaWallStyleParam();
+            param.AddSource(text);
+            var doc = new GH_Document();
+            doc.AddObject(text, false);
+            doc.AddObject(param, false);
+            doc.NewSolution(false);
+
+            var items = param.VolatileItems.ToList();
+            Assert.Equal(style.Id, ((GhVaWallStyle)items[0]).Id);
+            Assert.Equal("Exterior 30", items[0].ToString());
+            Assert.Null(items[1]);
+            Assert.NotEmpty(param.RuntimeMessages(GH_RuntimeMessageLevel.Error));
+        }
+
+        [Fact]
+        public void StyleParamWarnsOfAReferencedStyleItCannotFind()
+        {
+            var param = new GhVaWallStyleParam();
+            param.SetPersistentData(new GhVaWallStyle(new TbDbHandle(987654), "Lost style"));
+
+            Assert.Equal(new IGH_Goo[] { null }, Collect(param));
+            Assert.Contains("Wall Style 'Lost style' failed to load", Solve.Warnings(param));
+        }
+
+        [Fact]
+        public void OptionParamKeepsItsDefault()
+        {
+            var param = new GhVaWallOptionParam();
+            param.SetPersistentData(new GhVaWallOption());
+
+            var option = (GhVaWallOption)Assert.Single(Collect(param));
+            Assert.Equal((VaDbWall.Alignment.kCenter, 0.0, 0.0), (option.alignment(), option.alignmentOffset(), option.height()));
+            Assert.Equal("Wall Options", option.TypeName);
+        }
+
+        [Fact]
+        public void GooIsReadBackAsWritten()
+        {
+            Tibo.Database db = Tibo.Database.Active;
+            Tibo.DbObject style = db.Add("VaDbWallStyle", db.Table("VaDbWallStyle"), "Partition 10");
+            var written = new GhVaWallStyle(style.Id);
+            var chunk = new GH_LooseChunk("style");
+            Assert.True(written.Write(chunk));
+
+            var read = new GhVaWallStyle();
+            Assert.True(read.Read(chunk));
+            Assert.True(read.IsReferencedObject);
+            Assert.False(read.IsObjectLoaded);
+            Assert.True(read.LoadObject(RhinoDoc.ActiveDoc));
+            Assert.Equal(style.Id, read.Id);
+            Assert.Equal("Partition 10", read.Name);
+        }
+    }
+}

@@ -1,0 +1,55 @@
+using System.Collections.Generic;
+using System.Linq;
+using Grasshopper.Kernel;
+using Grasshopper.Kernel.Types;
+
+namespace Tests
+{
+    /// <summary>Places objects in a document, wires them and solves, as Grasshopper would.</summary>
+    public static class Solve
+    {
+        /// <summary>Wires each value (a parameter to take data from, else persistent data) into the
+        /// component's input of the same position, solves, and returns the component.</summary>
+        public static T Component<T>(T component, params object[] inputs) where T : GH_Component
+        {
+            var doc = new GH_Document();
+            doc.AddObject(component, false);
+            for (int i = 0; i < inputs.Length; i++)
+            {
+                if (inputs[i] == null)
+                    continue;
+                IGH_Param input = component.Params.Input[i];
+                if (inputs[i] is IGH_Param source)
+                {
+                    doc.AddObject(source, false);
+                    input.AddSource(source);
+                }
+                else
+                {
+                    var persistent = input.GetType().GetMethod("SetPersistentData", new[] { typeof(object[]) });
+                    persistent.Invoke(input, new object[] { new[] { inputs[i] } });
+                }
+            }
+            doc.NewSolution(false);
+            return component;
+        }
+
+        /// <summary>The items of an output.</summary>
+        public static List<IGH_Goo> Output(GH_Component component, int index)
+        {
+            return component.Params.Output[index].VolatileItems.ToList();
+        }
+
+        public static T Single<T>(GH_Component component, int index)
+        {
+            T value = default(T);
+            Xunit.Assert.True(GH_DataAccess.Cast(Xunit.Assert.Single(Output(component, index)), ref value));
+            return value;
+        }
+
+        public static IList<string> Warnings(IGH_ActiveObject obj)
+        {
+            return obj.RuntimeMessages(GH_RuntimeMessageLevel.Warning);
+        }
+    }
+}
