@@ -29,7 +29,7 @@ namespace Tests
         {
             var doc = new RhinoDoc();
             Tibo.DbObject wall = Tibo.Database.For(doc).Add("VaDbWall");
-            wall.Geometry = new Box(Plane.WorldXY, new Interval(0, 4), new Interval(0, 0.2), new Interval(0, 3)).ToBrep();
+            wall.Set("PathCurve", new LineCurve(new Point3d(0, 0.1, 0), new Point3d(4, 0.1, 0))).Set("Height", 3.0);
             var param = new GhVaWallParam();
             param.SetPersistentData(new GhVaWall(wall.Id));
             Collect(param);
@@ -40,7 +40,7 @@ namespace Tests
 
             Guid id = Assert.Single(ids);
             Assert.Equal(id, wall.RhinoObjectId);
-            Assert.Equal(new BoundingBox(0, 0, 0, 4, 0.2, 3), doc.Objects.Find(id).Geometry.GetBoundingBox(true));
+            Solve.AssertBox(new BoundingBox(0, 0, 0, 4, 0.2, 3), doc.Objects.Find(id).Geometry.GetBoundingBox(true));
         }
 
         [Fact]

@@ -21,7 +21,7 @@ namespace Tests
                 IGH_Param input = component.Params.Input[i];
                 if (inputs[i] is IGH_Param source)
                 {
-                    doc.AddObject(source, false);
+                    AddWithUpstream(doc, source.OwnerObject ?? source);
                     input.AddSource(source);
                 }
                 else
@@ -32,6 +32,18 @@ namespace Tests
             }
             doc.NewSolution(false);
             return component;
+        }
+
+        /// <summary>Adds an object and, first, the objects its inputs are wired to.</summary>
+        static void AddWithUpstream(GH_Document doc, IGH_DocumentObject obj)
+        {
+            if (doc.Objects.Contains(obj))
+                return;
+            IEnumerable<IGH_Param> inputs = obj is GH_Component c ? c.Params.Input : new List<IGH_Param> { (IGH_Param)obj };
+            foreach (IGH_Param input in inputs)
+                foreach (IGH_Param source in input.Sources)
+                    AddWithUpstream(doc, source.OwnerObject ?? source);
+            doc.AddObject(obj, false);
         }
 
         /// <summary>The items of an output.</summary>
@@ -45,6 +57,11 @@ namespace Tests
             T value = default(T);
             Xunit.Assert.True(GH_DataAccess.Cast(Xunit.Assert.Single(Output(component, index)), ref value));
             return value;
+        }
+
+        public static void AssertBox(Rhino.Geometry.BoundingBox expected, Rhino.Geometry.BoundingBox actual)
+        {
+            Xunit.Assert.True(expected.Min.DistanceTo(actual.Min) < 1e-9 && expected.Max.DistanceTo(actual.Max) < 1e-9, "Expected " + expected + ", got " + actual);
         }
 
         public static IList<string> Warnings(IGH_ActiveObject obj)

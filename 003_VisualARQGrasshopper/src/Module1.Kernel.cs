@@ -194,6 +194,11 @@ internal partial class Module1
     internal static unsafe void vadbGetPlanViewStyleTableId(TbDbObjectId* pTableId, TbDbDatabase* pDatabase) => Kernel.StyleTableId(pTableId, "VaDbPlanViewStyle", pDatabase);
     internal static unsafe void vadbGetCurveGuideStyleTableId(TbDbObjectId* pTableId, TbDbDatabase* pDatabase) => Kernel.StyleTableId(pTableId, "VaDbCurveGuideStyle", pDatabase);
 
+    // Blocks
+
+    /// <summary>The active document's default block, which stands for "the style's own" where a block or a profile is asked for.</summary>
+    internal static TbDbObjectId DefaultBlock => Kernel.DefaultBlock(Tibo.Database.Active);
+
     // Ids, vectors and errors
 
     internal static unsafe int ObjectIdArrayLength(TbDbObjectIdArray* pArray) => pArray == null ? 0 : pArray->length;

@@ -26,7 +26,7 @@ namespace Tibo
         public string Name { get; }
     }
 
-    public static unsafe class Kernel
+    public static unsafe partial class Kernel
     {
         /// <summary>The object an 8-byte id or a pointer stands for.</summary>
         public static DbObject Object(void* pointer) { return DbObject.From(pointer); }
@@ -212,6 +212,15 @@ namespace Tibo
                 *tableId = TbDbObjectId.Null;
             else
                 StyleTableId(tableId, cls.Name, database);
+        }
+
+        /// <summary>The database's default block: an empty block that stands for "the style's own"
+        /// where a block or a profile is asked for; made on first use.</summary>
+        public static TbDbObjectId DefaultBlock(Database database)
+        {
+            DbObject table = database.Table("TbDbBlockTableRecord");
+            DbObject block = Database.FindEntry(table, "*Default") ?? database.Add("TbDbBlockTableRecord", table, "*Default");
+            return block.Id;
         }
 
         // --- errors and strings ---

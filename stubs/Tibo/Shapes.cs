@@ -58,6 +58,139 @@ namespace Tibo
             return stored;
         }
 
+        /// <summary>The curve as a polyline: its own points when it is one, else points along it
+        /// (an arc's every 5 degrees, another curve's 16 a span).</summary>
+        public static Polyline Polyline(Curve curve)
+        {
+            Polyline polyline;
+            if (curve.TryGetPolyline(out polyline))
+                return polyline;
+            polyline = new Polyline();
+            if (curve.IsLinear())
+            {
+                polyline.Add(curve.PointAtStart);
+                polyline.Add(curve.PointAtEnd);
+                return polyline;
+            }
+            Arc arc;
+            int count = curve.TryGetArc(out arc) ? Math.Max(2, (int)Math.Ceiling(arc.AngleDegrees / 5)) : 16 * Math.Max(1, curve.SpanCount);
+            Interval domain = curve.Domain;
+            for (int i = 0; i <= count; i++)
+                polyline.Add(curve.PointAt(domain.ParameterAt((double)i / count)));
+            return polyline;
+        }
+
+        /// <summary>The curve's length: exact for lines, polylines and arcs, else along its polyline.</summary>
+        public static double Length(Curve curve)
+        {
+            Arc arc;
+            if (!curve.IsLinear() && curve.TryGetArc(out arc))
+                return arc.Length;
+            return Polyline(curve).Length;
+        }
+
+        /// <summary>The parameter of the curve's point closest to the point: the nearest of 256
+        /// samples, refined by halving steps.</summary>
+        public static double ClosestParameter(Curve curve, Point3d point)
+        {
+            Interval domain = curve.Domain;
+            const int samples = 256;
+            double best = domain.Min, bestDistance = double.MaxValue;
+            for (int i = 0; i <= samples; i++)
+            {
+                double t = domain.ParameterAt((double)i / samples);
+                double distance = curve.PointAt(t).DistanceTo(point);
+                if (distance < bestDistance)
+                {
+                    best = t;
+                    bestDistance = distance;
+                }
+            }
+            for (double step = domain.Length / samples; step > domain.Length * 1e-12; step /= 2)
+            {
+                foreach (double t in new[] { best - step, best + step })
+                {
+                    if (!domain.IncludesParameter(t))
+                        continue;
+                    double distance = curve.PointAt(t).DistanceTo(point);
+                    if (distance < bestDistance)
+                    {
+                        best = t;
+                        bestDistance = distance;
+                    }
+                }
+            }
+            return best;
+        }
+
+        /// <summary>The polyline moved sideways in plan: each point by the distance to the left of
+        /// the path (negative to the right), mitred at the corners.</summary>
+        public static Polyline OffsetLeft(Polyline path, double distance)
+        {
+            var offset = new Polyline();
+            int n = path.Count;
+            bool closed = path.IsClosed;
+            for (int i = 0; i < n; i++)
+            {
+                Vector3d before = Vector3d.Unset, after = Vector3d.Unset;
+                if (i > 0)
+                    before = LeftNormal(path[i] - path[i - 1]);
+                else if (closed)
+                    before = LeftNormal(path[0] - path[n - 2]);
+                if (i < n - 1)
+                    after = LeftNormal(path[i + 1] - path[i]);
+                else if (closed)
+                    after = LeftNormal(path[1] - path[0]);
+                Vector3d normal = !before.IsValid ? after : !after.IsValid ? before : before + after;
+                normal.Unitize();
+                double scale = before.IsValid ? normal * before : 1.0;
+                offset.Add(path[i] + normal * (distance / (Math.Abs(scale) < 1e-9 ? 1.0 : scale)));
+            }
+            return offset;
+        }
+
+        static Vector3d LeftNormal(Vector3d direction)
+        {
+            var normal = new Vector3d(-direction.Y, direction.X, 0);
+            normal.Unitize();
+            return normal;
+        }
+
+        /// <summary>The solid between two offsets of a path (distances to its left), from the path's
+        /// height plus the elevation, up by the height; a closed path gives two halves.</summary>
+        public static Brep SweepPath(Curve path, double left, double right, double elevation, double height)
+        {
+            Polyline polyline = Polyline(path);
+            if (polyline.Count < 2 || Math.Abs(left - right) < 1e-9 || height <= 0)
+                return null;
+            var pieces = new List<Polyline>();
+            if (polyline.IsClosed && polyline.Count > 3)
+            {
+                int half = polyline.Count / 2;
+                pieces.Add(new Polyline(polyline.GetRange(0, half + 1)));
+                pieces.Add(new Polyline(polyline.GetRange(half, polyline.Count - half)));
+            }
+            else
+            {
+                pieces.Add(polyline);
+            }
+            var solid = new Brep();
+            foreach (Polyline piece in pieces)
+            {
+                Polyline l = OffsetLeft(piece, left), r = OffsetLeft(piece, right);
+                var profile = new Polyline(l);
+                for (int i = r.Count - 1; i >= 0; i--)
+                    profile.Add(r[i]);
+                profile.Add(profile[0]);
+                profile.Transform(Transform.Translation(0, 0, elevation));
+                Brep part = ExtrudeProfile(new PolylineCurve(profile), new Vector3d(0, 0, height));
+                if (part == null)
+                    return null;
+                solid.Append(part);
+            }
+            return solid;
+        }
+
         /// <summary>A closed planar profile swept along its plane's normal by the direction's
         /// length, towards the direction: a closed solid; null when that cannot be made.</summary>
         public static Brep ExtrudeProfile(Curve profile, Vector3d direction)

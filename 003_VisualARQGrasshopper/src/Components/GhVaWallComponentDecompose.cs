@@ -50,6 +50,21 @@ namespace VisualARQ.Grasshopper.Components
       pManager.AddIntegerParameter("Function", "F", "Layer Construction Function\n0=None, 1=Structure, 2=Insulation, 3=Finish, 4=Decoration", GH_ParamAccess.item);
     }
     
+    protected override void SolveInstance(IGH_DataAccess DA)
+    {
+        GhVaWallComponent layer = null;
+        if (!GetDataComponent(DA, 0, ref layer))
+            return;
+        SetDataString(DA, 0, layer.Name);
+        SetDataNumber(DA, 1, layer.Value("Thickness", 0.0));
+        DA.SetData(2, layer.Value("Core", false));
+        DA.SetData(3, layer.Value("WrappingEnds", false));
+        DA.SetData(4, layer.Value("WrappingOpenings", false));
+        SetDataNumber(DA, 5, layer.Value("TopOffset", 0.0));
+        SetDataNumber(DA, 6, layer.Value("BottomOffset", 0.0));
+        DA.SetData(7, layer.Value("Function", 0));
+    }
+
     protected override Bitmap Icon
     {
       get { return Module1.GetResourceBitmap("GhVaWallComponentDecompose"); }

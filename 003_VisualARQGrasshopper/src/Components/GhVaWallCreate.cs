@@ -15,6 +15,9 @@ namespace VisualARQ.Grasshopper.Components
   /// </summary>
   public class GhVaWallCreate: VA_BakeComponent
 	{
+    public GhVaWallCreate() : base("Wall", "Wall", "Create a wall from path curve.",
+      "VisualARQ", "01.Wall") { }
+
 
     public override Guid ComponentGuid
     {
@@ -50,6 +53,30 @@ namespace VisualARQ.Grasshopper.Components
         GH_ParamAccess.list);
     }
 
+
+    /// <summary>
+    /// Makes a wall along the curve in the document's kernel database, set up by the options.
+    /// </summary>
+    protected override unsafe void SolveInstance(IGH_DataAccess DA)
+    {
+        Curve curve = null;
+        GhVaWallOption option = null;
+        if (!DA.GetData(0, ref curve) || !DA.GetData(1, ref option))
+            return;
+        TbDbObjectId styleId;
+        option.styleId(&styleId);
+        Tibo.DbObject wall = Tibo.Database.Active.Add("VaDbWall");
+        TbGeCurve3d* path = Module1.ge_cast(curve);
+        Tibo.ErrorStatus status = Module1.ConfigureWall((VaDbWall*)wall.Pointer, styleId, path, 0.0, option);
+        Module1.kill(path, 1U);
+        if (status != Tibo.ErrorStatus.eOk)
+        {
+            wall.Erased = true;
+            AddVisualARQError(status);
+            return;
+        }
+        SetDataProduct(DA, 0, wall.Id);
+    }
 
     protected override Bitmap Icon
     {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Drawing;
 using Grasshopper.Kernel;
 using Rhino.Geometry;
-using VisualARQ.Walls;
 using VisualARQ.Grasshopper.Parameters;
 using VisualARQ.Grasshopper.Types;
 using Quavevia.Grasshopper;
@@ -43,7 +42,29 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddParameter(new GhVaWallParam(), "Wall", "W", "Resulting wall", GH_ParamAccess.item);
         }
 
-        protected override Bitmap Icon { get { return LoadIcon.GetResourceBitmap("GhVaWallFromSolid"); } }
+        /// <summary>
+        /// A wall of the style whose solid is the breps and whose path is the curve.
+        /// </summary>
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaWallStyle style = null;
+            var breps = new System.Collections.Generic.List<Brep>();
+            Curve curve = null;
+            if (!GetDataStyle(DA, 0, ref style) || !DA.GetDataList(1, breps) || !DA.GetData(2, ref curve))
+                return;
+            Tibo.DbObject wall = Tibo.Database.Active.Add("VaDbWall");
+            Tibo.ErrorStatus status = Module1.dzd((VaDbProduct*)wall.Pointer, style.Id);
+            if (status != Tibo.ErrorStatus.eOk)
+            {
+                wall.Erased = true;
+                AddVisualARQError(status);
+                return;
+            }
+            wall.Set("PathCurve", curve.DuplicateCurve()).Set("Solids", breps.ConvertAll(brep => brep.DuplicateBrep()));
+            SetDataProduct(DA, 0, wall.Id);
+        }
+
+        protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GhVaWallFromSolid"); } }
         
     }
 }

@@ -1,9 +1,10 @@
+using Grasshopper.Kernel.Types;
+using VisualARQ.Grasshopper.Types;
 using System;
 using System.Drawing;
 
 using Grasshopper.Kernel;
 using Rhino.Geometry;
-using VisualARQ.Walls;
 using VisualARQ.Grasshopper.Parameters;
 
 namespace VisualARQ.Grasshopper.Components
@@ -32,6 +33,16 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddNumberParameter("Bottom Offset", "BO", "Layer Bottom Offsets", GH_ParamAccess.list);
         }
 
-        protected override Bitmap Icon { get { return LoadIcon.GetResourceBitmap("GhVaWallGetLayerProperties"); } }
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaWall wall = null;
+            if (!GetDataProduct(DA, 0, ref wall) || wall.DbObject == null)
+                return;
+            DA.SetDataList(0, Tibo.Walls.LayerValues(wall.DbObject, "Thickness"));
+            DA.SetDataList(1, Tibo.Walls.LayerValues(wall.DbObject, "TopOffset"));
+            DA.SetDataList(2, Tibo.Walls.LayerValues(wall.DbObject, "BottomOffset"));
+        }
+
+        protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GhVaWallGetLayerProperties"); } }
     }
 }

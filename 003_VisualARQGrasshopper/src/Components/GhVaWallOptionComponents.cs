@@ -37,6 +37,19 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddNumberParameter("Height", "H", "Wall height", GH_ParamAccess.item);
         }
 
-        protected override Bitmap Icon { get { return LoadIcon.GetResourceBitmap("GhVaWallOptionDecompose"); } }
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaWallOption option = null;
+            if (!DA.GetData(0, ref option))
+                return;
+            TbDbObjectId styleId;
+            option.styleId(&styleId);
+            SetDataStyle(DA, 0, styleId.IsNull ? new GhVaWallStyle() : new GhVaWallStyle(styleId));
+            DA.SetData(1, (int)option.alignment());
+            SetDataNumber(DA, 2, option.alignmentOffset());
+            SetDataNumber(DA, 3, option.height());
+        }
+
+        protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GhVaWallOptionDecompose"); } }
     }
 }

@@ -38,11 +38,11 @@ namespace VisualARQ.Grasshopper.Components
             Param_Enum aliParam = pManager[1] as Param_Enum;
             if (aliParam != null)
             {
-                Bitmap icon = LoadIcon.GetResourceBitmap("GhVaAlignHorLeft");
+                Bitmap icon = Module1.GetResourceBitmap("GhVaAlignHorLeft");
                 aliParam.AddNamedValue("Left", 0, icon);
-                icon = LoadIcon.GetResourceBitmap("GhVaAlignHorCenter");
+                icon = Module1.GetResourceBitmap("GhVaAlignHorCenter");
                 aliParam.AddNamedValue("Center", 1, icon);
-                icon = LoadIcon.GetResourceBitmap("GhVaAlignHorRight");
+                icon = Module1.GetResourceBitmap("GhVaAlignHorRight");
                 aliParam.AddNamedValue("Right", 2, icon);
             }
             pManager.AddNumberParameter("Offset", "O", "Wall alignment offset", GH_ParamAccess.item, 0.0);
@@ -55,7 +55,20 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddParameter(new GhVaWallOptionParam(), "Options", "O", "Resulting wall options", GH_ParamAccess.item);
         }
 
-        protected override Bitmap Icon { get { return LoadIcon.GetResourceBitmap("GhVaWallOption"); } }
+        /// <summary>
+        /// The empty style stands for the default one; the alignment code is kept as given.
+        /// </summary>
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaWallStyle style = null;
+            int align = 1;
+            double offset = 0, height = 0;
+            if (!GetDataStyle(DA, 0, ref style) || !DA.GetData(1, ref align) || !DA.GetData(2, ref offset) || !DA.GetData(3, ref height))
+                return;
+            SetDataOption(DA, 0, new GhVaWallOption(style.Id, (VaDbWall.Alignment)align, offset, height));
+        }
+
+        protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GhVaWallOption"); } }
         
     }
 }

@@ -1,8 +1,9 @@
+using Grasshopper.Kernel.Types;
+using VisualARQ.Grasshopper.Types;
 using System;
 using System.Drawing;
 using Grasshopper.Kernel;
 using Rhino.Geometry;
-using VisualARQ.Walls;
 using VisualARQ.Grasshopper.Parameters;
 
 namespace VisualARQ.Grasshopper.Components
@@ -43,6 +44,43 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddParameter(new GhVaWallParam(), "Wall", "W", "Resulting wall", GH_ParamAccess.item);
         }
 
-        protected override Bitmap Icon { get { return LoadIcon.GetResourceBitmap("GhVaWallSetLayerProperties"); } }
+        /// <summary>
+        /// A copy of the wall whose layers (those indexed, else all in order) take the given values;
+        /// a value that is not a number gives the layer back its style's value.
+        /// </summary>
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaWall wall = null;
+            if (!GetDataProduct(DA, 0, ref wall) || wall.DbObject == null)
+                return;
+            var indices = new System.Collections.Generic.List<int>();
+            DA.GetDataList(1, indices);
+            int layerCount = Tibo.Walls.LayerValues(wall.DbObject, "Thickness").Count;
+            Tibo.DbObject copy = wall.DbObject.Clone(null);
+            string[] properties = { "Thickness", "TopOffset", "BottomOffset" };
+            for (int p = 0; p < properties.Length; p++)
+            {
+                var values = new System.Collections.Generic.List<IGH_Goo>();
+                if (!DA.GetDataList(p + 2, values))
+                    continue;
+                double?[] overrides = (double?[])(copy.Get<double?[]>("Layer" + properties[p]) ?? new double?[layerCount]).Clone();
+                System.Array.Resize(ref overrides, layerCount);
+                for (int i = 0; i < values.Count; i++)
+                {
+                    int layer = indices.Count > 0 ? (i < indices.Count ? indices[i] : -1) : i;
+                    if (layer < 0 || layer >= layerCount)
+                    {
+                        AddRuntimeMessage(GH_RuntimeMessageLevel.Warning, string.Format("Layer index {0} is out of range.", layer));
+                        continue;
+                    }
+                    double value = 0;
+                    overrides[layer] = values[i] != null && values[i].CastTo(ref value) ? value : (double?)null;
+                }
+                copy.Set("Layer" + properties[p], overrides);
+            }
+            SetDataProduct(DA, 0, copy.Id);
+        }
+
+        protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GhVaWallSetLayerProperties"); } }
     }
 }

@@ -1,12 +1,11 @@
+using Grasshopper.Kernel.Types;
+using VisualARQ.Grasshopper.Types;
 using System;
 
 using System.Drawing;
 using Grasshopper.Kernel;
 using Rhino.Geometry;
 using VisualARQ.Grasshopper.Parameters;
-using VisualARQ.Grasshopper.Bake;
-using VisualARQ.Architecture;
-
 namespace VisualARQ.Grasshopper.Components
 {
     /// <summary>
@@ -35,6 +34,33 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddParameter(new GhVaWallParam(), "Wall", "W", "Resulting walls", GH_ParamAccess.list);
         }
 
-        protected override Bitmap Icon { get { return LoadIcon.GetResourceBitmap("GhVaWallSplit"); } }
+        /// <summary>
+        /// Two copies of the wall, each along one part of its path split at the point of the path
+        /// closest to the split point.
+        /// </summary>
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaWall wall = null;
+            Point3d point = Point3d.Unset;
+            if (!GetDataProduct(DA, 0, ref wall) || !DA.GetData(1, ref point))
+                return;
+            Curve path = wall.PathCurve();
+            Curve[] parts = path == null ? null : path.Split(Tibo.Shapes.ClosestParameter(path, point));
+            if (parts == null || parts.Length != 2)
+            {
+                AddRuntimeMessage(GH_RuntimeMessageLevel.Warning, "The point does not split the wall's path.");
+                return;
+            }
+            var walls = new System.Collections.Generic.List<GhVaProduct>();
+            foreach (Curve part in parts)
+            {
+                Tibo.DbObject half = wall.DbObject.Clone(null);
+                half.Set("PathCurve", part);
+                walls.Add(CreateVARQProduct(half.Id));
+            }
+            SetDataProductList(DA, 0, walls);
+        }
+
+        protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GhVaWallSplit"); } }
     }
 }

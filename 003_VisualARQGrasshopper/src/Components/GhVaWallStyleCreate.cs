@@ -5,9 +5,6 @@ using System.Drawing;
 using Grasshopper.Kernel;
 using Rhino.Geometry;
 using VisualARQ.Grasshopper.Parameters;
-using VisualARQ.Walls;
-using VisualARQ.Bake;
-using VisualARQ.Architecture;
 using VisualARQ.Grasshopper.Types;
 using Quavevia;
 using Grasshopper.Kernel.Types;
@@ -33,7 +30,51 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddParameter(new GhVaWallStyleParam(), "Style", "S", "Resulting wall style", GH_ParamAccess.item);
         }
 
-        protected override Bitmap Icon { get { return LoadIcon.GetResourceBitmap("GhVaWallStyleCreate"); } }
+        /// <summary>
+        /// The inputs are the outputs of Deconstruct Wall Style.
+        /// </summary>
+        protected override void RegisterInputParams(GH_InputParamManager pManager)
+        {
+            pManager.AddTextParameter("Name", "N", "Wall style name", GH_ParamAccess.item);
+            pManager.AddParameter(new GhVaComponentParam<GhVaComponent>(), "Layers", "L", "Wall style layers", GH_ParamAccess.list);
+            pManager.AddNumberParameter("Height", "H", "Wall height", GH_ParamAccess.item, Tibo.Walls.DefaultHeight);
+            pManager.AddIntegerParameter("Wrapping Ends", "E", "Wrapping\nNone=0, Exterior=1, Interior=2", GH_ParamAccess.item, 0);
+            pManager.AddIntegerParameter("Wrapping Openings", "O", "Wrapping\nNone=0, Exterior=1, Interior=2", GH_ParamAccess.item, 0);
+        }
+
+        /// <summary>
+        /// Makes the style of this name in the document's wall style table (a style of the same name
+        /// is replaced) with copies of the layers.
+        /// </summary>
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            string name = null;
+            var layers = new System.Collections.Generic.List<GhVaComponent>();
+            double height = 0;
+            int wrappingEnds = 0, wrappingOpenings = 0;
+            if (!DA.GetData(0, ref name) || !DA.GetDataList(1, layers) || !DA.GetData(2, ref height) || !DA.GetData(3, ref wrappingEnds) || !DA.GetData(4, ref wrappingOpenings))
+                return;
+            Tibo.Database database = Tibo.Database.Active;
+            TbDbObjectId tableId;
+            Module1.vadbGetWallStyleTableId(&tableId, database.Pointer, true);
+            Tibo.DbObject table = Tibo.DbObject.From(tableId);
+            Tibo.DbObject style = Tibo.Database.FindEntry(table, name);
+            if (style == null)
+                style = database.Add("VaDbWallStyle", table, name);
+            foreach (Tibo.DbObject old in style.Children.ToArray())
+                old.Erased = true;
+            style.Children.Clear();
+            style.Set("Height", height).Set("WrappingEnds", wrappingEnds).Set("WrappingOpenings", wrappingOpenings);
+            var result = new GhVaWallStyle(style.Id);
+            if (!result.AddComponents(layers.Where(layer => layer is GhVaWallComponent).ToList()))
+            {
+                AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "A layer could not be added to the style.");
+                return;
+            }
+            SetDataStyle(DA, 0, result);
+        }
+
+        protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GhVaWallStyleCreate"); } }
         
     }
 }

@@ -3,12 +3,8 @@ using System;
 using System.Drawing;
 using Grasshopper.Kernel;
 using Rhino.Geometry;
-using VisualARQ.Architecture;
-using VisualARQ.Walls;
 using VisualARQ.Grasshopper.Parameters;
 using VisualARQ.Grasshopper.Types;
-using VisualARQ.Grasshopper.Goo.Architecture;
-
 namespace VisualARQ.Grasshopper.Components
 {
     /// <summary>
@@ -39,6 +35,18 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddIntegerParameter("Wrapping Openings", "O", "Wrapping\nNone=0, Exterior=1, Interior=2", GH_ParamAccess.item);
         }
 
-        protected override Bitmap Icon { get { return LoadIcon.GetResourceBitmap("GhVaWallStyleDecompose"); } }
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaWallStyle style = null;
+            if (!GetDataStyle(DA, 0, ref style) || !style.IsObjectLoaded)
+                return;
+            SetDataString(DA, 0, style.Name);
+            SetDataComponentList(DA, 1, (VaDbComponent*)style.DbObject.Pointer);
+            SetDataNumber(DA, 2, style.Value("Height", 0.0));
+            DA.SetData(3, style.Value("WrappingEnds", 0));
+            DA.SetData(4, style.Value("WrappingOpenings", 0));
+        }
+
+        protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GhVaWallStyleDecompose"); } }
     }
 }

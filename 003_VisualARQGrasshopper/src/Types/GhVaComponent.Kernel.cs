@@ -11,6 +11,27 @@ namespace VisualARQ.Grasshopper.Types
         public GhVaComponent(TbDbHandle h) : base(h) { }
 
         /// <summary>
+        /// The component's name in the kernel.
+        /// </summary>
+        public virtual string Name
+        {
+            get
+            {
+                DbObject component = DbObject;
+                return component == null ? null : component.Name;
+            }
+        }
+
+        /// <summary>
+        /// The value the component's kernel object holds under the name, else the fallback.
+        /// </summary>
+        public T Value<T>(string name, T fallback = default(T))
+        {
+            DbObject component = DbObject;
+            return component == null ? fallback : component.Get(name, fallback);
+        }
+
+        /// <summary>
         /// A copy of this component made a sub-component of the owner; null when either is not
         /// loaded.
         /// </summary>

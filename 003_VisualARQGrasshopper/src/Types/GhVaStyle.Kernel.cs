@@ -22,7 +22,7 @@ namespace VisualARQ.Grasshopper.Types
         /// <summary>
         /// The style's name: the kernel object's, else the name it was referenced by.
         /// </summary>
-        public string Name
+        public override string Name
         {
             get
             {
@@ -49,6 +49,15 @@ namespace VisualARQ.Grasshopper.Types
                 return false;
             Id = style.Id;
             return true;
+        }
+
+        /// <summary>
+        /// A style is valid when it is loaded, or when it is the empty style that stands for the
+        /// default one.
+        /// </summary>
+        public override bool IsValid
+        {
+            get { return IsObjectLoaded || (!IsReferencedObject && Id.IsNull && mpReferenceName == null); }
         }
 
         public override string IsValidWhyNot

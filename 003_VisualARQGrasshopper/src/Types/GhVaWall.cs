@@ -79,7 +79,7 @@ namespace VisualARQ.Grasshopper.Types
     ///     Product class for Wall.
     ///   </para>
     /// </summary>
-    public class GhVaWall : GhVaHost
+    public partial class GhVaWall : GhVaHost
     {
 
         public GhVaWall(TbDbObjectId id) : base(id)

@@ -7,7 +7,7 @@ namespace VisualARQ.Grasshopper.Types
     /// <summary>
     /// Retrieves or stores the data specific to the object.
     /// </summary>
-    public class GhVaWallStyle : GhVaStyle
+    public partial class GhVaWallStyle : GhVaStyle
     {
         #region Constructors
         public GhVaWallStyle(TbDbObjectId id) : base(id) { }

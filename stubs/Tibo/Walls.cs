@@ -1,0 +1,141 @@
+// Stand-in for the BIM kernel's walls (the kernel is not rebuilt): a wall's solid is its path
+// swept sideways by its thickness and up by its height; its thickness is the sum of its style's
+// layers (or of its own overrides of them). A wall with no style takes the kernel's default wall
+// style: one layer 0.2 thick, 3 high.
+using System;
+using System.Collections.Generic;
+using Rhino.Geometry;
+
+namespace Tibo
+{
+    public static class Walls
+    {
+        public const double DefaultThickness = 0.2;
+        public const double DefaultHeight = 3.0;
+
+        /// <summary>The wall's style, or null when it has the default one.</summary>
+        public static DbObject Style(DbObject wall)
+        {
+            DbObject style = DbObject.From(wall.Get("Style", TbDbObjectId.Null));
+            return style == null || style.Erased ? null : style;
+        }
+
+        /// <summary>The layers of a style, in order.</summary>
+        public static List<DbObject> Layers(DbObject style)
+        {
+            var layers = new List<DbObject>();
+            if (style != null)
+                foreach (DbObject child in style.Children)
+                    if (!child.Erased && child.IsA("VaDbWallComponent"))
+                        layers.Add(child);
+            return layers;
+        }
+
+        /// <summary>The wall's value of a layer property: its own override, else its style's layer's;
+        /// one value a layer (the default style has one layer).</summary>
+        public static List<double> LayerValues(DbObject wall, string property)
+        {
+            List<DbObject> layers = Layers(Style(wall));
+            var values = new List<double>();
+            if (layers.Count == 0)
+                values.Add(property == "Thickness" ? DefaultThickness : 0.0);
+            foreach (DbObject layer in layers)
+                values.Add(layer.Get(property, 0.0));
+            double?[] overrides = wall.Get<double?[]>("Layer" + property);
+            if (overrides != null)
+                for (int i = 0; i < values.Count && i < overrides.Length; i++)
+                    if (overrides[i].HasValue)
+                        values[i] = overrides[i].Value;
+            return values;
+        }
+
+        public static double Thickness(DbObject wall)
+        {
+            double thickness = 0;
+            foreach (double layer in LayerValues(wall, "Thickness"))
+                thickness += layer;
+            return thickness;
+        }
+
+        /// <summary>The wall's own height when it has one, else its style's, else the default.</summary>
+        public static double Height(DbObject wall)
+        {
+            double height = wall.Get("Height", 0.0);
+            if (height > 0)
+                return height;
+            DbObject style = Style(wall);
+            height = style == null ? 0.0 : style.Get("Height", 0.0);
+            return height > 0 ? height : DefaultHeight;
+        }
+
+        /// <summary>How far the wall's faces lie to the left of its path (looking along it): the path
+        /// is the wall's left face, its axis or its right face, moved by the alignment offset.</summary>
+        public static void Faces(DbObject wall, out double left, out double right)
+        {
+            double thickness = Thickness(wall);
+            switch (wall.Get("Alignment", VaDbWall.Alignment.kCenter))
+            {
+                case VaDbWall.Alignment.kLeft:
+                    left = 0;
+                    break;
+                case VaDbWall.Alignment.kRight:
+                    left = thickness;
+                    break;
+                default:
+                    left = thickness / 2;
+                    break;
+            }
+            left += wall.Get("AlignmentOffset", 0.0);
+            right = left - thickness;
+        }
+
+        [ShapeOf("VaDbWall")]
+        static List<GeometryBase> Shape(DbObject wall)
+        {
+            var solids = new List<GeometryBase>();
+            List<Brep> given = wall.Get<List<Brep>>("Solids");
+            if (given != null)
+            {
+                foreach (Brep brep in given)
+                    solids.Add(brep.DuplicateBrep());
+                return solids;
+            }
+            Curve path = wall.Get<Curve>("PathCurve");
+            if (path == null)
+                return solids;
+            double left, right;
+            Faces(wall, out left, out right);
+            Brep solid = Shapes.SweepPath(path, left, right, wall.Get("Elevation", 0.0), Height(wall));
+            if (solid != null)
+                solids.Add(solid);
+            return solids;
+        }
+
+        [PropertyOf("VaDbWall")]
+        static object Property(DbObject wall, string name)
+        {
+            Curve path = wall.Get<Curve>("PathCurve");
+            double length = path == null ? 0.0 : Shapes.Length(path);
+            switch (name)
+            {
+                case "thickness": return Thickness(wall);
+                case "height": return Height(wall);
+                case "length": return length;
+                case "area": return length * Height(wall);
+                case "volume": return length * Height(wall) * Thickness(wall);
+            }
+            return null;
+        }
+
+        [PropertyOf("VaDbWallStyle")]
+        static object StyleProperty(DbObject style, string name)
+        {
+            if (name != "thickness")
+                return null;
+            double thickness = 0;
+            foreach (DbObject layer in Layers(style))
+                thickness += layer.Get("Thickness", 0.0);
+            return thickness;
+        }
+    }
+}
