@@ -11,6 +11,13 @@ namespace VisualARQ.Grasshopper.Components
     /// </summary>
     public class GhVaBuildingCreate : VA_BakeComponent
     {
+    /// <summary>
+    /// Initializes a new instance of the <see cref="GhVaBuildingCreate"/> class.
+    /// </summary>
+    public GhVaBuildingCreate()
+      : base("Building", "Building", "Create a building.", "VisualARQ", "B.Levels")
+    { }
+
         public override Guid ComponentGuid
         {
             get { return new Guid("{CBDB4F08-187D-4480-8834-8859F8752832}"); }
@@ -32,6 +39,24 @@ namespace VisualARQ.Grasshopper.Components
         {
             // One building per solve, since the output uses item access.
             pManager.AddParameter(new GhVaBuildingParam(), "Building", "B", "Resulting building", GH_ParamAccess.item);
+        }
+
+        /// <summary>
+        /// Makes a building holding copies of the levels.
+        /// </summary>
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            string name = null;
+            double elevation = 0;
+            var levels = new System.Collections.Generic.List<GhVaLevel>();
+            if (!DA.GetData(0, ref name) || !DA.GetData(1, ref elevation) || !DA.GetDataList(2, levels))
+                return;
+            Tibo.DbObject building = Tibo.Database.Active.Add("VaDbBuilding", null, name);
+            building.Set("Elevation", elevation);
+            foreach (GhVaLevel level in levels)
+                if (level != null && level.DbObject != null)
+                    level.DbObject.Clone(building);
+            DA.SetData(0, new GhVaBuilding(building.Id));
         }
 
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaBuildingCreate");

@@ -1,3 +1,5 @@
+using Rhino.Geometry;
+using Grasshopper.Kernel.Types;
 using System;
 using System.Drawing;
 using Grasshopper.Kernel;
@@ -14,6 +16,11 @@ namespace VisualARQ.Grasshopper.Components
     /// </summary>
     public class GhVaGetLevel : VA_Component
     {
+        /// <summary>
+        /// Shows the levels an object belongs to, plus its main level, within the given building.
+        /// </summary>
+        public GhVaGetLevel() : base("Get Level", "Get Level", "Get the levels associated with an object.", "VisualARQ", "B.Levels") { }
+
         /// <summary>
         /// Saved definitions find this component by this GUID.
         /// </summary>
@@ -34,6 +41,29 @@ namespace VisualARQ.Grasshopper.Components
             // the levels plus one main level.
             pManager.AddParameter(new GhVaLevelParam(), "Levels", "L", "Object levels", GH_ParamAccess.list);
             pManager.AddParameter(new GhVaLevelParam(), "Main level", "M", "Object main level", GH_ParamAccess.item);
+        }
+
+        /// <summary>
+        /// The building's levels (and sublevels) that the object's bottom falls in, and the main one
+        /// among them (a level of the building itself).
+        /// </summary>
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            IGH_Goo obj = null;
+            GhVaBuilding building = null;
+            if (!DA.GetData(0, ref obj) || !DA.GetData(1, ref building) || building.DbObject == null)
+                return;
+            BoundingBox box = obj is IGH_PreviewData preview ? preview.ClippingBox : obj is IGH_GeometricGoo geometry ? geometry.Boundingbox : BoundingBox.Empty;
+            if (!box.IsValid)
+            {
+                AddRuntimeMessage(GH_RuntimeMessageLevel.Warning, "The object has no geometry to place on a level.");
+                return;
+            }
+            var levels = Tibo.Spaces.LevelsAt(building.DbObject, box.Min.Z);
+            DA.SetDataList(0, levels.ConvertAll(level => new GhVaLevel(level.Id)));
+            Tibo.DbObject main = levels.Find(level => level.Owner == building.DbObject);
+            if (main != null)
+                DA.SetData(1, new GhVaLevel(main.Id));
         }
 
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaLevelGet");

@@ -74,7 +74,7 @@ namespace VisualARQ.Grasshopper.Components
       }
     }
 
-    protected override Bitmap Icon => Native.GetResourceBitmap("GhVaLevelDecompose");
+    protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaLevelDecompose");
 
     #endregion
   }

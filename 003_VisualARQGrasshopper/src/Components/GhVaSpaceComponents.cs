@@ -42,7 +42,8 @@ namespace VisualARQ.Grasshopper.Components
 		{
 			// When no space can be read, the method returns early and all four outputs remain
 			// empty.
-			if(!GetDataProduct(DA, 0, out GhVaSpace product)) return;
+			GhVaSpace product = null;
+			if(!GetDataProduct(DA, 0, ref product)) return;
 
 			// Output indices 0 to 3 must follow the order used in RegisterOutputParams.
 			SetDataSurface(DA, 0, product.BaseSurface());

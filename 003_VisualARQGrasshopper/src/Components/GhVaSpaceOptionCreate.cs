@@ -48,6 +48,15 @@ namespace VisualARQ.Grasshopper.Components
       pManager.AddParameter(new GhVaSpaceOptionParam(), "Options", "O", "Space options", GH_ParamAccess.item);
     }
 
-    protected override Bitmap Icon => Properties.Resources.VA_GhVaSpaceOption;
+    protected override void SolveInstance(IGH_DataAccess DA)
+    {
+        GhVaSpaceStyle style = null;
+        double height = 0;
+        if (!GetDataStyle(DA, 0, ref style) || !DA.GetData(1, ref height))
+            return;
+        SetDataOption(DA, 0, new GhVaSpaceOption(style.Id, height));
+    }
+
+    protected override Bitmap Icon => Module1.GetResourceBitmap("VA_GhVaSpaceOption");
   }
 }

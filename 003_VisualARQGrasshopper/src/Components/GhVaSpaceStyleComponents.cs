@@ -35,7 +35,18 @@ namespace VisualARQ.Grasshopper.Components
       pManager.AddNumberParameter("Height", "H", "Space height", GH_ParamAccess.item);
     }
 
-    protected override Bitmap Icon => Properties.Resources.VA_GhVaSpaceOptionDecompose;
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+          GhVaSpaceOption option = null;
+          if (!DA.GetData(0, ref option))
+    return;
+          TbDbObjectId styleId;
+          option.styleId(&styleId);
+          SetDataStyle(DA, 0, styleId.IsNull ? new GhVaSpaceStyle() : new GhVaSpaceStyle(styleId));
+          SetDataNumber(DA, 1, option.height());
+        }
+
+    protected override Bitmap Icon => Module1.GetResourceBitmap("VA_GhVaSpaceOptionDecompose");
   }
 
   /// <summary>
@@ -87,7 +98,27 @@ namespace VisualARQ.Grasshopper.Components
       pManager.AddParameter(new GhVaSpaceStyleParam(), "Style", "S", "Resulting space style", GH_ParamAccess.item);
     }
 
-    protected override Bitmap Icon => Properties.Resources.VA_GhVaSpaceStyleCreate;
+        /// <summary>
+        /// Makes the style of this name in the document's space style table (a style of the same name
+        /// is replaced), keeping each input under its name.
+        /// </summary>
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+          string name = null;
+          if (!DA.GetData(0, ref name))
+    return;
+          Tibo.Database database = Tibo.Database.Active;
+          TbDbObjectId tableId;
+          Module1.vadbGetSpaceStyleTableId(&tableId, database.Pointer);
+          Tibo.DbObject table = Tibo.DbObject.From(tableId);
+          Tibo.DbObject style = Tibo.Database.FindEntry(table, name) ?? database.Add("VaDbSpaceStyle", table, name);
+          style.Values.Clear();
+          if (!StoreInputs(DA, 1, style))
+    return;
+          SetDataStyle(DA, 0, new GhVaSpaceStyle(style.Id));
+        }
+
+    protected override Bitmap Icon => Module1.GetResourceBitmap("VA_GhVaSpaceStyleCreate");
   }
 
   /// <summary>
@@ -117,8 +148,8 @@ namespace VisualARQ.Grasshopper.Components
       pManager.AddBooleanParameter("Show label border", "Slb", "Show space label border", GH_ParamAccess.item, true);
       pManager.AddBooleanParameter("Show label pattern", "Slp", "Show space pattern below label", GH_ParamAccess.item, true);
 
-      // Contents is one free text for the whole label, empty by default.
-      pManager.AddTextParameter("Contents", "C", "Space label contents", GH_ParamAccess.item, "");
+      // Contents is one free text for the whole label: by default the space name over its area.
+      pManager.AddTextParameter("Contents", "C", "Space label contents", GH_ParamAccess.item, "[[SpName]]\\P[[SpArea]]");
     }
 
     protected override void RegisterOutputParams(GH_OutputParamManager pManager)
@@ -126,7 +157,27 @@ namespace VisualARQ.Grasshopper.Components
       pManager.AddParameter(new GhVaSpaceStyleParam(), "Style", "S", "Resulting space style", GH_ParamAccess.item);
     }
 
-    protected override Bitmap Icon => Properties.Resources.VA_GhVaSpaceStyleCreate;
+        /// <summary>
+        /// Makes the style of this name in the document's space style table (a style of the same name
+        /// is replaced), keeping each input under its name.
+        /// </summary>
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+          string name = null;
+          if (!DA.GetData(0, ref name))
+    return;
+          Tibo.Database database = Tibo.Database.Active;
+          TbDbObjectId tableId;
+          Module1.vadbGetSpaceStyleTableId(&tableId, database.Pointer);
+          Tibo.DbObject table = Tibo.DbObject.From(tableId);
+          Tibo.DbObject style = Tibo.Database.FindEntry(table, name) ?? database.Add("VaDbSpaceStyle", table, name);
+          style.Values.Clear();
+          if (!StoreInputs(DA, 1, style))
+    return;
+          SetDataStyle(DA, 0, new GhVaSpaceStyle(style.Id));
+        }
+
+    protected override Bitmap Icon => Module1.GetResourceBitmap("VA_GhVaSpaceStyleCreate");
   }
 
   /// <summary>
@@ -176,7 +227,16 @@ namespace VisualARQ.Grasshopper.Components
       pManager.AddTextParameter("Volume suffix", "Vs", "Space label volume suffix", GH_ParamAccess.item);
     }
 
-    protected override Bitmap Icon => Properties.Resources.VA_GhVaSpaceStyleDecompose;
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+          GhVaSpaceStyle style = null;
+          if (!GetDataStyle(DA, 0, ref style) || !style.IsObjectLoaded)
+    return;
+          SetDataString(DA, 0, style.Name);
+          SetOutputs(DA, 1, style.DbObject);
+        }
+
+    protected override Bitmap Icon => Module1.GetResourceBitmap("VA_GhVaSpaceStyleDecompose");
   }
 
   /// <summary>
@@ -211,6 +271,15 @@ namespace VisualARQ.Grasshopper.Components
       pManager.AddTextParameter("Contents", "c", "Space label contents", GH_ParamAccess.item);
     }
 
-    protected override Bitmap Icon => Properties.Resources.VA_GhVaSpaceStyleDecompose;
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+          GhVaSpaceStyle style = null;
+          if (!GetDataStyle(DA, 0, ref style) || !style.IsObjectLoaded)
+    return;
+          SetDataString(DA, 0, style.Name);
+          SetOutputs(DA, 1, style.DbObject);
+        }
+
+    protected override Bitmap Icon => Module1.GetResourceBitmap("VA_GhVaSpaceStyleDecompose");
   }
 }

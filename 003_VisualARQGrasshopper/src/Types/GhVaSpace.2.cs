@@ -1,7 +1,7 @@
 using System;
 namespace VisualARQ.Grasshopper.Types
 {
-  public class GhVaSpace : GhVaProduct
+  public partial class GhVaSpace : GhVaProduct
   {
     public GhVaSpace(TbDbObjectId id)
     : base(id)
