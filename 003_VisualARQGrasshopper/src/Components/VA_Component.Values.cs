@@ -1,3 +1,4 @@
+using System.Linq;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
 
@@ -16,6 +17,21 @@ namespace VisualARQ.Grasshopper.Components
                 if (word.Length > 0)
                     key.Append(char.ToUpperInvariant(word[0])).Append(word.Substring(1));
             return key.ToString();
+        }
+
+        /// <summary>
+        /// The style of this name in the style table, made when there is none, with no values and no
+        /// sub-components: a style made again under the same name replaces the old one.
+        /// </summary>
+        protected static Tibo.DbObject ReplaceStyle(TbDbObjectId tableId, string className, string name)
+        {
+            Tibo.DbObject table = Tibo.DbObject.From(tableId);
+            Tibo.DbObject style = Tibo.Database.FindEntry(table, name) ?? table.Database.Add(className, table, name);
+            style.Values.Clear();
+            foreach (Tibo.DbObject old in style.Children.ToArray())
+                old.Erased = true;
+            style.Children.Clear();
+            return style;
         }
 
         /// <summary>
