@@ -107,12 +107,9 @@ namespace VisualARQ.Grasshopper.Components
           string name = null;
           if (!DA.GetData(0, ref name))
     return;
-          Tibo.Database database = Tibo.Database.Active;
           TbDbObjectId tableId;
-          Module1.vadbGetSpaceStyleTableId(&tableId, database.Pointer);
-          Tibo.DbObject table = Tibo.DbObject.From(tableId);
-          Tibo.DbObject style = Tibo.Database.FindEntry(table, name) ?? database.Add("VaDbSpaceStyle", table, name);
-          style.Values.Clear();
+          Module1.vadbGetSpaceStyleTableId(&tableId, Tibo.Database.Active.Pointer);
+          Tibo.DbObject style = ReplaceStyle(tableId, "VaDbSpaceStyle", name);
           if (!StoreInputs(DA, 1, style))
     return;
           SetDataStyle(DA, 0, new GhVaSpaceStyle(style.Id));
@@ -166,12 +163,9 @@ namespace VisualARQ.Grasshopper.Components
           string name = null;
           if (!DA.GetData(0, ref name))
     return;
-          Tibo.Database database = Tibo.Database.Active;
           TbDbObjectId tableId;
-          Module1.vadbGetSpaceStyleTableId(&tableId, database.Pointer);
-          Tibo.DbObject table = Tibo.DbObject.From(tableId);
-          Tibo.DbObject style = Tibo.Database.FindEntry(table, name) ?? database.Add("VaDbSpaceStyle", table, name);
-          style.Values.Clear();
+          Module1.vadbGetSpaceStyleTableId(&tableId, Tibo.Database.Active.Pointer);
+          Tibo.DbObject style = ReplaceStyle(tableId, "VaDbSpaceStyle", name);
           if (!StoreInputs(DA, 1, style))
     return;
           SetDataStyle(DA, 0, new GhVaSpaceStyle(style.Id));

@@ -54,16 +54,9 @@ namespace VisualARQ.Grasshopper.Components
             int wrappingEnds = 0, wrappingOpenings = 0;
             if (!DA.GetData(0, ref name) || !DA.GetDataList(1, layers) || !DA.GetData(2, ref height) || !DA.GetData(3, ref wrappingEnds) || !DA.GetData(4, ref wrappingOpenings))
                 return;
-            Tibo.Database database = Tibo.Database.Active;
             TbDbObjectId tableId;
-            Module1.vadbGetWallStyleTableId(&tableId, database.Pointer, true);
-            Tibo.DbObject table = Tibo.DbObject.From(tableId);
-            Tibo.DbObject style = Tibo.Database.FindEntry(table, name);
-            if (style == null)
-                style = database.Add("VaDbWallStyle", table, name);
-            foreach (Tibo.DbObject old in style.Children.ToArray())
-                old.Erased = true;
-            style.Children.Clear();
+            Module1.vadbGetWallStyleTableId(&tableId, Tibo.Database.Active.Pointer, true);
+            Tibo.DbObject style = ReplaceStyle(tableId, "VaDbWallStyle", name);
             style.Set("Height", height).Set("WrappingEnds", wrappingEnds).Set("WrappingOpenings", wrappingOpenings);
             var result = new GhVaWallStyle(style.Id);
             if (!result.AddComponents(layers.Where(layer => layer is GhVaWallComponent).ToList()))
