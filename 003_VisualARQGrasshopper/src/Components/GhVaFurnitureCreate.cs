@@ -1,3 +1,4 @@
+using VisualARQ.Grasshopper.Types;
 using System;
 using Grasshopper.Kernel;
 using Rhino.Geometry;
@@ -9,6 +10,8 @@ namespace VisualARQ.Grasshopper.Components
 {
     public class GhVaFurnitureCreate : VA_BakeComponent
     {
+    public GhVaFurnitureCreate() : base("Furniture", "Furniture", "Create a furniture from point.", "VisualARQ", "13.Furniture") { }
+
         public override Guid ComponentGuid => new Guid("{97004B04-8B55-43B7-81EE-008C5C15CEBA}");
 
         public override GH_Exposure Exposure => GH_Exposure.primary;
@@ -29,6 +32,17 @@ namespace VisualARQ.Grasshopper.Components
         protected override void RegisterOutputParams(GH_OutputParamManager pManager)
         {
             pManager.AddParameter(new GhVaFurnitureParam(), "Furniture", "F", "Resulting furniture", GH_ParamAccess.item);
+        }
+
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            Plane position = Plane.Unset;
+            GhVaFurnitureOption option = null;
+            if (!DA.GetData(0, ref position) || !DA.GetData(1, ref option))
+                return;
+            TbDbObjectId styleId;
+            option.styleId(&styleId);
+            Place(DA, "VaDbFurniture", position, styleId, option.rotation(), option.scale());
         }
 
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaFurnitureCreate");

@@ -34,6 +34,18 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddVectorParameter("Scale", "S", "Scale factors", GH_ParamAccess.item);
         }
 
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaFurnitureOption option = null;
+            if (!DA.GetData(0, ref option))
+                return;
+            TbDbObjectId styleId;
+            option.styleId(&styleId);
+            SetDataStyle(DA, 0, styleId.IsNull ? new GhVaFurnitureStyle() : new GhVaFurnitureStyle(styleId));
+            SetDataNumber(DA, 1, option.rotation());
+            DA.SetData(2, option.scale());
+        }
+
         protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaFurnitureOptionDecompose");
     }
 }

@@ -35,6 +35,16 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddParameter(new GhVaFurnitureOptionParam(), "Options", "O", "Resulting furniture options", GH_ParamAccess.item);
         }
 
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaFurnitureStyle style = null;
+            double rotation = 0;
+            Vector3d scale = Vector3d.Unset;
+            if (!GetDataStyle(DA, 0, ref style) || !DA.GetData(1, ref rotation) || !DA.GetData(2, ref scale))
+                return;
+            SetDataOption(DA, 0, new GhVaFurnitureOption(style.Id, rotation, scale));
+        }
+
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaFurnitureOption");
     }
 }

@@ -41,6 +41,15 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddParameter(new GhVaFurnitureStyleParam(), "Style", "S", "Resulting furniture style", GH_ParamAccess.item);
         }
 
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            TbDbObjectId tableId;
+            Module1.vadbGetFurnitureStyleTableId(&tableId, Tibo.Database.Active.Pointer, true);
+            GhVaFurnitureStyle style = ReplaceBlockStyle<GhVaFurnitureStyle>(DA, tableId, "VaDbFurnitureStyle");
+            if (style != null)
+                SetDataStyle(DA, 0, style);
+        }
+
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaFurnitureStyleCreate");
     }
 }

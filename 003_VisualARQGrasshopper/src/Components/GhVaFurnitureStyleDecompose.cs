@@ -32,6 +32,13 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddParameter(new TB_BlockParam(), "Plan Block", "Pb", "Furniture style block plan view", GH_ParamAccess.list);
         }
 
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaFurnitureStyle style = null;
+            if (GetDataStyle(DA, 0, ref style) && style.IsObjectLoaded)
+                SetBlockStyleOutputs(DA, style);
+        }
+
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaFurnitureStyleDecompose");
     }
 }

@@ -59,6 +59,15 @@ namespace VisualARQ.Grasshopper.Components
     }
 
 
+    protected override unsafe void SolveInstance(IGH_DataAccess DA)
+    {
+        TbDbObjectId tableId;
+        Module1.vadbGetUserElementStyleTableId(&tableId, Tibo.Database.Active.Pointer, true);
+        GhVaUserElementStyle style = ReplaceBlockStyle<GhVaUserElementStyle>(DA, tableId, "VaDbUserElementStyle");
+        if (style != null)
+            SetDataStyle(DA, 0, style);
+    }
+
     protected override Bitmap Icon
     {
       get { return Module1.GetResourceBitmap("GhVaUserElementStyleCreate"); }
@@ -99,6 +108,13 @@ namespace VisualARQ.Grasshopper.Components
       pManager.AddParameter(new GhVaComponentParam<GhVaComponent>(), "Components", "C", "Element style components\n(none)", GH_ParamAccess.list);
       pManager.AddParameter(new TB_BlockParam(), "Model Block", "Mb", "Element style block model view", GH_ParamAccess.list);
       pManager.AddParameter(new TB_BlockParam(), "Plan Block", "Pb", "Element style block plan view", GH_ParamAccess.list);
+    }
+
+    protected override void SolveInstance(IGH_DataAccess DA)
+    {
+        GhVaUserElementStyle style = null;
+        if (GetDataStyle(DA, 0, ref style) && style.IsObjectLoaded)
+            SetBlockStyleOutputs(DA, style);
     }
 
     protected override Bitmap Icon

@@ -16,6 +16,8 @@ namespace VisualARQ.Grasshopper.Components
   /// </summary>
   public class GhVaUserElementCreate: VA_BakeComponent
 	{
+    public GhVaUserElementCreate() : base("Element", "Element", "Create a element from point.", "VisualARQ", "12.Element") { }
+
 
     public override Guid ComponentGuid
     {
@@ -49,6 +51,17 @@ namespace VisualARQ.Grasshopper.Components
         GH_ParamAccess.item);
     }
 
+
+    protected override unsafe void SolveInstance(IGH_DataAccess DA)
+    {
+        Plane position = Plane.Unset;
+        GhVaUserElementOption option = null;
+        if (!DA.GetData(0, ref position) || !DA.GetData(1, ref option))
+            return;
+        TbDbObjectId styleId;
+        option.styleId(&styleId);
+        Place(DA, "VaDbUserElement", position, styleId, option.rotation(), option.scale());
+    }
 
     protected override Bitmap Icon
     {

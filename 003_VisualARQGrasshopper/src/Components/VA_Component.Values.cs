@@ -1,6 +1,10 @@
+using System.Collections.Generic;
 using System.Linq;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
+using Quavevia.Grasshopper.Types;
+using Rhino.Geometry;
+using VisualARQ.Grasshopper.Types;
 
 namespace VisualARQ.Grasshopper.Components
 {
@@ -61,6 +65,60 @@ namespace VisualARQ.Grasshopper.Components
                 if (obj.Values.TryGetValue(ValueKey(Params.Output[i]), out value))
                     DA.SetData(i, value);
             }
+        }
+
+        /// <summary>
+        /// Places a product of the class on the plane with the style, turned about the plane's
+        /// normal and scaled as given, and gives it on the first output.
+        /// </summary>
+        protected unsafe void Place(IGH_DataAccess DA, string className, Plane plane, TbDbObjectId styleId, double rotation, Vector3d scale)
+        {
+            Tibo.DbObject product = Tibo.Database.Active.Add(className);
+            Tibo.ErrorStatus status = Module1.dzd((VaDbProduct*)product.Pointer, styleId);
+            if (status != Tibo.ErrorStatus.eOk)
+            {
+                product.Erased = true;
+                AddVisualARQError(status);
+                return;
+            }
+            product.Set("Plane", plane).Set("Rotation", rotation).Set("Scale", scale);
+            SetDataProduct(DA, 0, product.Id);
+        }
+
+        /// <summary>
+        /// The style of a furniture or element style component's name (replacing one of the same
+        /// name), with its components and the ids of its model and plan blocks; null when an input
+        /// has no value.
+        /// </summary>
+        protected S ReplaceBlockStyle<S>(IGH_DataAccess DA, TbDbObjectId tableId, string className) where S : GhVaStyle, new()
+        {
+            string name = null;
+            var components = new List<GhVaComponent>();
+            var model = new List<TB_Block>();
+            var plan = new List<TB_Block>();
+            if (!DA.GetData(0, ref name) || !DA.GetDataList(2, model) || !DA.GetDataList(3, plan))
+                return null;
+            DA.GetDataList(1, components);
+            Tibo.DbObject style = ReplaceStyle(tableId, className, name);
+            style.Set("ModelBlock", model.ConvertAll(block => block.Id)).Set("PlanBlock", plan.ConvertAll(block => block.Id));
+            var result = (S)new S().Instantiate(style.Id);
+            if (!result.AddComponents(components))
+            {
+                AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "A component could not be added to the style.");
+                return null;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Gives a furniture or element style's name, components and model and plan blocks.
+        /// </summary>
+        protected unsafe void SetBlockStyleOutputs(IGH_DataAccess DA, GhVaStyle style)
+        {
+            SetDataString(DA, 0, style.Name);
+            SetDataComponentList(DA, 1, (VaDbComponent*)style.DbObject.Pointer);
+            DA.SetDataList(2, style.Value("ModelBlock", new List<TbDbObjectId>()).ConvertAll(id => new TB_Block(id)));
+            DA.SetDataList(3, style.Value("PlanBlock", new List<TbDbObjectId>()).ConvertAll(id => new TB_Block(id)));
         }
     }
 }
