@@ -34,6 +34,20 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddParameter(new GhVaWindowOptionParam(), "Options", "O", "Window options", GH_ParamAccess.item);
         }
 
-        protected override Bitmap Icon { get { return LoadIcon.GetResourceBitmap("GhVaWindowDecompose"); } }
+        /// <summary>
+        /// Gives the window's host (an empty host when it has none), its reference plane and the
+        /// options it was made with.
+        /// </summary>
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaWindow window = null;
+            if (!GetDataProduct(DA, 0, ref window) || !window.IsObjectLoaded)
+                return;
+            DA.SetData(0, window.Host());
+            SetDataPlane(DA, 1, window.Plane());
+            SetDataOption(DA, 2, window.Option());
+        }
+
+        protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GhVaWindowDecompose"); } }
     }
 }

@@ -3,11 +3,23 @@ using System.Drawing;
 using VisualARQ.Grasshopper.Parameters;
 using VisualARQ.Grasshopper.Types;
 using Grasshopper.Kernel;
+using Rhino.Geometry;
 
 namespace VisualARQ.Grasshopper.Components
 {
     public class GhVaWindowCreate : VA_BakeComponent
     {
+        public GhVaWindowCreate()
+            : base
+            (
+                "Window",
+                "Window",
+                "Create a window from insert point.",
+                "VisualARQ",
+                "06.Window"
+            )
+        { }
+
         #region Properties
         /// <summary>
         /// The GUID identifies this component in saved Grasshopper definitions, so changing it
@@ -40,6 +52,36 @@ namespace VisualARQ.Grasshopper.Components
         protected override void RegisterOutputParams(GH_OutputParamManager pManager    )
         {
             pManager.AddParameter(new GhVaWindowParam(), "Window", "W", "Resulting window", GH_ParamAccess.item);
+        }
+
+        /// <summary>
+        /// Makes a window in the document's kernel database, inserted in the host at the point and
+        /// set up by the options.
+        /// </summary>
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaHost host = null;
+            Point3d position = Point3d.Unset;
+            GhVaWindowOption option = null;
+            if (!GetDataProduct(DA, 0, ref host) || !DA.GetData(1, ref position) || !DA.GetData(2, ref option))
+                return;
+            TbDbObjectId styleId, profileId;
+            option.styleId(&styleId);
+            option.profileId(&profileId);
+            Tibo.DbObject window = Tibo.Database.Active.Add("VaDbWindow");
+            Tibo.ErrorStatus status = Module1.dzd((VaDbProduct*)window.Pointer, styleId);
+            if (status == Tibo.ErrorStatus.eOk)
+                status = Tibo.Windows.Insert(window, host.Id, position);
+            if (status != Tibo.ErrorStatus.eOk)
+            {
+                window.Erased = true;
+                AddVisualARQError(status);
+                return;
+            }
+            window.Set("Profile", profileId).Set("VerticalAlignment", option.verticalAlignment()).Set("HorizontalAlignment", option.horizontalAlignment())
+                .Set("InsertAlignment", option.insertAlignment()).Set("AlignmentOffset", option.alignmentOffset()).Set("Elevation", option.elevation())
+                .Set("OpeningSide", option.openingSide()).Set("Aperture", option.aperture()).Set("MaxAperture", option.maxAperture()).Set("CutDepth", option.cutDepth());
+            SetDataProduct(DA, 0, window.Id);
         }
         #endregion
     }

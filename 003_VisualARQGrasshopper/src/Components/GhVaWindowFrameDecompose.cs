@@ -36,6 +36,16 @@ namespace VisualARQ.Grasshopper.Components
             // negative size.
             pManager.AddNumberParameter("Depth", "D", "Frame depth\n-1=Depth Adjust to Wall", GH_ParamAccess.item);
         }
+
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaWindowFrame frame = null;
+            if (!GetDataComponent(DA, 0, ref frame))
+                return;
+            SetDataString(DA, 0, frame.Name);
+            SetDataNumber(DA, 1, frame.Value("Width", 0.0));
+            SetDataNumber(DA, 2, frame.Value("Depth", -1.0));
+        }
         #endregion
     }
 }

@@ -38,6 +38,19 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddBooleanParameter("Invert", "I", "Invert opening side", GH_ParamAccess.item);
             pManager.AddBooleanParameter("Fixed", "F", "Fixed leaf", GH_ParamAccess.item);
         }
+
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaWindowLeaf leaf = null;
+            if (!GetDataComponent(DA, 0, ref leaf))
+                return;
+            SetDataString(DA, 0, leaf.Name);
+            SetDataComponentList(DA, 1, (VaDbComponent*)leaf.DbObject.Pointer);
+            SetDataNumber(DA, 2, leaf.Value("Width", 0.0));
+            SetDataNumber(DA, 3, leaf.Value("Thickness", 0.0));
+            DA.SetData(4, leaf.Value("Invert", false));
+            DA.SetData(5, leaf.Value("Fixed", false));
+        }
         #endregion
     }
 }

@@ -39,6 +39,19 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddIntegerParameter("Vertical", "V", "Glass muntins vertical count", GH_ParamAccess.item);
             pManager.AddNumberParameter("FrameWidth", "FW", "Glass frame width", GH_ParamAccess.item);
         }
+
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaWindowLeafGlass glass = null;
+            if (!GetDataComponent(DA, 0, ref glass))
+                return;
+            SetDataString(DA, 0, glass.Name);
+            SetDataNumber(DA, 1, glass.Value("Thickness", 0.0));
+            SetDataNumber(DA, 2, glass.Value("Width", 0.0));
+            DA.SetData(3, glass.Value("HorizontalCount", 0));
+            DA.SetData(4, glass.Value("VerticalCount", 0));
+            SetDataNumber(DA, 5, glass.Value("FrameWidth", 0.0));
+        }
         #endregion
     }
 }

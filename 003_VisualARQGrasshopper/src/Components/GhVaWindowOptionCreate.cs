@@ -99,6 +99,24 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddParameter(new GhVaWindowOptionParam(), "Options", "O", "Resulting window options", GH_ParamAccess.item);
         }
         #endregion
+        /// <summary>
+        /// Builds the options from the inputs; windows made with them take the style's profile
+        /// when the profile is empty.
+        /// </summary>
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaWindowStyle style = null;
+            VA_Profile profile = null;
+            int verticalAlignment = 0, horizontalAlignment = 1, insertAlignment = 1, openingSide = 0;
+            double alignmentOffset = 0, aperture = 0, maxAperture = 0, cutDepth = 0;
+            if (!GetDataStyle(DA, 0, ref style) || !DA.GetData(1, ref profile) || !DA.GetData(2, ref verticalAlignment) || !DA.GetData(3, ref horizontalAlignment) ||
+                !DA.GetData(4, ref insertAlignment) || !DA.GetData(5, ref alignmentOffset) || !DA.GetData(6, ref openingSide) || !DA.GetData(7, ref aperture) ||
+                !DA.GetData(8, ref maxAperture) || !DA.GetData(9, ref cutDepth))
+                return;
+            SetDataOption(DA, 0, new GhVaWindowOption(style.Id, profile.Id, (VaDbOpening.VerticalAlignment)verticalAlignment, (VaDbOpening.HorizontalAlignment)horizontalAlignment,
+                (VaDbOpening.Alignment)insertAlignment, alignmentOffset, (VaDbOpening.OpeningSide)openingSide, aperture, 0.0, maxAperture, cutDepth));
+        }
+
         protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaWindowOption");
     }
 }

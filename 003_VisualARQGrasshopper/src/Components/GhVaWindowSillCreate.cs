@@ -34,6 +34,42 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddParameter(new GhVaSillParam(), "Sill", "S", "Resulting window sill", GH_ParamAccess.item);
         }
         #endregion
+        /// <summary>
+        /// The inputs are the outputs of Deconstruct Window Sill; the extensions and depths are
+        /// zero unless given.
+        /// </summary>
+        protected override void RegisterInputParams(GH_InputParamManager pManager)
+        {
+            pManager.AddTextParameter("Name", "N", "Sill name", GH_ParamAccess.item, "Sill");
+            pManager.AddNumberParameter("Thickness", "T", "Sill thickness", GH_ParamAccess.item);
+            pManager.AddNumberParameter("Interior extension", "Ie", "Sill interior extension", GH_ParamAccess.item, 0.0);
+            pManager.AddNumberParameter("Interior depth", "Id", "Sill interior depth", GH_ParamAccess.item, 0.0);
+            pManager.AddNumberParameter("Exterior extension", "Ee", "Sill exterior extension", GH_ParamAccess.item, 0.0);
+            pManager.AddNumberParameter("Exterior depth", "Ed", "Sill exterior depth", GH_ParamAccess.item, 0.0);
+        }
+
+        /// <summary>
+        /// Makes a sill in the document's kernel database; a thickness of zero or less is refused.
+        /// </summary>
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            string name = null;
+            double thickness = 0, interiorExtension = 0, interiorDepth = 0, exteriorExtension = 0, exteriorDepth = 0;
+            if (!DA.GetData(0, ref name) || !DA.GetData(1, ref thickness) || !DA.GetData(2, ref interiorExtension) || !DA.GetData(3, ref interiorDepth) ||
+                !DA.GetData(4, ref exteriorExtension) || !DA.GetData(5, ref exteriorDepth))
+                return;
+            Tibo.DbObject sill = Tibo.Database.Active.Add("VaDbSill", null, name);
+            Tibo.ErrorStatus status = Tibo.Kernel.SetPositive(sill.Pointer, "Thickness", thickness);
+            if (status != Tibo.ErrorStatus.eOk)
+            {
+                sill.Erased = true;
+                AddVisualARQError(status);
+                return;
+            }
+            sill.Set("InteriorExtension", interiorExtension).Set("InteriorDepth", interiorDepth).Set("ExteriorExtension", exteriorExtension).Set("ExteriorDepth", exteriorDepth);
+            DA.SetData(0, new GhVaSill(sill.Id));
+        }
+
         protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaWindowSill");
     }
 }

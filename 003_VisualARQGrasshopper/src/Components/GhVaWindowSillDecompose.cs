@@ -47,6 +47,19 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddNumberParameter("Exterior depth", "Ed", "Sill exterior depth", GH_ParamAccess.item);
         }
         #endregion
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaSill sill = null;
+            if (!GetDataComponent(DA, 0, ref sill))
+                return;
+            SetDataString(DA, 0, sill.Name);
+            SetDataNumber(DA, 1, sill.Value("Thickness", 0.0));
+            SetDataNumber(DA, 2, sill.Value("InteriorExtension", 0.0));
+            SetDataNumber(DA, 3, sill.Value("InteriorDepth", 0.0));
+            SetDataNumber(DA, 4, sill.Value("ExteriorExtension", 0.0));
+            SetDataNumber(DA, 5, sill.Value("ExteriorDepth", 0.0));
+        }
+
         protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaWindowSillDecompose");
     }
 }

@@ -44,6 +44,16 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddNumberParameter("Depth", "D", "Stop depth", GH_ParamAccess.item);
         }
         #endregion
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaWindowStop stop = null;
+            if (!GetDataComponent(DA, 0, ref stop))
+                return;
+            SetDataString(DA, 0, stop.Name);
+            SetDataNumber(DA, 1, stop.Value("Width", 0.0));
+            SetDataNumber(DA, 2, stop.Value("Depth", 0.0));
+        }
+
         protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaWindowStopDecompose");
     }
 }

@@ -69,7 +69,7 @@ namespace VisualARQ.Grasshopper.Types
     /// <summary>
     /// Window wrapper is a plain product, not a host.
     /// </summary>
-    public class GhVaWindow : GhVaProduct
+    public partial class GhVaWindow : GhVaProduct
     {
         public GhVaWindow(TbDbObjectId id)
             : base(id)
