@@ -7,6 +7,9 @@ using Rhino.Geometry;
 
 namespace VisualARQ.Grasshopper.Components
 {
+    /// <summary>
+    /// Places a window in a host at a point, with the given options.
+    /// </summary>
     public class GhVaWindowCreate : VA_BakeComponent
     {
         public GhVaWindowCreate()

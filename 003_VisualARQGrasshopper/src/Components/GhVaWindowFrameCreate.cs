@@ -6,6 +6,9 @@ using Grasshopper.Kernel;
 
 namespace VisualARQ.Grasshopper.Components
 {
+    /// <summary>
+    /// Builds a window frame from its name, width and depth.
+    /// </summary>
     public class GhVaWindowFrameCreate : VA_Component
     {
         #region Properties
@@ -23,8 +26,7 @@ namespace VisualARQ.Grasshopper.Components
 
         #region Methods
         /// <summary>
-        /// Only the frame output is registered here, and the atomic inputs come from the base class
-        /// or elsewhere.
+        /// The one output is the frame; its atomic inputs are registered below.
         /// </summary>
         protected override void RegisterOutputParams(GH_OutputParamManager pManager)
         {

@@ -6,6 +6,9 @@ using Grasshopper.Kernel;
 
 namespace VisualARQ.Grasshopper.Components
 {
+    /// <summary>
+    /// Splits a window frame into its name, width and depth.
+    /// </summary>
     public class GhVaWindowFrameDecompose : VA_Component
     {
         #region Properties

@@ -6,6 +6,10 @@ using Grasshopper.Kernel;
 
 namespace VisualARQ.Grasshopper.Components
 {
+    /// <summary>
+    /// Builds a window leaf from its name, components, width, thickness, opening side and fixed
+    /// flag.
+    /// </summary>
     public class GhVaWindowLeafCreate : VA_Component
     {
         #region Properties
@@ -22,8 +26,8 @@ namespace VisualARQ.Grasshopper.Components
 
         #region Methods
         /// <summary>
-        /// The leaf output is the only registered parameter, and the decompose component takes the
-        /// same parameter type back in.
+        /// The leaf output is the only output, and the decompose component takes the same parameter
+        /// type back in.
         /// </summary>
         protected override void RegisterOutputParams(GH_OutputParamManager pManager)
         {

@@ -6,6 +6,10 @@ using Grasshopper.Kernel;
 
 namespace VisualARQ.Grasshopper.Components
 {
+    /// <summary>
+    /// Splits a window leaf into its name, components, width, thickness, opening side and fixed
+    /// flag.
+    /// </summary>
     public class GhVaWindowLeafDecompose : VA_Component
     {
         #region Properties

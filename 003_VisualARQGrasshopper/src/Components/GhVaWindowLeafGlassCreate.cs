@@ -6,6 +6,10 @@ using Grasshopper.Kernel;
 
 namespace VisualARQ.Grasshopper.Components
 {
+    /// <summary>
+    /// Builds the glass of a window leaf from its name, frame thickness, muntin width, muntin
+    /// counts and frame width.
+    /// </summary>
     public class GhVaWindowLeafGlassCreate : VA_Component
     {
         #region Properties
@@ -23,8 +27,8 @@ namespace VisualARQ.Grasshopper.Components
 
         #region Methods
         /// <summary>
-        /// The glass output is the only registered parameter and matches the input type of the
-        /// glass decompose component.
+        /// The glass output is the only output and matches the input type of the glass decompose
+        /// component.
         /// </summary>
         protected override void RegisterOutputParams(GH_OutputParamManager pManager)
         {

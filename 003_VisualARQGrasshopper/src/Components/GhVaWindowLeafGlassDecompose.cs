@@ -6,6 +6,10 @@ using Grasshopper.Kernel;
 
 namespace VisualARQ.Grasshopper.Components
 {
+    /// <summary>
+    /// Splits leaf glass into its name, frame thickness, muntin width, muntin counts and frame
+    /// width.
+    /// </summary>
     public class GhVaWindowLeafGlassDecompose : VA_Component
     {
         #region Properties

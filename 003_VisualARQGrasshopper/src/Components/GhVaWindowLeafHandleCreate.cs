@@ -6,6 +6,9 @@ using Grasshopper.Kernel;
 
 namespace VisualARQ.Grasshopper.Components
 {
+    /// <summary>
+    /// Builds a window leaf handle from its name, its type, its placement and the side it is on.
+    /// </summary>
     public class GhVaWindowLeafHandleCreate : VA_Component
     {
         #region Properties

@@ -6,6 +6,9 @@ using Grasshopper.Kernel;
 
 namespace VisualARQ.Grasshopper.Components
 {
+    /// <summary>
+    /// Splits a handle into its name, its type, its placement and the side it is on.
+    /// </summary>
     public class GhVaWindowLeafHandleDecompose : VA_Component
     {
         #region Properties

@@ -6,6 +6,10 @@ using Grasshopper.Kernel;
 
 namespace VisualARQ.Grasshopper.Components
 {
+    /// <summary>
+    /// Splits window options into a style, a profile, alignments, an offset, an opening side,
+    /// aperture values and a cut depth.
+    /// </summary>
     public class GhVaWindowOptionComponents : VA_Component
     {
         #region Properties

@@ -25,7 +25,7 @@ namespace VisualARQ.Grasshopper.Components
 
         #region Methods
         /// <summary>
-        /// Only the options output is registered, and it has the same parameter type that the
+        /// The options output is the only output, and it has the same parameter type that the
         /// Window component reads as input.
         /// </summary>
         protected override void RegisterOutputParams(GH_OutputParamManager pManager)

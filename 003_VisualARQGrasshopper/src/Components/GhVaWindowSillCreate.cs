@@ -8,7 +8,7 @@ using VisualARQ.Grasshopper.Types;
 namespace VisualARQ.Grasshopper.Components
 {
     /// <summary>
-    /// Declares a single window sill output.
+    /// Builds a window sill from its name and dimensions, as a single window sill output.
     /// </summary>
     public class GhVaWindowSillCreate : VA_Component
     {

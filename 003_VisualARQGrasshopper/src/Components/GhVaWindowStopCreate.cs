@@ -9,7 +9,7 @@ using VisualARQ.Grasshopper.Types;
 namespace VisualARQ.Grasshopper.Components
 {
     /// <summary>
-    /// Declares a single window stop output.
+    /// Builds a window stop from its name, width and depth, as a single window stop output.
     /// </summary>
     public class GhVaWindowStopCreate : VA_Component
     {
