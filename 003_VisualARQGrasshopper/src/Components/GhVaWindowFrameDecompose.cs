@@ -6,6 +6,9 @@ using Grasshopper.Kernel;
 
 namespace VisualARQ.Grasshopper.Components
 {
+    /// <summary>
+    /// Splits a window frame into its name, width and depth.
+    /// </summary>
     public class GhVaWindowFrameDecompose : VA_Component
     {
         #region Properties
@@ -35,6 +38,16 @@ namespace VisualARQ.Grasshopper.Components
             // A Depth of -1 is a sentinel meaning the depth adjusts to the wall, not a real
             // negative size.
             pManager.AddNumberParameter("Depth", "D", "Frame depth\n-1=Depth Adjust to Wall", GH_ParamAccess.item);
+        }
+
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaWindowFrame frame = null;
+            if (!GetDataComponent(DA, 0, ref frame))
+                return;
+            SetDataString(DA, 0, frame.Name);
+            SetDataNumber(DA, 1, frame.Value("Width", 0.0));
+            SetDataNumber(DA, 2, frame.Value("Depth", -1.0));
         }
         #endregion
     }

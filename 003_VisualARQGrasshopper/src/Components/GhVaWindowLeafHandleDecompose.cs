@@ -6,6 +6,9 @@ using Grasshopper.Kernel;
 
 namespace VisualARQ.Grasshopper.Components
 {
+    /// <summary>
+    /// Splits a handle into its name, its type, its placement and the side it is on.
+    /// </summary>
     public class GhVaWindowLeafHandleDecompose : VA_Component
     {
         #region Properties
@@ -41,6 +44,22 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddIntegerParameter("Horizontal Alignment", "HA", "\n0=Edge, 1=Center", GH_ParamAccess.item);
             pManager.AddNumberParameter("Horizontal Offset", "HO", "Handle horizontal offset", GH_ParamAccess.item);
             pManager.AddIntegerParameter("Side", "S", " Side of the window for the handle \n0=Interior, 1=Exterior", GH_ParamAccess.item);
+        }
+
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaWindowLeafHandle handle = null;
+            if (!GetDataComponent(DA, 0, ref handle))
+                return;
+            SetDataString(DA, 0, handle.Name);
+            DA.SetData(1, handle.Value("HandleType", 0));
+            DA.SetData(2, handle.Value("Escutcheon", 0));
+            DA.SetData(3, handle.Value("Orientation", 0));
+            DA.SetData(4, handle.Value("VerticalAlignment", 0));
+            SetDataNumber(DA, 5, handle.Value("VerticalOffset", 0.0));
+            DA.SetData(6, handle.Value("HorizontalAlignment", 0));
+            SetDataNumber(DA, 7, handle.Value("HorizontalOffset", 0.0));
+            DA.SetData(8, handle.Value("Side", 0));
         }
         #endregion
     }
