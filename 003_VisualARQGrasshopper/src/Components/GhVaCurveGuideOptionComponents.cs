@@ -39,6 +39,19 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddNumberParameter(str5, "TE", str5, GH_ParamAccess.item);
         }
 
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaCurveGuideOption option = null;
+            if (!DA.GetData(0, ref option))
+                return;
+            TbDbObjectId styleId;
+            option.styleId(&styleId);
+            SetDataStyle(DA, 0, styleId.IsNull ? new GhVaCurveGuideStyle() : new GhVaCurveGuideStyle(styleId));
+            SetDataString(DA, 1, option.label());
+            SetDataNumber(DA, 2, option.bottomElevation());
+            SetDataNumber(DA, 3, option.topElevation());
+        }
+
         protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaCurveGuideOptionDecompose");
     }
 }

@@ -41,6 +41,19 @@ namespace VisualARQ.Grasshopper.Components
 
         protected override void RegisterOutputParams(GH_OutputParamManager pManager) => pManager.AddParameter(new GhVaCurveGuideOptionParam(), "Options", "O", "Guide options", GH_ParamAccess.item);
 
+        /// <summary>
+        /// The empty style stands for the default one; the elevations are kept as given.
+        /// </summary>
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaCurveGuideStyle style = null;
+            string label = null;
+            double bottom = 0, top = 0;
+            if (!GetDataStyle(DA, 0, ref style) || !DA.GetData(1, ref label) || !DA.GetData(2, ref bottom) || !DA.GetData(3, ref top))
+                return;
+            SetDataOption(DA, 0, new GhVaCurveGuideOption(style.Id, label, bottom, top));
+        }
+
         protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaCurveGuideOptionCreate");
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using Grasshopper.Kernel;
 using VisualARQ.Grasshopper.Parameters;
+using VisualARQ.Grasshopper.Types;
 
 namespace VisualARQ.Grasshopper.Components
 {
@@ -74,6 +75,29 @@ namespace VisualARQ.Grasshopper.Components
                 labelShape.AddNamedValue("Rectangular", 2, null);
                 labelShape.AddNamedValue("Hexagonal", 3, null);
             }
+        }
+
+        /// <summary>
+        /// Makes the style of this name in the document's guide style table (a style of the same
+        /// name is replaced); the enum codes are kept as given.
+        /// </summary>
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            string name = null;
+            double snapRadius = 0;
+            int viewMode = 0, labelAlign = 0, labelPos = 0, labelShape = 0;
+            bool drawOnTop = false;
+            if (!DA.GetData(0, ref name) || !DA.GetData(1, ref snapRadius) || !DA.GetData(2, ref viewMode) || !DA.GetData(3, ref drawOnTop)
+                || !DA.GetData(4, ref labelAlign) || !DA.GetData(5, ref labelPos) || !DA.GetData(6, ref labelShape))
+                return;
+            Tibo.Database database = Tibo.Database.Active;
+            TbDbObjectId tableId;
+            Module1.vadbGetCurveGuideStyleTableId(&tableId, database.Pointer);
+            Tibo.DbObject table = Tibo.DbObject.From(tableId);
+            Tibo.DbObject style = Tibo.Database.FindEntry(table, name) ?? database.Add("VaDbCurveGuideStyle", table, name);
+            style.Set("SnapRadius", snapRadius).Set("ViewMode", viewMode).Set("DrawOnTop", drawOnTop);
+            style.Set("LabelAlignment", labelAlign).Set("LabelPlacement", labelPos).Set("LabelShape", labelShape);
+            SetDataStyle(DA, 0, new GhVaCurveGuideStyle(style.Id));
         }
 
         protected override void RegisterOutputParams(GH_OutputParamManager pManager) => pManager.AddParameter(new GhVaCurveGuideStyleParam(), "Style", "S", "Resulting guide style", GH_ParamAccess.item);

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using Grasshopper.Kernel;
 using VisualARQ.Grasshopper.Parameters;
+using VisualARQ.Grasshopper.Types;
 
 namespace VisualARQ.Grasshopper.Components
 {
@@ -39,6 +40,20 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddIntegerParameter("Label align", "LA", "Label alignment\n0=Horizontal, 1=Vertical, 2=Aligned", GH_ParamAccess.item);
             pManager.AddIntegerParameter("Label placement", "LP", "Label placement\n0=At both ends, 1=At start, 2=At end", GH_ParamAccess.item);
             pManager.AddIntegerParameter("Label shape", "LS", "Label shape\n0=None, 1=Rounded, 2=Rectangular, 3=Hexagonal", GH_ParamAccess.item);
+        }
+
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaCurveGuideStyle style = null;
+            if (!GetDataStyle(DA, 0, ref style) || !style.IsObjectLoaded)
+                return;
+            SetDataString(DA, 0, style.Name);
+            SetDataNumber(DA, 1, style.Value("SnapRadius", 0.0));
+            DA.SetData(2, style.Value("ViewMode", 0));
+            DA.SetData(3, style.Value("DrawOnTop", false));
+            DA.SetData(4, style.Value("LabelAlignment", 0));
+            DA.SetData(5, style.Value("LabelPlacement", 0));
+            DA.SetData(6, style.Value("LabelShape", 0));
         }
 
         protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaCurveGuideStyleDecompose");

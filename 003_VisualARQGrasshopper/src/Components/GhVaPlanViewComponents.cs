@@ -45,6 +45,19 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddParameter(paramOption, "Options", "O", "PlanView options", GH_ParamAccess.item);
         }
 
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaPlanView view = null;
+            // Outputs are set only when a plan view is read; otherwise all four stay empty.
+            if (GetDataProduct(DA, 0, ref view))
+            {
+                SetDataPoint(DA, 0, view.InsertPoint());
+                SetDataCurve(DA, 1, view.BoundaryCurve());
+                DA.SetData(2, view.Level());
+                SetDataOption(DA, 3, view.Option());
+            }
+        }
+
         protected override Bitmap Icon
         {
             get { return Module1.GetResourceBitmap("GhVaPlanViewDecompose"); }
@@ -52,10 +65,13 @@ namespace VisualARQ.Grasshopper.Components
     }
 
     /// <summary>
-    /// Has no constructor that gives it a name or category here, so those come from the base class.
+    /// Creates a plan view from an insert point, a boundary curve, a level and options.
     /// </summary>
     public class GhVaPlanViewCreate : VA_BakeComponent
     {
+        public GhVaPlanViewCreate() : base("Plan View", "Plan View", "Create a plan view from boundary curve.", "VisualARQ", "14.Annotation")
+        { }
+
         public override Guid ComponentGuid
         {
             get { return new Guid("{1F8B7469-9FBD-4335-B68C-B900DFE8A64C}" ); }
@@ -89,6 +105,33 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddParameter(pPlanView, "PlanView", "P", "Resulting Plan View", GH_ParamAccess.item);
         }
         
+        /// <summary>
+        /// Makes a plan view of the boundary, cut at the level, at the insert point in the
+        /// document's kernel database, set up by the options.
+        /// </summary>
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            Point3d point = Point3d.Origin;
+            Curve boundary = null;
+            GhVaLevel level = null;
+            GhVaPlanViewOption option = null;
+            if (!DA.GetData(0, ref point) || !DA.GetData(1, ref boundary) || !DA.GetData(2, ref level) || !DA.GetData(3, ref option))
+                return;
+            TbDbObjectId styleId;
+            option.styleId(&styleId);
+            Tibo.DbObject view = Tibo.Database.Active.Add("VaDbPlanView");
+            Tibo.ErrorStatus status = Module1.dzd((VaDbProduct*)view.Pointer, styleId);
+            if (status != Tibo.ErrorStatus.eOk)
+            {
+                view.Erased = true;
+                AddVisualARQError(status);
+                return;
+            }
+            view.Set("InsertPoint", point).Set("BoundaryCurve", boundary.DuplicateCurve()).Set("Level", level.Id);
+            view.Set("Title", option.title()).Set("Depth", option.depth()).Set("Scale", option.scale()).Set("AutoUpdate", option.autoUpdate()).Set("ShowBoundary", option.showBoundary()).Set("PlanType", option.planType());
+            SetDataProduct(DA, 0, view.Id);
+        }
+
         protected override Bitmap Icon
         {
             get { return Module1.GetResourceBitmap("GhVaPlanViewCreate"); }
@@ -129,6 +172,22 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddBooleanParameter("Boundary", "B", "Show boundary", GH_ParamAccess.item);
             // The plan type is output as an integer, the numeric value of VaDbPlanView.PlanType.
             pManager.AddIntegerParameter("Plan type", "P", "Plan type", GH_ParamAccess.item);
+        }
+
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaPlanViewOption option = null;
+            if (!DA.GetData(0, ref option))
+                return;
+            TbDbObjectId styleId;
+            option.styleId(&styleId);
+            SetDataStyle(DA, 0, styleId.IsNull ? new GhVaPlanViewStyle() : new GhVaPlanViewStyle(styleId));
+            SetDataString(DA, 1, option.title());
+            SetDataNumber(DA, 2, option.depth());
+            SetDataNumber(DA, 3, option.scale());
+            DA.SetData(4, option.autoUpdate());
+            DA.SetData(5, option.showBoundary());
+            DA.SetData(6, (int)option.planType());
         }
 
         protected override Bitmap Icon

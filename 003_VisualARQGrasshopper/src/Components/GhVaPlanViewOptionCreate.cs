@@ -17,8 +17,7 @@ using VisualARQ.Grasshopper.Parameters;
 namespace VisualARQ.Grasshopper.Components
 {
 	/// <summary>
-	/// Component that builds plan view options from individual inputs; it declares inputs and one
-	/// output only, so any assembly of the options happens in the base class.
+	/// Component that builds plan view options from individual inputs.
 	/// </summary>
 	public class GhVaPlanViewOptionCreate : VA_Component
 	{
@@ -66,8 +65,8 @@ namespace VisualARQ.Grasshopper.Components
 			// pattern match fails and the named values are silently not added.
 			if ( pManager[ 6 ] is Quavevia.Grasshopper.Param_Enum enums )
 			{
-				enums.AddNamedValue( "Floor", 0, VA_Icons.PlanViewOptFloor );
-				enums.AddNamedValue( "Ceiling (Reflected)", 1, VA_Icons.PlanViewOptCeiling );
+				enums.AddNamedValue( "Floor", 0, Module1.GetResourceBitmap("PlanViewOptFloor") );
+				enums.AddNamedValue( "Ceiling (Reflected)", 1, Module1.GetResourceBitmap("PlanViewOptCeiling") );
 			}
 		}
 
@@ -76,7 +75,24 @@ namespace VisualARQ.Grasshopper.Components
 			pManager.AddParameter( new GhVaPlanViewOptionParam(), "Options", "O", "PlanView options", GH_ParamAccess.item );
 		}
 
-		protected override Bitmap Icon { get { return Properties.Resources.GhVaPlanViewOptionCreate; } }
+		/// <summary>
+		/// The empty style stands for the default one; the depth and plan type codes are kept as
+		/// given.
+		/// </summary>
+		protected override void SolveInstance( IGH_DataAccess DA )
+		{
+			GhVaPlanViewStyle style = null;
+			string title = null;
+			double depth = 0, scale = 0;
+			bool autoUpdate = false, showBoundary = false;
+			int planType = 0;
+			if ( !GetDataStyle( DA, 0, ref style ) || !DA.GetData( 1, ref title ) || !DA.GetData( 2, ref depth ) || !DA.GetData( 3, ref scale )
+				|| !DA.GetData( 4, ref autoUpdate ) || !DA.GetData( 5, ref showBoundary ) || !DA.GetData( 6, ref planType ) )
+				return;
+			SetDataOption( DA, 0, new GhVaPlanViewOption( style.Id, title, depth, scale, autoUpdate, showBoundary, ( VaDbPlanView.PlanType ) planType ) );
+		}
+
+		protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GhVaPlanViewOptionCreate"); } }
 
 		#endregion
 	}
@@ -136,7 +152,7 @@ namespace VisualARQ.Grasshopper.Components
 			}
 		}
 
-		protected override Bitmap Icon { get { return Properties.Resources.GhVaSectionDecompose; } }
+		protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GhVaSectionDecompose"); } }
 
 		#endregion
 	}

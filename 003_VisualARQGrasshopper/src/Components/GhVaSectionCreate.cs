@@ -14,11 +14,18 @@ using VisualARQ.Grasshopper.Parameters;
 namespace VisualARQ.Grasshopper.Components
 {
 	/// <summary>
-	/// Bake component that makes a section from a planar curve and options; it has no constructor
-	/// of its own, so its name and category come from the base class.
+	/// Bake component that makes a section from a planar curve and options.
 	/// </summary>
 	public class GhVaSectionCreate : VA_BakeComponent
 	{
+		#region Public constructors
+
+		public GhVaSectionCreate() : base( "Section", "Section", "Create a section from planar curve.", "VisualARQ", "14.Annotation" )
+		{
+		}
+
+		#endregion
+
 		#region Public override methods
 
 		public override Guid ComponentGuid { get { return new Guid( "{CCF0227C-0B79-4083-B90D-D3B88B9C7BA2}" ); } }
@@ -44,7 +51,31 @@ namespace VisualARQ.Grasshopper.Components
 
 		protected override void RegisterOutputParams( GH_OutputParamManager pManager ) { pManager.AddParameter( new GhVaSectionParam(), "Section", "S", "Resulting section", GH_ParamAccess.item ); }
 
-		protected override Bitmap Icon { get { return Properties.Resources.GhVaSectionCreate; } }
+		/// <summary>
+		/// Makes a section along the curve in the document's kernel database, with the style,
+		/// depth and reference text of the options.
+		/// </summary>
+		protected override unsafe void SolveInstance( IGH_DataAccess DA )
+		{
+			Curve curve = null;
+			GhVaSectionOption option = null;
+			if ( !DA.GetData( 0, ref curve ) || !DA.GetData( 1, ref option ) )
+				return;
+			TbDbObjectId styleId;
+			option.styleId( &styleId );
+			Tibo.DbObject section = Tibo.Database.Active.Add( "VaDbSection" );
+			Tibo.ErrorStatus status = Module1.dzd( ( VaDbProduct* ) section.Pointer, styleId );
+			if ( status != Tibo.ErrorStatus.eOk )
+			{
+				section.Erased = true;
+				AddVisualARQError( status );
+				return;
+			}
+			section.Set( "PathCurve", curve.DuplicateCurve() ).Set( "Depth", option.depth() ).Set( "ReferenceText", option.refText() );
+			SetDataProduct( DA, 0, section.Id );
+		}
+
+		protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GhVaSectionCreate"); } }
 
 		#endregion
 	}
@@ -90,7 +121,19 @@ namespace VisualARQ.Grasshopper.Components
 			pManager.AddTextParameter( "Text", "T", "Section reference text", GH_ParamAccess.item );
 		}
 
-		protected override Bitmap Icon { get { return Properties.Resources.GhVaSectionOptionDecompose; } }
+		protected override unsafe void SolveInstance( IGH_DataAccess DA )
+		{
+			GhVaSectionOption option = null;
+			if ( !DA.GetData( 0, ref option ) )
+				return;
+			TbDbObjectId styleId;
+			option.styleId( &styleId );
+			SetDataStyle( DA, 0, styleId.IsNull ? new GhVaSectionStyle() : new GhVaSectionStyle( styleId ) );
+			SetDataNumber( DA, 1, option.depth() );
+			SetDataString( DA, 2, option.refText() );
+		}
+
+		protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GhVaSectionOptionDecompose"); } }
 
 		#endregion
 	}

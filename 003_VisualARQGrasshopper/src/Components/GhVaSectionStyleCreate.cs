@@ -1,16 +1,16 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 
 using Grasshopper.Kernel;
-
-using VisualARQ.Grasshopper.Kernel;
 using VisualARQ.Grasshopper.Types;
 using VisualARQ.Grasshopper.Parameters;
 
 namespace VisualARQ.Grasshopper.Components
 {
 	/// <summary>
-	/// Creates a section style; like the options creator, it declares only the output.
+	/// Creates a section style from a name, components and the settings of its mark.
 	/// </summary>
 	public class GhVaSectionStyleCreate : VA_Component
 	{
@@ -38,6 +38,104 @@ namespace VisualARQ.Grasshopper.Components
 
 		#region Protected override methods
 
+		/// <summary>
+		/// The inputs are the outputs of Deconstruct Section Style; the mark settings default to
+		/// the kernel's default section style.
+		/// </summary>
+		protected override void RegisterInputParams( GH_InputParamManager pManager )
+		{
+			pManager.AddTextParameter(
+				name: "Name",
+				nickname: "N",
+				description: "Section style name",
+				access: GH_ParamAccess.item
+			);
+
+			// No component kind belongs to a section style, so the list may stay empty.
+			pManager.AddParameter(
+				param: new GhVaComponentParam<GhVaComponent>(),
+				name: "Components",
+				nickname: "C",
+				description: "Annotation style components\n(none)",
+				access: GH_ParamAccess.list
+			);
+			pManager[ 1 ].Optional = true;
+
+			pManager.AddIntegerParameter(
+				name: "Type",
+				nickname: "T",
+				description: "Mark Type\n0=None, 1=Triangular, 2=Arrow\n3=Ribbon, 4=Ribbon2, 5=Line\n6=Circle",
+				access: GH_ParamAccess.item,
+				@default: Tibo.Sections.DefaultMarkType
+			);
+
+			pManager.AddNumberParameter(
+				name: "Size",
+				nickname: "S",
+				description: "Mark Size",
+				access: GH_ParamAccess.item,
+				@default: Tibo.Sections.DefaultMarkSize
+			);
+
+			pManager.AddNumberParameter(
+				name: "Offset",
+				nickname: "O",
+				description: "Mark offset",
+				access: GH_ParamAccess.item,
+				@default: Tibo.Sections.DefaultMarkOffset
+			);
+
+			pManager.AddBooleanParameter(
+				name: "Filled",
+				nickname: "F",
+				description: "Mark filled",
+				access: GH_ParamAccess.item,
+				@default: Tibo.Sections.DefaultMarkFilled
+			);
+
+			pManager.AddBooleanParameter(
+				name: "Mirrored",
+				nickname: "M",
+				description: "Mark mirrored",
+				access: GH_ParamAccess.item,
+				@default: Tibo.Sections.DefaultMarkMirrored
+			);
+		}
+
+		/// <summary>
+		/// Makes the style of this name in the document's section style table (a style of the same
+		/// name is replaced) with copies of the components.
+		/// </summary>
+		protected override unsafe void SolveInstance( IGH_DataAccess DA )
+		{
+			string name = null;
+			List<GhVaComponent> components = new List<GhVaComponent>();
+			int type = 0;
+			double size = 0, offset = 0;
+			bool filled = false, mirrored = false;
+			if ( !DA.GetData( 0, ref name ) || !DA.GetData( 2, ref type ) || !DA.GetData( 3, ref size ) || !DA.GetData( 4, ref offset ) || !DA.GetData( 5, ref filled ) || !DA.GetData( 6, ref mirrored ) )
+				return;
+			DA.GetDataList( 1, components );
+			Tibo.Database database = Tibo.Database.Active;
+			TbDbObjectId tableId;
+			Module1.vadbGetSectionStyleTableId( &tableId, database.Pointer );
+			Tibo.DbObject table = Tibo.DbObject.From( tableId );
+			Tibo.DbObject style = Tibo.Database.FindEntry( table, name );
+			if ( style == null )
+				style = database.Add( "VaDbSectionStyle", table, name );
+			foreach ( Tibo.DbObject old in style.Children.ToArray() )
+				old.Erased = true;
+			style.Children.Clear();
+			style.Set( "MarkType", type ).Set( "MarkSize", size ).Set( "MarkOffset", offset ).Set( "MarkFilled", filled ).Set( "MarkMirrored", mirrored );
+			GhVaSectionStyle result = new GhVaSectionStyle( style.Id );
+			if ( !result.AddComponents( components ) )
+			{
+				AddRuntimeMessage( GH_RuntimeMessageLevel.Error, "A component could not be added to the style." );
+				return;
+			}
+			SetDataStyle( DA, 0, result );
+		}
+
 		protected override void RegisterOutputParams( GH_OutputParamManager pManager )
 		{
 			pManager.AddParameter(
@@ -49,7 +147,7 @@ namespace VisualARQ.Grasshopper.Components
 			);
 		}
 		
-		protected override Bitmap Icon { get { return Properties.Resources.GhVaSectionStyleCreate; } }
+		protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GhVaSectionStyleCreate"); } }
 
 		#endregion
 	}
@@ -147,7 +245,21 @@ namespace VisualARQ.Grasshopper.Components
 			);
 		}
 
-		protected override Bitmap Icon { get { return Properties.Resources.GhVaSectionStyleDecompose; } }
+		protected override unsafe void SolveInstance( IGH_DataAccess DA )
+		{
+			GhVaSectionStyle style = null;
+			if ( !GetDataStyle( DA, 0, ref style ) || !style.IsObjectLoaded )
+				return;
+			SetDataString( DA, 0, style.Name );
+			SetDataComponentList( DA, 1, ( VaDbComponent* ) style.DbObject.Pointer );
+			DA.SetData( 2, style.Value( "MarkType", Tibo.Sections.DefaultMarkType ) );
+			SetDataNumber( DA, 3, style.Value( "MarkSize", Tibo.Sections.DefaultMarkSize ) );
+			SetDataNumber( DA, 4, style.Value( "MarkOffset", Tibo.Sections.DefaultMarkOffset ) );
+			DA.SetData( 5, style.Value( "MarkFilled", Tibo.Sections.DefaultMarkFilled ) );
+			DA.SetData( 6, style.Value( "MarkMirrored", Tibo.Sections.DefaultMarkMirrored ) );
+		}
+
+		protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GhVaSectionStyleDecompose"); } }
 
 		#endregion
 	}

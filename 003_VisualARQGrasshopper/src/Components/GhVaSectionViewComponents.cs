@@ -52,7 +52,19 @@ namespace VisualARQ.Grasshopper.Components
 			pManager.AddParameter( new GhVaSectionViewOptionParam(), "Options", "O", "SectionView options", GH_ParamAccess.item );
 		}
 
-		protected override Bitmap Icon { get { return Properties.Resources.GhVaSectionViewDecompose; } }
+		protected override void SolveInstance( IGH_DataAccess DA )
+		{
+			GhVaSectionView view = null;
+			// Outputs are set only when a section view is read; otherwise all three stay empty.
+			if ( GetDataProduct( DA, 0, ref view ) )
+			{
+				SetDataPoint( DA, 0, view.InsertPoint() );
+				SetDataProduct( DA, 1, view.SectionId() );
+				SetDataOption( DA, 2, view.Option() );
+			}
+		}
+
+		protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GhVaSectionViewDecompose"); } }
 
 		#endregion
 	}

@@ -24,6 +24,11 @@ namespace VisualARQ.Grasshopper.Components
       get { return new Guid("{0E35B09A-D2C3-4F2F-8B17-FB2E9C71AD2B}"); }
     }
 
+    public override GH_Exposure Exposure
+    {
+      get { return GH_Exposure.secondary; }
+    }
+
     protected override void RegisterInputParams(GH_Component.GH_InputParamManager pManager)
     {
       // Defaults to the world origin, so an unwired point still yields a view.
@@ -43,11 +48,36 @@ namespace VisualARQ.Grasshopper.Components
     }
 
 
+    /// <summary>
+    /// Makes a view of the section at the insert point in the document's kernel database, with the
+    /// style, title and flags of the options.
+    /// </summary>
+    protected override unsafe void SolveInstance(IGH_DataAccess DA)
+    {
+      Point3d point = Point3d.Origin;
+      GhVaSection section = null;
+      GhVaSectionViewOption option = null;
+      if (!DA.GetData(0, ref point) || !GetDataProduct(DA, 1, ref section) || !DA.GetData(2, ref option))
+        return;
+      TbDbObjectId styleId;
+      option.styleId(&styleId);
+      Tibo.DbObject view = Tibo.Database.Active.Add("VaDbSectionView");
+      Tibo.ErrorStatus status = Module1.dzd((VaDbProduct*)view.Pointer, styleId);
+      if (status != Tibo.ErrorStatus.eOk)
+      {
+        view.Erased = true;
+        AddVisualARQError(status);
+        return;
+      }
+      view.Set("InsertPoint", point).Set("Section", section.Id).Set("Title", option.title()).Set("ShowProjections", option.showProjections()).Set("AutoUpdate", option.autoUpdate());
+      SetDataProduct(DA, 0, view.Id);
+    }
+
     protected override System.Drawing.Bitmap Icon
     {
       get
       {
-        return Resources.GhVaSectionViewCreate;
+        return Module1.GetResourceBitmap("GhVaSectionViewCreate");
       }
     }
   }

@@ -2,6 +2,7 @@ using Grasshopper.Kernel;
 using System;
 using System.Drawing;
 using VisualARQ.Grasshopper.Parameters;
+using VisualARQ.Grasshopper.Types;
 
 namespace VisualARQ.Grasshopper.Components
 {
@@ -52,6 +53,19 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddTextParameter("Title", "T", "SectionView title", GH_ParamAccess.item);
             pManager.AddBooleanParameter("Projection", "P", "Show projections", GH_ParamAccess.item);
             pManager.AddBooleanParameter("Autoupdate", "A", "SectionView autoupdate", GH_ParamAccess.item);          
+        }
+
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaSectionViewOption option = null;
+            if (!DA.GetData(0, ref option))
+                return;
+            TbDbObjectId styleId;
+            option.styleId(&styleId);
+            SetDataStyle(DA, 0, styleId.IsNull ? new GhVaSectionViewStyle() : new GhVaSectionViewStyle(styleId));
+            SetDataString(DA, 1, option.title());
+            DA.SetData(2, option.showProjections());
+            DA.SetData(3, option.autoUpdate());
         }
 
         protected override System.Drawing.Bitmap Icon { get => Module1.GetResourceBitmap("GhVaSectionViewOptionDecompose"); }

@@ -60,6 +60,19 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddParameter(new GhVaSectionViewOptionParam(), "Options", "O", "SectionView options", GH_ParamAccess.item);
         } 
 
+        /// <summary>
+        /// The empty style stands for the default one; the title is kept as given.
+        /// </summary>
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaSectionViewStyle style = null;
+            string title = null;
+            bool projection = true, autoUpdate = true;
+            if (!GetDataStyle(DA, 0, ref style) || !DA.GetData(1, ref title) || !DA.GetData(2, ref projection) || !DA.GetData(3, ref autoUpdate))
+                return;
+            SetDataOption(DA, 0, new GhVaSectionViewOption(style.Id, title, projection, autoUpdate));
+        }
+
         protected override System.Drawing.Bitmap Icon { get => Module1.GetResourceBitmap("GhVaSectionViewOptionCreate"); }
 
         #endregion

@@ -12,6 +12,12 @@ namespace VisualARQ.Grasshopper.Components
     /// </summary>
     public class GhVaUserAnnotationCreate : VA_BakeComponent
     {
+        public GhVaUserAnnotationCreate() : base("Annotation", "Annotation",
+         "Create an annotation from point.",
+         "VisualARQ", "14.Annotation")
+        {
+        }
+
         #region Properties
         // precalculated component unique GUID 
         public override Guid ComponentGuid
@@ -46,6 +52,30 @@ namespace VisualARQ.Grasshopper.Components
         protected override void RegisterOutputParams(GH_OutputParamManager pManager)
         {
             pManager.AddParameter(new GhVaUserAnnotationParam(), "Annotation", "A", "Resulting annotation", GH_ParamAccess.item);
+        }
+
+        /// <summary>
+        /// Makes an annotation on the plane in the document's kernel database, with the style,
+        /// rotation and scale factors of the options.
+        /// </summary>
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            Plane plane = Plane.WorldXY;
+            GhVaUserAnnotationOption option = null;
+            if (!DA.GetData(0, ref plane) || !DA.GetData(1, ref option))
+                return;
+            TbDbObjectId styleId;
+            option.styleId(&styleId);
+            Tibo.DbObject annotation = Tibo.Database.Active.Add("VaDbUserAnnotation");
+            Tibo.ErrorStatus status = Module1.dzd((VaDbProduct*)annotation.Pointer, styleId);
+            if (status != Tibo.ErrorStatus.eOk)
+            {
+                annotation.Erased = true;
+                AddVisualARQError(status);
+                return;
+            }
+            annotation.Set("Plane", plane).Set("Rotation", option.rotation()).Set("Scale", option.scale());
+            SetDataProduct(DA, 0, annotation.Id);
         }
 
         protected override System.Drawing.Bitmap Icon { get => Module1.GetResourceBitmap("GhVaUserAnnotationCreate"); }

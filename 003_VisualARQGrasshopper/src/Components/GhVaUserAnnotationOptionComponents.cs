@@ -2,6 +2,7 @@ using Grasshopper.Kernel;
 using System;
 using System.Drawing;
 using VisualARQ.Grasshopper.Parameters;
+using VisualARQ.Grasshopper.Types;
 
 namespace VisualARQ.Grasshopper.Components
 {
@@ -51,6 +52,18 @@ namespace VisualARQ.Grasshopper.Components
 
             // Scale holds one factor per axis in a vector.
             pManager.AddVectorParameter("Scale", "S", "Scale factors", GH_ParamAccess.item);
+        }
+
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaUserAnnotationOption option = null;
+            if (!DA.GetData(0, ref option))
+                return;
+            TbDbObjectId styleId;
+            option.styleId(&styleId);
+            SetDataStyle(DA, 0, styleId.IsNull ? new GhVaUserAnnotationStyle() : new GhVaUserAnnotationStyle(styleId));
+            SetDataNumber(DA, 1, option.rotation());
+            DA.SetData(2, option.scale());
         }
 
         protected override Bitmap Icon { get => Module1.GetResourceBitmap("GhVaUserAnnotationOptionDecompose"); }

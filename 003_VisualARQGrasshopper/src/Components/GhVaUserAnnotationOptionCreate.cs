@@ -57,6 +57,19 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddParameter(new GhVaUserAnnotationOptionParam(), "Options", "O", "Resulting annotation options", GH_ParamAccess.item);
         }
 
+        /// <summary>
+        /// The empty style stands for the default one; rotation and scale are kept as given.
+        /// </summary>
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaUserAnnotationStyle style = null;
+            double rotation = 0;
+            Vector3d scale = new Vector3d(1, 1, 1);
+            if (!GetDataStyle(DA, 0, ref style) || !DA.GetData(1, ref rotation) || !DA.GetData(2, ref scale))
+                return;
+            SetDataOption(DA, 0, new GhVaUserAnnotationOption(style.Id, rotation, scale));
+        }
+
         protected override System.Drawing.Bitmap Icon { get => Module1.GetResourceBitmap("GhVaUserAnnotationOption"); }
 
         #endregion    

@@ -31,6 +31,8 @@ namespace VisualARQ.Grasshopper.Components
             // The description names no component kind, but the input is kept as a list like the
             // other style creators.
             pManager.AddParameter(new GhVaComponentParam<GhVaComponent>(), "Components", "C", "Annotation style components\n(none)", GH_ParamAccess.list);
+            // No component kind belongs to an annotation style, so the list may stay empty.
+            pManager[1].Optional = true;
             // The block parameter is built before registration so it can carry persistent data.
             TB_BlockParam pp = new TB_BlockParam();
             // It defaults to the module's default block, so the style gets a block view even when
@@ -42,6 +44,38 @@ namespace VisualARQ.Grasshopper.Components
         protected override void RegisterOutputParams(GH_OutputParamManager pManager)
         {
             pManager.AddParameter(new GhVaUserAnnotationStyleParam(), "Style", "S", "Resulting annotation style", GH_ParamAccess.item);
+        }
+
+        /// <summary>
+        /// Makes the style of this name in the document's annotation style table (a style of the
+        /// same name is replaced) with copies of the components and the blocks for its plan view.
+        /// </summary>
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            string name = null;
+            var components = new System.Collections.Generic.List<GhVaComponent>();
+            var blocks = new System.Collections.Generic.List<TB_Block>();
+            if (!DA.GetData(0, ref name) || !DA.GetDataList(2, blocks))
+                return;
+            DA.GetDataList(1, components);
+            Tibo.Database database = Tibo.Database.Active;
+            TbDbObjectId tableId;
+            Module1.vadbGetUserAnnotationStyleTableId(&tableId, database.Pointer);
+            Tibo.DbObject table = Tibo.DbObject.From(tableId);
+            Tibo.DbObject style = Tibo.Database.FindEntry(table, name);
+            if (style == null)
+                style = database.Add("VaDbUserAnnotationStyle", table, name);
+            foreach (Tibo.DbObject old in style.Children.ToArray())
+                old.Erased = true;
+            style.Children.Clear();
+            style.Set("PlanBlocks", blocks.Select(block => block.Id).ToArray());
+            var result = new GhVaUserAnnotationStyle(style.Id);
+            if (!result.AddComponents(components))
+            {
+                AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "A component could not be added to the style.");
+                return;
+            }
+            SetDataStyle(DA, 0, result);
         }
 
         protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaUserAnnotationStyleCreate");

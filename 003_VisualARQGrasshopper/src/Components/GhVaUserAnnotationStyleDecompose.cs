@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 
 using Rhino.Geometry;
 using Grasshopper;
@@ -33,6 +34,16 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddParameter(new GhVaComponentParam<GhVaComponent>(), "Components", "C", "Annotation style components\n(none)", GH_ParamAccess.list);
             // Blocks come out as a list, matching the list input of the create component.
             pManager.AddParameter(new Quavevia.Grasshopper.TB_BlockParam(), "Plan Block", "Pb", "Annotation style block plan view", GH_ParamAccess.list);
+        }
+
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaUserAnnotationStyle style = null;
+            if (!GetDataStyle(DA, 0, ref style) || !style.IsObjectLoaded)
+                return;
+            SetDataString(DA, 0, style.Name);
+            SetDataComponentList(DA, 1, (VaDbComponent*)style.DbObject.Pointer);
+            DA.SetDataList(2, style.Value("PlanBlocks", new TbDbObjectId[0]).Select(id => new Quavevia.Grasshopper.Types.TB_Block(id)));
         }
 
         protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaUserAnnotationStyleDecompose");

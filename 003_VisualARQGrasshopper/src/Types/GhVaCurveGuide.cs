@@ -5,7 +5,7 @@ namespace VisualARQ.Grasshopper.Types
     /// <summary>
     /// Provides a wrapper for <see cref="VisualARQ.CurveGuide"/> that can be used in Grasshopper Params.
     /// </summary>
-    public class GhVaCurveGuide : GhVaProduct
+    public partial class GhVaCurveGuide : GhVaProduct
     {
 
         /// <summary>

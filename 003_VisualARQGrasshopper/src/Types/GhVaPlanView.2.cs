@@ -6,7 +6,7 @@ namespace VisualARQ.Grasshopper.Types
   /// <summary>
   /// Product wrapper for plan views.
   /// </summary>
-  public class GhVaPlanView : GhVaProduct
+  public partial class GhVaPlanView : GhVaProduct
   {
     public GhVaPlanView(TbDbObjectId id)
     : base(id)

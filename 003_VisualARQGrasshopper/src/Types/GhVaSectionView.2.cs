@@ -9,7 +9,7 @@ namespace VisualARQ.Grasshopper.Types
     /// <summary>
     /// Section view wrapper; Instantiate must return this type so that rebuilt objects keep it.
     /// </summary>
-    public class GhVaSectionView : GhVaProduct
+    public partial class GhVaSectionView : GhVaProduct
     {
         public GhVaSectionView(TbDbObjectId id) : base(id) { }
         public GhVaSectionView(Guid guid) : base(guid) { }

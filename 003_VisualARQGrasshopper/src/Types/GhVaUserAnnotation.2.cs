@@ -6,7 +6,7 @@ namespace VisualARQ.Grasshopper.Types
   /// <summary>
   /// Product wrapper for user annotations.
   /// </summary>
-  public class GhVaUserAnnotation : GhVaProduct
+  public partial class GhVaUserAnnotation : GhVaProduct
   {
     public GhVaUserAnnotation(TbDbObjectId id)
     : base (id)
