@@ -138,6 +138,9 @@ namespace VisualARQ.Grasshopper.Components
         }
     }
 
+    /// <summary>
+    /// Splits plan view options into style, title, depth, scale, auto-update, boundary and plan type.
+    /// </summary>
     public class GhVaPlanViewOptionComponents : VA_Component
     {
         public GhVaPlanViewOptionComponents() : base("Deconstruct PlanView Options", "DePlanViewOpts", "Deconstruct a plan view options into its constituent parts.", "VisualARQ", "14.Annotation")

@@ -9,6 +9,9 @@ using Rhino.Geometry;
 
 namespace VisualARQ.Grasshopper.Components
 {
+  /// <summary>
+  /// Bake component that places a view of a section at an insert point.
+  /// </summary>
   public class GhVaSectionViewCreate : VA_BakeComponent
   {
     public GhVaSectionViewCreate()

@@ -31,7 +31,7 @@ namespace VisualARQ.Grasshopper.Components
             // The description names no component kind, but the input is kept as a list like the
             // other style creators.
             pManager.AddParameter(new GhVaComponentParam<GhVaComponent>(), "Components", "C", "Annotation style components\n(none)", GH_ParamAccess.list);
-            // No component kind belongs to an annotation style, so the list may stay empty.
+            // With no component kind to give, the list may stay empty.
             pManager[1].Optional = true;
             // The block parameter is built before registration so it can carry persistent data.
             TB_BlockParam pp = new TB_BlockParam();
