@@ -14,6 +14,8 @@ namespace VisualARQ.Grasshopper.Components
     /// </summary>
     public class GhVaBeamCreate : VA_BakeComponent
     {
+        public GhVaBeamCreate() : base("Beam", "Beam", "Create a beam from path curve.", "VisualARQ", "03.Beam") { }
+
         public override Guid ComponentGuid
         {
             // Component GUIDs are how saved definitions find this component again; changing one
@@ -38,6 +40,30 @@ namespace VisualARQ.Grasshopper.Components
         protected override void RegisterOutputParams(GH_OutputParamManager pManager)
         {
             pManager.AddParameter(new GhVaBeamParam(), @"Beam", @"B", @"Resulting beam", GH_ParamAccess.list);
+        }
+
+        /// <summary>
+        /// Makes a beam along the curve in the document's kernel database, set up by the options.
+        /// </summary>
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            Curve curve = null;
+            GhVaBeamOption option = null;
+            if (!DA.GetData(0, ref curve) || !DA.GetData(1, ref option))
+                return;
+            TbDbObjectId styleId;
+            option.styleId(&styleId);
+            Tibo.DbObject beam = Tibo.Database.Active.Add("VaDbBeam");
+            TbGeCurve3d* path = Module1.ge_cast(curve);
+            Tibo.ErrorStatus status = Module1.ConfigureBeam((VaDbBeam*)beam.Pointer, styleId, path, option);
+            Module1.kill(path, 1U);
+            if (status != Tibo.ErrorStatus.eOk)
+            {
+                beam.Erased = true;
+                AddVisualARQError(status);
+                return;
+            }
+            SetDataProductList(DA, 0, new System.Collections.Generic.List<GhVaProduct> { CreateVARQProduct(beam.Id) });
         }
 
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaBeamCreate");

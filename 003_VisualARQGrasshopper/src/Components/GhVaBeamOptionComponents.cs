@@ -47,6 +47,26 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddVectorParameter("Alignment Offset", "Oa", "Beam alignment offset", GH_ParamAccess.item);
         }
 
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaBeamOption option = null;
+            if (!DA.GetData(0, ref option))
+                return;
+            TbDbObjectId styleId, profileId;
+            TbGeVector2d offset;
+            option.styleId(&styleId);
+            option.profileId(&profileId);
+            option.alignmentOffset(&offset);
+            SetDataStyle(DA, 0, styleId.IsNull ? new GhVaBeamStyle() : new GhVaBeamStyle(styleId));
+            SetDataProfile(DA, 1, profileId);
+            DA.SetData(2, (int)option.alignment());
+            SetDataNumber(DA, 3, option.rotation());
+            DA.SetData(4, option.startMitter());
+            DA.SetData(5, option.endMitter());
+            DA.SetData(6, option.mirrored());
+            DA.SetData(7, new Vector3d(offset.x, offset.y, 0));
+        }
+
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaBeamOptionDecompose");
     }
 }

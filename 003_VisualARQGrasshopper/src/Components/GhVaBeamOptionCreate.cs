@@ -92,6 +92,24 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddParameter(new GhVaBeamOptionParam(), @"Options", @"O", @"Resulting beam options", GH_ParamAccess.item);
         }
 
+        /// <summary>
+        /// The empty style stands for the default one, and the default profile for the style's own;
+        /// the codes are kept as given.
+        /// </summary>
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaBeamStyle style = null;
+            VA_Profile profile = null;
+            int align = 4, startCut = 0, endCut = 0;
+            double rotation = 0;
+            bool mirrored = false;
+            Vector3d offset = Vector3d.Zero;
+            if (!GetDataStyle(DA, 0, ref style) || !DA.GetData(1, ref profile) || !DA.GetData(2, ref align) || !DA.GetData(3, ref rotation) ||
+                !DA.GetData(4, ref startCut) || !DA.GetData(5, ref endCut) || !DA.GetData(6, ref mirrored) || !DA.GetData(7, ref offset))
+                return;
+            SetDataOption(DA, 0, new GhVaBeamOption(style.Id, profile.Id, (VaDbBeam.ProfileAlignment)align, rotation, startCut, endCut, mirrored, offset.X, offset.Y));
+        }
+
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaBeamOption");
     }
 }

@@ -40,6 +40,26 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddPlaneParameter("Plane", "Ep", "Beam end plane"  , GH_ParamAccess.item);
         }
 
+        /// <summary>
+        /// The planes square to the beam's path at its start and end; with End Cuts, the planes its
+        /// ends are cut on.
+        /// </summary>
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            Types.GhVaBeam beam = null;
+            bool endCuts = true;
+            if (!GetDataProduct(DA, 0, ref beam) || !DA.GetData(1, ref endCuts))
+                return;
+            RhinoCommon.Plane? start = beam.EndPlane(false, endCuts), end = beam.EndPlane(true, endCuts);
+            if (start == null || end == null)
+            {
+                AddRuntimeMessage(GH_RuntimeMessageLevel.Warning, "The beam has no path.");
+                return;
+            }
+            SetDataPlane(DA, 0, start.Value);
+            SetDataPlane(DA, 1, end.Value);
+        }
+
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaBeamPlanes");
     }
 }

@@ -44,6 +44,37 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddParameter(new GhVaBeamStyleParam(), "Style", "S", "Resulting beam style", GH_ParamAccess.item);
         }
 
+        /// <summary>
+        /// Makes the style of this name in the document's beam style table (a style of the same name
+        /// is replaced) with the profile and its sizes; a size that is the default profile stands
+        /// for the style's profile itself.
+        /// </summary>
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            string name = null;
+            VA_Profile profile = null;
+            var sizes = new System.Collections.Generic.List<VA_Profile>();
+            if (!DA.GetData(0, ref name) || !DA.GetData(1, ref profile) || !DA.GetDataList(2, sizes))
+                return;
+            Tibo.Database database = Tibo.Database.Active;
+            TbDbObjectId tableId;
+            Module1.vadbGetBeamStyleTableId(&tableId, database.Pointer, true);
+            Tibo.DbObject table = Tibo.DbObject.From(tableId);
+            Tibo.DbObject style = Tibo.Database.FindEntry(table, name);
+            bool made = style == null;
+            if (made)
+                style = database.Add("VaDbBeamStyle", table, name);
+            Tibo.ErrorStatus status = Module1.StyleSetProfiles((VaDbComponent*)style.Pointer, profile.Id, sizes);
+            if (status != Tibo.ErrorStatus.eOk)
+            {
+                if (made)
+                    style.Erased = true;
+                AddVisualARQError(status);
+                return;
+            }
+            SetDataStyle(DA, 0, new GhVaBeamStyle(style.Id));
+        }
+
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaBeamStyleCreate");
     }
 }

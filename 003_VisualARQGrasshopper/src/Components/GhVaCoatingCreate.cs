@@ -34,6 +34,36 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddParameter(new GhVaCoatingParam(), "Coating", "C", "Resulting column coating", GH_ParamAccess.item);
         }
 
+        /// <summary>
+        /// The inputs are the outputs of Deconstruct Column Coating; the name has a default.
+        /// </summary>
+        protected override void RegisterInputParams(GH_InputParamManager pManager)
+        {
+            pManager.AddTextParameter("Name", "N", "Coating name", GH_ParamAccess.item, "Coating");
+            pManager.AddNumberParameter("Thickness", "T", "Coating thickness", GH_ParamAccess.item);
+        }
+
+        /// <summary>
+        /// Makes a coating in the document's kernel database; a thickness of zero or less is
+        /// refused.
+        /// </summary>
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            string name = null;
+            double thickness = 0;
+            if (!DA.GetData(0, ref name) || !DA.GetData(1, ref thickness))
+                return;
+            Tibo.DbObject coating = Tibo.Database.Active.Add("VaDbCoating", null, name);
+            Tibo.ErrorStatus status = Tibo.Kernel.SetPositive(coating.Pointer, "Thickness", thickness);
+            if (status != Tibo.ErrorStatus.eOk)
+            {
+                coating.Erased = true;
+                AddVisualARQError(status);
+                return;
+            }
+            DA.SetData(0, new GhVaCoating(coating.Id));
+        }
+
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaCoatingCreate");
     }
 }

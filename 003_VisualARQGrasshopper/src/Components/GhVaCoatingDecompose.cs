@@ -40,6 +40,15 @@ namespace VisualARQ.Grasshopper.Components
         }
 
 
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaCoating coating = null;
+            if (!GetDataComponent(DA, 0, ref coating))
+                return;
+            SetDataString(DA, 0, coating.Name);
+            SetDataNumber(DA, 1, coating.Value("Thickness", 0.0));
+        }
+
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaCoatingDecompose");
     }
 }

@@ -54,7 +54,7 @@ namespace VisualARQ.Grasshopper.Components
 		#region Icon
 		protected override System.Drawing.Bitmap Icon
 		{
-			get { return Icons.GhVaColumnDecompose; }
+			get { return Module1.GetResourceBitmap("GhVaColumnDecompose"); }
 		}
 		#endregion
 

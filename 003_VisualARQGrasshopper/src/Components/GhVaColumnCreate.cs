@@ -12,6 +12,13 @@ namespace VisualARQ.Grasshopper.Components
 	/// </summary>
 	public class GhVaColumnCreate : VA_BakeComponent
 	{
+		#region Constructor
+		public GhVaColumnCreate()
+		  : base("Column", "Column", "Create a column from point.", "VisualARQ", "04.Column")
+		{
+		}
+		#endregion
+
 		#region GH parameters
 		#region Register parameters
 		protected override void RegisterInputParams(GH_InputParamManager pManager)
@@ -30,10 +37,35 @@ namespace VisualARQ.Grasshopper.Components
 		#endregion
 		#endregion
 
+		#region Solve instance
+		/// <summary>
+		/// Makes a column standing on the plane in the document's kernel database, set up by the
+		/// options.
+		/// </summary>
+		protected override unsafe void SolveInstance(IGH_DataAccess DA)
+		{
+			Plane plane = Plane.Unset;
+			GhVaColumnOption option = null;
+			if (!DA.GetData(0, ref plane) || !DA.GetData(1, ref option))
+				return;
+			TbDbObjectId styleId;
+			option.styleId(&styleId);
+			Tibo.DbObject column = Tibo.Database.Active.Add("VaDbColumn");
+			Tibo.ErrorStatus status = Module1.ConfigureColumn((VaDbColumn*)column.Pointer, styleId, plane, option);
+			if (status != Tibo.ErrorStatus.eOk)
+			{
+				column.Erased = true;
+				AddVisualARQError(status);
+				return;
+			}
+			SetDataProduct(DA, 0, column.Id);
+		}
+		#endregion
+
 		#region Icon
 		protected override System.Drawing.Bitmap Icon
 		{
-			get { return Icons.GhVaColumnCreate; }
+			get { return Module1.GetResourceBitmap("GhVaColumnCreate"); }
 		}
 		#endregion
 

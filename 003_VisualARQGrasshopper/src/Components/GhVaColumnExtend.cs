@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 
 using Grasshopper.Kernel;
+using Grasshopper.Kernel.Types;
 
 using Rhino.Geometry;
 
@@ -61,6 +62,53 @@ namespace VisualARQ.Grasshopper.Components
     protected override void RegisterOutputParams(GH_OutputParamManager pManager)
     {
       pManager.AddParameter(new GhVaColumnParam(), "Column", "C", "Resulting Column", GH_ParamAccess.item);
+    }
+
+    /// <summary>
+    /// A copy of the column whose top goes down or up to the lowest point of the geometry (Top),
+    /// or whose bottom goes to its highest point (Bottom), measured along the column's axis.
+    /// </summary>
+    protected override void SolveInstance(IGH_DataAccess DA)
+    {
+      GhVaColumn column = null;
+      int direction = 0;
+      var geometry = new System.Collections.Generic.List<IGH_GeometricGoo>();
+      if (!GetDataProduct(DA, 0, ref column) || !DA.GetData(1, ref direction) || !DA.GetDataList(2, geometry))
+        return;
+      BoundingBox box = BoundingBox.Empty;
+      foreach (IGH_GeometricGoo goo in geometry)
+      {
+        GeometryBase shape = goo == null ? null : Module1.ConvertToGeometryBase(goo);
+        if (shape != null)
+          box.Union(shape.GetBoundingBox(true));
+      }
+      Plane plane = column.Plane();
+      if (!box.IsValid || !plane.IsValid)
+      {
+        AddRuntimeMessage(GH_RuntimeMessageLevel.Warning, "Nothing to extend the column to.");
+        return;
+      }
+      double lowest = double.MaxValue, highest = double.MinValue;
+      foreach (Point3d corner in box.GetCorners())
+      {
+        lowest = Math.Min(lowest, (corner - plane.Origin) * plane.ZAxis);
+        highest = Math.Max(highest, (corner - plane.Origin) * plane.ZAxis);
+      }
+      Tibo.DbObject extended = column.DbObject.Clone(null);
+      double bottom = 0, top = Tibo.BeamsColumns.Height(extended);
+      if (direction == 0)
+        top = lowest;
+      else
+        bottom = highest;
+      if (top - bottom <= 0)
+      {
+        extended.Erased = true;
+        AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "The column would have no height.");
+        return;
+      }
+      plane.Origin += plane.ZAxis * bottom;
+      extended.Set("Plane", plane).Set("Height", top - bottom);
+      SetDataProduct(DA, 0, extended.Id);
     }
 
     protected override Bitmap Icon

@@ -46,10 +46,32 @@ namespace VisualARQ.Grasshopper.Components
 		#endregion
 		#endregion
 
+		#region Solve instance
+		protected override unsafe void SolveInstance(IGH_DataAccess DA)
+		{
+			GhVaColumnOption option = null;
+			if (!DA.GetData(0, ref option))
+				return;
+			TbDbObjectId styleId, profileId;
+			TbGeVector2d offset;
+			option.styleId(&styleId);
+			option.profileId(&profileId);
+			option.alignmentOffset(&offset);
+			SetDataStyle(DA, 0, styleId.IsNull ? new GhVaColumnStyle() : new GhVaColumnStyle(styleId));
+			SetDataProfile(DA, 1, profileId);
+			DA.SetData(2, (int)option.alignment());
+			SetDataNumber(DA, 3, option.rotation());
+			SetDataNumber(DA, 4, option.height());
+			DA.SetData(5, new Vector3d(offset.x, offset.y, 0));
+			DA.SetData(6, option.mirrored());
+			DA.SetData(7, (int)option.insertionMark());
+		}
+		#endregion
+
 		#region Icon
 		protected override System.Drawing.Bitmap Icon
 		{
-			get { return Icons.GhVaColumnOptionDecompose; }
+			get { return Module1.GetResourceBitmap("GhVaColumnOptionDecompose"); }
 		}
 		#endregion
 

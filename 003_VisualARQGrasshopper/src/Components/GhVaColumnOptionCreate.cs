@@ -38,15 +38,15 @@ namespace VisualARQ.Grasshopper.Components
 			// is inserted before it, the named values would be skipped without any error.
 			if (pManager[2] is Param_Enum profAlign)
 			{
-				profAlign.AddNamedValue("Top Left", (int)VaAlignmentType.TopLeft, Icons.GhVaColumnAlignTopLeft);
-				profAlign.AddNamedValue("Top Middle", (int)VaAlignmentType.TopCenter, Icons.GhVaColumnAlignTopCenter);
-				profAlign.AddNamedValue("Top Right", (int)VaAlignmentType.TopRight, Icons.GhVaColumnAlignTopRight);
-				profAlign.AddNamedValue("Middle Left", (int)VaAlignmentType.MiddleLeft, Icons.GhVaColumnAlignMidleLeft);
-				profAlign.AddNamedValue("Center", (int)VaAlignmentType.MiddleCenter, Icons.GhVaColumnAlignMidleCenter);
-				profAlign.AddNamedValue("Middle Right", (int)VaAlignmentType.MiddleRight, Icons.GhVaColumnAlignMidleRight);
-				profAlign.AddNamedValue("Bottom Left", (int)VaAlignmentType.BottomLeft, Icons.GhVaColumnAlignBottomLeft);
-				profAlign.AddNamedValue("Bottom Middle", (int)VaAlignmentType.BottomCenter, Icons.GhVaColumnAlignBottomCenter);
-				profAlign.AddNamedValue("Bottom Right", (int)VaAlignmentType.BottomRight, Icons.GhVaColumnAlignBottomRight);
+				profAlign.AddNamedValue("Top Left", (int)VaAlignmentType.TopLeft, Module1.GetResourceBitmap("GhVaColumnAlignTopLeft"));
+				profAlign.AddNamedValue("Top Middle", (int)VaAlignmentType.TopCenter, Module1.GetResourceBitmap("GhVaColumnAlignTopCenter"));
+				profAlign.AddNamedValue("Top Right", (int)VaAlignmentType.TopRight, Module1.GetResourceBitmap("GhVaColumnAlignTopRight"));
+				profAlign.AddNamedValue("Middle Left", (int)VaAlignmentType.MiddleLeft, Module1.GetResourceBitmap("GhVaColumnAlignMidleLeft"));
+				profAlign.AddNamedValue("Center", (int)VaAlignmentType.MiddleCenter, Module1.GetResourceBitmap("GhVaColumnAlignMidleCenter"));
+				profAlign.AddNamedValue("Middle Right", (int)VaAlignmentType.MiddleRight, Module1.GetResourceBitmap("GhVaColumnAlignMidleRight"));
+				profAlign.AddNamedValue("Bottom Left", (int)VaAlignmentType.BottomLeft, Module1.GetResourceBitmap("GhVaColumnAlignBottomLeft"));
+				profAlign.AddNamedValue("Bottom Middle", (int)VaAlignmentType.BottomCenter, Module1.GetResourceBitmap("GhVaColumnAlignBottomCenter"));
+				profAlign.AddNamedValue("Bottom Right", (int)VaAlignmentType.BottomRight, Module1.GetResourceBitmap("GhVaColumnAlignBottomRight"));
 			}
 			// The rotation default is 0 radians.
 			pManager.AddAngleParameter("Rotation", "R", "Column rotation in radians", GH_ParamAccess.item, 0);
@@ -75,10 +75,30 @@ namespace VisualARQ.Grasshopper.Components
 		#endregion
 		#endregion
 
+		#region Solve instance
+		/// <summary>
+		/// The empty style stands for the default one, and the empty profile for the style's own;
+		/// the codes are kept as given.
+		/// </summary>
+		protected override unsafe void SolveInstance(IGH_DataAccess DA)
+		{
+			GhVaColumnStyle style = null;
+			VA_Profile profile = null;
+			int align = 4, insertMark = 1;
+			double rotation = 0, height = 0;
+			Vector3d offset = Vector3d.Zero;
+			bool mirrored = false;
+			if (!GetDataStyle(DA, 0, ref style) || !DA.GetData(1, ref profile) || !DA.GetData(2, ref align) || !DA.GetData(3, ref rotation) ||
+				!DA.GetData(4, ref height) || !DA.GetData(5, ref offset) || !DA.GetData(6, ref mirrored) || !DA.GetData(7, ref insertMark))
+				return;
+			SetDataOption(DA, 0, new GhVaColumnOption(style.Id, profile.Id, (VaDbColumn.Alignment)align, rotation, height, offset.X, offset.Y, mirrored, (VaDbColumn.InsertMark)insertMark));
+		}
+		#endregion
+
 		#region Icon
 		protected override System.Drawing.Bitmap Icon
 		{
-			get { return Icons.GhVaColumnOption; }
+			get { return Module1.GetResourceBitmap("GhVaColumnOption"); }
 		}
 		#endregion
 

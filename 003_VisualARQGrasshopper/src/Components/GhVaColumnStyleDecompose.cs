@@ -6,6 +6,7 @@ namespace VisualARQ.Grasshopper.Components
     using global::Grasshopper.Kernel;
     using global::Grasshopper.Kernel.Parameters;
     using Quavevia.Grasshopper;
+    using Quavevia.Grasshopper.Types;
     using VisualARQ.Grasshopper.Parameters;
     using VisualARQ.Grasshopper.Types;
 
@@ -47,6 +48,24 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddParameter(new TB_BlockParam(), "Plan Block", "Pb", "Column style block plan view", GH_ParamAccess.item);
         }
 
-        protected override System.Drawing.Bitmap Icon => Resources.GhVaColumnStyleDecompose;
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaColumnStyle style = null;
+            if (!GetDataStyle(DA, 0, ref style) || !style.IsObjectLoaded)
+                return;
+            VaDbComponent* pStyle = (VaDbComponent*)style.DbObject.Pointer;
+            TbDbObjectIdArray sizes;
+            SetDataString(DA, 0, style.Name);
+            SetDataComponentList(DA, 1, pStyle);
+            SetDataProfile(DA, 2, style.DbObject.Get("Profile", TbDbObjectId.Null));
+            Module1.StyleGetProfileSizes(pStyle, &sizes);
+            SetDataProfileList(DA, 3, &sizes);
+            Module1.deleteArrayBuffer(sizes.data);
+            SetDataNumber(DA, 4, style.DbObject.Get("Height", 0.0));
+            DA.SetData(5, new TB_Block(style.DbObject.Get("ModelBlock", TbDbObjectId.Null)));
+            DA.SetData(6, new TB_Block(style.DbObject.Get("PlanBlock", TbDbObjectId.Null)));
+        }
+
+        protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaColumnStyleDecompose");
     }
 }

@@ -127,7 +127,7 @@ namespace VisualARQ.Grasshopper.Types
     ///     Product class for Beam.
     ///   </para>
     /// </summary>
-    public class GhVaBeam : GhVaProduct
+    public partial class GhVaBeam : GhVaProduct
     { 
         public GhVaBeam(TbDbObjectId id) : base(id)
         {

@@ -96,7 +96,7 @@ namespace VisualARQ.Grasshopper.Types
     ///     Product class for Column.
     ///   </para>
     /// </summary>
-    public class GhVaColumn : GhVaProduct
+    public partial class GhVaColumn : GhVaProduct
     { 
         public GhVaColumn(TbDbObjectId id) : base(id)
         {
