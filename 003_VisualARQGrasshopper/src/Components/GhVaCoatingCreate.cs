@@ -8,8 +8,8 @@ using VisualARQ.Grasshopper.Types;
 namespace VisualARQ.Grasshopper.Components
 {
     /// <summary>
-    /// Creates a column coating; only an output is registered here, so inputs come from elsewhere
-    /// in the class.
+    /// Creates a column coating from its name and thickness, the outputs of Deconstruct Column
+    /// Coating.
     /// </summary>
     public class GhVaCoatingCreate : VA_Component
     {

@@ -10,8 +10,8 @@ using VisualARQ.Grasshopper.Types;
 namespace VisualARQ.Grasshopper.Components
 {
     /// <summary>
-    /// Creates a column style; only an output is registered here, so inputs come from elsewhere in
-    /// the class.
+    /// Creates a column style from the outputs of Deconstruct Column Style: name, coatings,
+    /// profile, sizes, height and blocks.
     /// </summary>
     public class GhVaColumnStyleCreate : VA_Component
     {
