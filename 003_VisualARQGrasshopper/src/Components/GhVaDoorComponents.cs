@@ -36,10 +36,27 @@ namespace VisualARQ.Grasshopper.Components
 		#endregion
 		#endregion
 
+		/// <summary>
+		/// The door's host (the empty host when it has none), its reference plane and its options.
+		/// </summary>
+		protected override void SolveInstance(IGH_DataAccess DA)
+		{
+			GhVaDoor door = null;
+			if (!GetDataProduct(DA, 0, ref door))
+				return;
+			TbDbObjectId hostId = door.HostId();
+			if (hostId.IsNull)
+				DA.SetData(0, new GhVaHost());
+			else
+				SetDataProduct(DA, 0, hostId);
+			SetDataPlane(DA, 1, door.Plane());
+			SetDataOption(DA, 2, door.Option());
+		}
+
 		#region Icon
 		protected override System.Drawing.Bitmap Icon
 		{
-			get { return Icons.GhVaDoorDecompose; }
+			get { return Module1.GetResourceBitmap("GhVaDoorDecompose"); }
 		}
 		#endregion
 

@@ -12,6 +12,11 @@ namespace VisualARQ.Grasshopper.Components
 	/// </summary>
 	public class GhVaDoorCreate : VA_BakeComponent
 	{
+		public GhVaDoorCreate()
+		  : base("Door", "Door", "Create a door from insert point.", "VisualARQ", "05.Door")
+		{
+		}
+
 		#region GH parameters
 		#region Register parameters
 		protected override void RegisterInputParams(GH_InputParamManager pManager)
@@ -34,10 +39,32 @@ namespace VisualARQ.Grasshopper.Components
 		#endregion
 		#endregion
 
+		/// <summary>
+		/// Inserts a door in the host (none for the empty host) at the point, set up by the options,
+		/// in the document's kernel database.
+		/// </summary>
+		protected override unsafe void SolveInstance(IGH_DataAccess DA)
+		{
+			GhVaHost host = null;
+			Point3d point = Point3d.Unset;
+			GhVaDoorOption option = null;
+			if (!GetDataProduct(DA, 0, ref host) || !DA.GetData(1, ref point) || !DA.GetData(2, ref option))
+				return;
+			Tibo.DbObject door = Tibo.Database.Active.Add("VaDbDoor");
+			Tibo.ErrorStatus status = Module1.ConfigureDoor((VaDbProduct*)door.Pointer, host.Id, point, option);
+			if (status != Tibo.ErrorStatus.eOk)
+			{
+				door.Erased = true;
+				AddVisualARQError(status);
+				return;
+			}
+			SetDataProduct(DA, 0, door.Id);
+		}
+
 		#region Icon
 		protected override System.Drawing.Bitmap Icon
 		{
-			get { return Icons.GhVaDoorCreate; }
+			get { return Module1.GetResourceBitmap("GhVaDoorCreate"); }
 		}
 		#endregion
 

@@ -7,14 +7,10 @@ using Grasshopper.Kernel;
 using Rhino.Geometry;
 
 using Quavevia.Grasshopper;
-using Quavevia.Grasshopper.Parameters;
 using Quavevia.Grasshopper.Types;
 
 using VisualARQ.Grasshopper.Parameters;
 using VisualARQ.Grasshopper.Types;
-using VisualARQ.Grasshopper.Utilities;
-
-
 namespace VisualARQ.Grasshopper.Components
 {
   /// <summary>
@@ -44,6 +40,38 @@ namespace VisualARQ.Grasshopper.Components
     {
       pManager.AddParameter(new GhVaDoorFrameParam(), "Frame", "F", "Resulting door frame",
         GH_ParamAccess.item);
+    }
+
+    /// <summary>
+    /// The inputs are the outputs of Deconstruct Door Frame; the width has no default, the depth
+    /// follows the wall unless given.
+    /// </summary>
+    protected override void RegisterInputParams(GH_InputParamManager pManager)
+    {
+      pManager.AddTextParameter("Name", "N", "Frame name", GH_ParamAccess.item, "Frame");
+      pManager.AddNumberParameter("Width", "W", "Frame width", GH_ParamAccess.item);
+      pManager.AddNumberParameter("Depth", "D", "Frame depth\n-1=Depth Adjust to Wall", GH_ParamAccess.item, -1.0);
+    }
+
+    /// <summary>
+    /// Makes a frame in the document's kernel database; a width of zero or less is refused.
+    /// </summary>
+    protected override unsafe void SolveInstance(IGH_DataAccess DA)
+    {
+      string name = null;
+      double width = 0, depth = -1;
+      if (!DA.GetData(0, ref name) || !DA.GetData(1, ref width) || !DA.GetData(2, ref depth))
+        return;
+      Tibo.DbObject frame = Tibo.Database.Active.Add("VaDbDoorFrame", null, name);
+      Tibo.ErrorStatus status = Tibo.Kernel.SetPositive(frame.Pointer, "Width", width);
+      if (status != Tibo.ErrorStatus.eOk)
+      {
+        frame.Erased = true;
+        AddVisualARQError(status);
+        return;
+      }
+      frame.Set("Depth", depth);
+      DA.SetData(0, new GhVaDoorFrame(frame.Id));
     }
 
     protected override Bitmap Icon

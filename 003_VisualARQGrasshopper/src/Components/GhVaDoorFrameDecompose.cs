@@ -6,14 +6,10 @@ using Grasshopper.Kernel;
 using Rhino.Geometry;
 
 using Quavevia.Grasshopper;
-using Quavevia.Grasshopper.Parameters;
 using Quavevia.Grasshopper.Types;
 
 using VisualARQ.Grasshopper.Parameters;
 using VisualARQ.Grasshopper.Types;
-using VisualARQ.Grasshopper.Utilities;
-
-
 namespace VisualARQ.Grasshopper.Components
 {
   /// <summary>
@@ -53,6 +49,16 @@ namespace VisualARQ.Grasshopper.Components
       pManager.AddNumberParameter("Depth", "D", "Frame depth\n" + "-1=Depth Adjust to Wall", GH_ParamAccess.item);
     }
 
+
+    protected override void SolveInstance(IGH_DataAccess DA)
+    {
+      GhVaDoorFrame frame = null;
+      if (!GetDataComponent(DA, 0, ref frame))
+        return;
+      SetDataString(DA, 0, frame.Name);
+      SetDataNumber(DA, 1, frame.Value("Width", 0.0));
+      SetDataNumber(DA, 2, frame.Value("Depth", -1.0));
+    }
 
     protected override Bitmap Icon
     {

@@ -6,13 +6,10 @@ using Grasshopper.Kernel;
 using Rhino.Geometry;
 
 using Quavevia.Grasshopper;
-using Quavevia.Grasshopper.Parameters;
 using Quavevia.Grasshopper.Types;
 
 using VisualARQ.Grasshopper.Parameters;
 using VisualARQ.Grasshopper.Types;
-using VisualARQ.Grasshopper.Utilities;
-
 namespace VisualARQ.Grasshopper.Components
 {
   /// <summary>
@@ -54,6 +51,19 @@ namespace VisualARQ.Grasshopper.Components
       pManager.AddNumberParameter("Thickness", "T", "Leaf thickness", GH_ParamAccess.item);
       pManager.AddBooleanParameter("Invert", "I", "Invert opening side", GH_ParamAccess.item);
       pManager.AddBooleanParameter("Fixed", "F", "Fixed leaf", GH_ParamAccess.item);
+    }
+
+    protected override unsafe void SolveInstance(IGH_DataAccess DA)
+    {
+      GhVaDoorLeaf leaf = null;
+      if (!GetDataComponent(DA, 0, ref leaf) || !leaf.IsObjectLoaded)
+        return;
+      SetDataString(DA, 0, leaf.Name);
+      SetDataComponentList(DA, 1, (VaDbComponent*)leaf.DbObject.Pointer);
+      SetDataNumber(DA, 2, leaf.Value("Width", 100.0));
+      SetDataNumber(DA, 3, leaf.Value("Thickness", 0.0));
+      DA.SetData(4, leaf.Value("Invert", false));
+      DA.SetData(5, leaf.Value("Fixed", false));
     }
 
     protected override Bitmap Icon

@@ -7,14 +7,10 @@ using Grasshopper.Kernel;
 using Rhino.Geometry;
 
 using Quavevia.Grasshopper;
-using Quavevia.Grasshopper.Parameters;
 using Quavevia.Grasshopper.Types;
 
 using VisualARQ.Grasshopper.Parameters;
 using VisualARQ.Grasshopper.Types;
-using VisualARQ.Grasshopper.Utilities;
-
-
 namespace VisualARQ.Grasshopper.Components
 {
   /// <summary>
@@ -45,6 +41,44 @@ namespace VisualARQ.Grasshopper.Components
     {
       pManager.AddParameter(new GhVaDoorLeafGlassParam(), "Glass", "G",
         "Resulting door leaf glass", GH_ParamAccess.item);
+    }
+
+    /// <summary>
+    /// The inputs are the outputs of Deconstruct Door Leaf Glass; the glass has no muntins unless
+    /// given, its frame thickness and width have no default.
+    /// </summary>
+    protected override void RegisterInputParams(GH_InputParamManager pManager)
+    {
+      pManager.AddTextParameter("Name", "N", "Glass name", GH_ParamAccess.item, "Glass");
+      pManager.AddNumberParameter("Thickness", "T", "Glass frame thickness", GH_ParamAccess.item);
+      pManager.AddNumberParameter("Width", "W", "Glass muntins width", GH_ParamAccess.item, 0.0);
+      pManager.AddIntegerParameter("Horizontal", "H", "Glass muntins horizontal count", GH_ParamAccess.item, 0);
+      pManager.AddIntegerParameter("Vertical", "V", "Glass muntins vertical count", GH_ParamAccess.item, 0);
+      pManager.AddNumberParameter("FrameWidth", "FW", "Glass frame width", GH_ParamAccess.item);
+    }
+
+    /// <summary>
+    /// Makes a leaf glass in the document's kernel database; a frame thickness of zero or less
+    /// is refused.
+    /// </summary>
+    protected override unsafe void SolveInstance(IGH_DataAccess DA)
+    {
+      string name = null;
+      double thickness = 0, width = 0, frameWidth = 0;
+      int horizontal = 0, vertical = 0;
+      if (!DA.GetData(0, ref name) || !DA.GetData(1, ref thickness) || !DA.GetData(2, ref width) || !DA.GetData(3, ref horizontal) ||
+        !DA.GetData(4, ref vertical) || !DA.GetData(5, ref frameWidth))
+        return;
+      Tibo.DbObject glass = Tibo.Database.Active.Add("VaDbDoorLeafGlass", null, name);
+      Tibo.ErrorStatus status = Tibo.Kernel.SetPositive(glass.Pointer, "Thickness", thickness);
+      if (status != Tibo.ErrorStatus.eOk)
+      {
+        glass.Erased = true;
+        AddVisualARQError(status);
+        return;
+      }
+      glass.Set("Width", width).Set("Horizontal", horizontal).Set("Vertical", vertical).Set("FrameWidth", frameWidth);
+      DA.SetData(0, new GhVaDoorLeafGlass(glass.Id));
     }
 
     protected override Bitmap Icon

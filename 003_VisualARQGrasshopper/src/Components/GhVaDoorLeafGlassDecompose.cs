@@ -6,14 +6,10 @@ using Grasshopper.Kernel;
 using Rhino.Geometry;
 
 using Quavevia.Grasshopper;
-using Quavevia.Grasshopper.Parameters;
 using Quavevia.Grasshopper.Types;
 
 using VisualARQ.Grasshopper.Parameters;
 using VisualARQ.Grasshopper.Types;
-using VisualARQ.Grasshopper.Utilities;
-
-
 namespace VisualARQ.Grasshopper.Components
 {
   /// <summary>
@@ -55,6 +51,19 @@ namespace VisualARQ.Grasshopper.Components
       pManager.AddIntegerParameter("Horizontal", "H", "Glass muntins horizontal count", GH_ParamAccess.item);
       pManager.AddIntegerParameter("Vertical", "V", "Glass muntins vertical count", GH_ParamAccess.item);
       pManager.AddNumberParameter("FrameWidth", "FW", "Glass frame width", GH_ParamAccess.item);
+    }
+
+    protected override void SolveInstance(IGH_DataAccess DA)
+    {
+      GhVaDoorLeafGlass glass = null;
+      if (!GetDataComponent(DA, 0, ref glass))
+        return;
+      SetDataString(DA, 0, glass.Name);
+      SetDataNumber(DA, 1, glass.Value("Thickness", 0.0));
+      SetDataNumber(DA, 2, glass.Value("Width", 0.0));
+      DA.SetData(3, glass.Value("Horizontal", 0));
+      DA.SetData(4, glass.Value("Vertical", 0));
+      SetDataNumber(DA, 5, glass.Value("FrameWidth", 0.0));
     }
 
     protected override Bitmap Icon

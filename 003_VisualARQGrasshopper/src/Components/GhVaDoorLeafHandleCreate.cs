@@ -1,3 +1,4 @@
+using VisualARQ.Grasshopper.Types;
 using System;
 using System.Drawing;
 using Grasshopper.Kernel;
@@ -30,6 +31,43 @@ namespace VisualARQ.Grasshopper.Components
         protected override void RegisterOutputParams(GH_OutputParamManager pManager)
         {
             pManager.AddParameter(new GhVaDoorLeafHandleParam(), "Handle", "G", "Resulting door leaf handle", GH_ParamAccess.item);
+        }
+
+        /// <summary>
+        /// The inputs are the outputs of Deconstruct Door Leaf Handle, each with a default: a
+        /// vertical lever with a rectangular escutcheon, in the middle of the leaf at its edge, on
+        /// the interior side.
+        /// </summary>
+        protected override void RegisterInputParams(GH_InputParamManager pManager)
+        {
+            pManager.AddTextParameter("Name", "N", "Handle name", GH_ParamAccess.item, "Handle");
+            pManager.AddIntegerParameter("Handle Type", "H", "\n0=Lever, 1=Knob, 2=Embedded", GH_ParamAccess.item, 0);
+            pManager.AddIntegerParameter("Escutcheon", "E", " Escutcheon Type \n0=Rectangle, 1=Circle, 2=Square", GH_ParamAccess.item, 0);
+            pManager.AddIntegerParameter("Orientation", "O", " Orientation of the handle \n0=Vertical, 1=Horizontal", GH_ParamAccess.item, 0);
+            pManager.AddIntegerParameter("Vertical Alignment", "VA", "\n0=Top, 1=Middle, 2=Bottom", GH_ParamAccess.item, 1);
+            pManager.AddNumberParameter("Vertical Offset", "VO", "Handle vertical offset", GH_ParamAccess.item, 0.0);
+            pManager.AddIntegerParameter("Horizontal Alignment", "HA", "\n0=Edge, 1=Center", GH_ParamAccess.item, 0);
+            pManager.AddNumberParameter("Horizontal Offset", "HO", "Handle horizontal offset", GH_ParamAccess.item, 0.0);
+            pManager.AddIntegerParameter("Side", "S", " Side of the door for the handle \n0=Interior, 1=Exterior", GH_ParamAccess.item, 0);
+        }
+
+        /// <summary>
+        /// Makes a handle in the document's kernel database; the codes are kept as given.
+        /// </summary>
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            string name = null;
+            int handleType = 0, escutcheon = 0, orientation = 0, verticalAlignment = 1, horizontalAlignment = 0, side = 0;
+            double verticalOffset = 0, horizontalOffset = 0;
+            if (!DA.GetData(0, ref name) || !DA.GetData(1, ref handleType) || !DA.GetData(2, ref escutcheon) || !DA.GetData(3, ref orientation) ||
+                !DA.GetData(4, ref verticalAlignment) || !DA.GetData(5, ref verticalOffset) || !DA.GetData(6, ref horizontalAlignment) ||
+                !DA.GetData(7, ref horizontalOffset) || !DA.GetData(8, ref side))
+                return;
+            Tibo.DbObject handle = Tibo.Database.Active.Add("VaDbDoorLeafHandle", null, name);
+            handle.Set("HandleType", handleType).Set("Escutcheon", escutcheon).Set("Orientation", orientation)
+                .Set("VerticalAlignment", verticalAlignment).Set("VerticalOffset", verticalOffset)
+                .Set("HorizontalAlignment", horizontalAlignment).Set("HorizontalOffset", horizontalOffset).Set("Side", side);
+            DA.SetData(0, new GhVaDoorLeafHandle(handle.Id));
         }
 
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaDoorLeafHandle");

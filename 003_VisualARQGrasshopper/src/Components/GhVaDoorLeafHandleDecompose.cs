@@ -1,3 +1,4 @@
+using VisualARQ.Grasshopper.Types;
 using System;
 using System.Drawing;
 using Grasshopper.Kernel;
@@ -46,6 +47,22 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddNumberParameter ("Horizontal Offset"   , "HO" , "Handle horizontal offset"                   , GH_ParamAccess.item);
             // Integer codes: 0=Interior, 1=Exterior.
             pManager.AddIntegerParameter("Side"                , "S"  , " Side of the door for the handle \n0=Interior, 1=Exterior", GH_ParamAccess.item);
+        }
+
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaDoorLeafHandle handle = null;
+            if (!GetDataComponent(DA, 0, ref handle))
+                return;
+            SetDataString(DA, 0, handle.Name);
+            DA.SetData(1, handle.Value("HandleType", 0));
+            DA.SetData(2, handle.Value("Escutcheon", 0));
+            DA.SetData(3, handle.Value("Orientation", 0));
+            DA.SetData(4, handle.Value("VerticalAlignment", 1));
+            SetDataNumber(DA, 5, handle.Value("VerticalOffset", 0.0));
+            DA.SetData(6, handle.Value("HorizontalAlignment", 0));
+            SetDataNumber(DA, 7, handle.Value("HorizontalOffset", 0.0));
+            DA.SetData(8, handle.Value("Side", 0));
         }
 
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaDoorLeafHandleDecompose");

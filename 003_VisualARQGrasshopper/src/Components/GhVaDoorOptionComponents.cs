@@ -75,9 +75,29 @@ namespace VisualARQ.Grasshopper.Components
 
     #endregion
 
+    protected override unsafe void SolveInstance(IGH_DataAccess DA)
+    {
+      GhVaDoorOption option = null;
+      if (!DA.GetData(0, ref option))
+        return;
+      TbDbObjectId styleId, profileId;
+      option.styleId(&styleId);
+      option.profileId(&profileId);
+      SetDataStyle(DA, 0, styleId.IsNull ? new GhVaDoorStyle() : new GhVaDoorStyle(styleId));
+      SetDataProfile(DA, 1, profileId);
+      DA.SetData(2, (int)option.verticalAlignment());
+      DA.SetData(3, (int)option.horizontalAlignment());
+      DA.SetData(4, (int)option.insertAlignment());
+      SetDataNumber(DA, 5, option.alignmentOffset());
+      DA.SetData(6, (int)option.openingSide());
+      SetDataNumber(DA, 7, option.aperture());
+      SetDataNumber(DA, 8, option.maxAperture());
+      SetDataNumber(DA, 9, option.cutDepth());
+    }
+
     #region Properties
 
-    protected override Bitmap Icon { get { return Resources.GhVaDoorOptionDecompose; } }
+    protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GhVaDoorOptionDecompose"); } }
 
     #endregion
   }
@@ -121,25 +141,25 @@ namespace VisualARQ.Grasshopper.Components
       // values are then skipped.
       if (pManager.Param(2) is Param_Enum verAlignmentParam)
       {
-        verAlignmentParam.AddNamedValue("Bottom", 0, Resources.GhVaOpeningAlignVerBottom);
-        verAlignmentParam.AddNamedValue("Top", 1, Resources.GhVaOpeningAlignVerTop);
+        verAlignmentParam.AddNamedValue("Bottom", 0, Module1.GetResourceBitmap("GhVaOpeningAlignVerBottom"));
+        verAlignmentParam.AddNamedValue("Top", 1, Module1.GetResourceBitmap("GhVaOpeningAlignVerTop"));
       }
 
       AddEnumParameter(pManager, "Horizontal alignment", "Ha", "Door horizontal alignment\n0=Left, 1=Center, 2=Right", GH_ParamAccess.item, 1);
       if (pManager.Param(3) is Param_Enum horAlignmentParam)
       {
-        horAlignmentParam.AddNamedValue("Left", 0, Resources.GhVaOpeningAlignHorLeft);
-        horAlignmentParam.AddNamedValue("Center", 1, Resources.GhVaOpeningAlignHorCenter);
-        horAlignmentParam.AddNamedValue("Right", 2, Resources.GhVaOpeningAlignHorRight);
+        horAlignmentParam.AddNamedValue("Left", 0, Module1.GetResourceBitmap("GhVaOpeningAlignHorLeft"));
+        horAlignmentParam.AddNamedValue("Center", 1, Module1.GetResourceBitmap("GhVaOpeningAlignHorCenter"));
+        horAlignmentParam.AddNamedValue("Right", 2, Module1.GetResourceBitmap("GhVaOpeningAlignHorRight"));
       }
       
 
       AddEnumParameter(pManager, "Insertion alignment", "Ia", "Door insertion alignment\n0=Interior, 1=Center, 2=Exterior", GH_ParamAccess.item, 1);
       if (pManager.Param(4) is Param_Enum instAlignmentParam)
       {
-        instAlignmentParam.AddNamedValue("Interior", 0, Resources.GhVaOpeningAlignInsertInterior);
-        instAlignmentParam.AddNamedValue("Center", 1, Resources.GhVaOpeningAlignInsertCenter);
-        instAlignmentParam.AddNamedValue("Exterior", 2, Resources.GhVaOpeningAlignInsertExterior);
+        instAlignmentParam.AddNamedValue("Interior", 0, Module1.GetResourceBitmap("GhVaOpeningAlignInsertInterior"));
+        instAlignmentParam.AddNamedValue("Center", 1, Module1.GetResourceBitmap("GhVaOpeningAlignInsertCenter"));
+        instAlignmentParam.AddNamedValue("Exterior", 2, Module1.GetResourceBitmap("GhVaOpeningAlignInsertExterior"));
       }
       Name = "Alignment Offset"; NickName = "Oa";
       Description = "Insertion alignment offset";
@@ -147,10 +167,8 @@ namespace VisualARQ.Grasshopper.Components
       Name = "Opening Side"; NickName = "Os"; Description = "Door opening side\n0=Left, 1=Right";
       pManager.AddIntegerParameter(Name, NickName, Description, GH_ParamAccess.item, 0);
       // Opening side is a plain integer parameter, not an enum one, so its named values carry no
-      // icons. Index 5 follows the offset added at index 5? No: offset is index 5 only if counted
-      // from zero after four earlier inputs; here Param(5) is the Alignment Offset number
-      // parameter, so this pattern match fails and the names are not added.
-      if ((pManager.Param(5)) is Param_Integer p)
+      // icons. It is Param(6), right after the Alignment Offset number parameter at index 5.
+      if ((pManager.Param(6)) is Param_Integer p)
       {
         p.AddNamedValue("Left", 0);
         p.AddNamedValue("Right", 1);
@@ -171,9 +189,27 @@ namespace VisualARQ.Grasshopper.Components
 
     #endregion
 
+    /// <summary>
+    /// The empty style stands for the default one and the empty profile for the style's own;
+    /// the codes are kept as given. These options have no cut depth.
+    /// </summary>
+    protected override void SolveInstance(IGH_DataAccess DA)
+    {
+      GhVaDoorStyle style = null;
+      VA_Profile profile = null;
+      int verticalAlignment = 0, horizontalAlignment = 1, insertAlignment = 1, openingSide = 0;
+      double alignmentOffset = 0, aperture = 0, elevation = 0, maxAperture = 0.5;
+      if (!GetDataStyle(DA, 0, ref style) || !DA.GetData(1, ref profile) || !DA.GetData(2, ref verticalAlignment) || !DA.GetData(3, ref horizontalAlignment) ||
+        !DA.GetData(4, ref insertAlignment) || !DA.GetData(5, ref alignmentOffset) || !DA.GetData(6, ref openingSide) || !DA.GetData(7, ref aperture) ||
+        !DA.GetData(8, ref elevation) || !DA.GetData(9, ref maxAperture))
+        return;
+      SetDataOption(DA, 0, new GhVaDoorOption(style.Id, profile.Id, (VaDbOpening.VerticalAlignment)verticalAlignment, (VaDbOpening.HorizontalAlignment)horizontalAlignment,
+        (VaDbOpening.Alignment)insertAlignment, alignmentOffset, (VaDbOpening.OpeningSide)openingSide, aperture, elevation, maxAperture, 0.0));
+    }
+
     #region Properties
 
-    protected override Bitmap Icon { get { return Resources.GhVaDoorOption; } }
+    protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GhVaDoorOption"); } }
 
     #endregion
   }
@@ -213,33 +249,33 @@ namespace VisualARQ.Grasshopper.Components
       AddEnumParameter(pManager, "Vertical alignment", "Va", "Door vertical alignment\n0=Bottom, 1=Top", GH_ParamAccess.item, 0);
       if (pManager.Param(2) is Param_Enum verAlignmentParam)
       {
-        verAlignmentParam.AddNamedValue("Bottom", 0, Resources.GhVaOpeningAlignVerBottom);
-        verAlignmentParam.AddNamedValue("Top", 1, Resources.GhVaOpeningAlignVerTop);
+        verAlignmentParam.AddNamedValue("Bottom", 0, Module1.GetResourceBitmap("GhVaOpeningAlignVerBottom"));
+        verAlignmentParam.AddNamedValue("Top", 1, Module1.GetResourceBitmap("GhVaOpeningAlignVerTop"));
       }
 
       // Horizontal and insertion alignment both default to 1, the Center value in their lists.
       AddEnumParameter(pManager, "Horizontal alignment", "Ha", "Door horizontal alignment\n0=Left, 1=Center, 2=Right", GH_ParamAccess.item, 1);
       if (pManager.Param(3) is Param_Enum horAlignmentParam)
       {
-        horAlignmentParam.AddNamedValue("Left", 0, Resources.GhVaOpeningAlignHorLeft);
-        horAlignmentParam.AddNamedValue("Center", 1, Resources.GhVaOpeningAlignHorCenter);
-        horAlignmentParam.AddNamedValue("Right", 2, Resources.GhVaOpeningAlignHorRight);
+        horAlignmentParam.AddNamedValue("Left", 0, Module1.GetResourceBitmap("GhVaOpeningAlignHorLeft"));
+        horAlignmentParam.AddNamedValue("Center", 1, Module1.GetResourceBitmap("GhVaOpeningAlignHorCenter"));
+        horAlignmentParam.AddNamedValue("Right", 2, Module1.GetResourceBitmap("GhVaOpeningAlignHorRight"));
       }
 
 
       AddEnumParameter(pManager, "Insertion alignment", "Ia", "Door insertion alignment\n0=Interior, 1=Center, 2=Exterior", GH_ParamAccess.item, 1);
       if (pManager.Param(4) is Param_Enum instAlignmentParam)
       {
-        instAlignmentParam.AddNamedValue("Interior", 0, Resources.GhVaOpeningAlignInsertInterior);
-        instAlignmentParam.AddNamedValue("Center", 1, Resources.GhVaOpeningAlignInsertCenter);
-        instAlignmentParam.AddNamedValue("Exterior", 2, Resources.GhVaOpeningAlignInsertExterior);
+        instAlignmentParam.AddNamedValue("Interior", 0, Module1.GetResourceBitmap("GhVaOpeningAlignInsertInterior"));
+        instAlignmentParam.AddNamedValue("Center", 1, Module1.GetResourceBitmap("GhVaOpeningAlignInsertCenter"));
+        instAlignmentParam.AddNamedValue("Exterior", 2, Module1.GetResourceBitmap("GhVaOpeningAlignInsertExterior"));
       }
       Name = "Alignment Offset"; NickName = "Oa";
       Description = "Insertion alignment offset";
       pManager.AddNumberParameter(Name, NickName, Description, GH_ParamAccess.item, 0.0);
       Name = "Opening Side"; NickName = "Os"; Description = "Door opening side\n0=Left, 1=Right";
       pManager.AddIntegerParameter(Name, NickName, Description, GH_ParamAccess.item, 0);
-      if ((pManager.Param(5)) is Param_Integer p)
+      if ((pManager.Param(6)) is Param_Integer p)
       {
         p.AddNamedValue("Left", 0);
         p.AddNamedValue("Right", 1);
@@ -262,9 +298,27 @@ namespace VisualARQ.Grasshopper.Components
 
     #endregion
 
+    /// <summary>
+    /// The empty style stands for the default one and the empty profile for the style's own;
+    /// the codes are kept as given. These options have no elevation.
+    /// </summary>
+    protected override void SolveInstance(IGH_DataAccess DA)
+    {
+      GhVaDoorStyle style = null;
+      VA_Profile profile = null;
+      int verticalAlignment = 0, horizontalAlignment = 1, insertAlignment = 1, openingSide = 0;
+      double alignmentOffset = 0, aperture = 0, maxAperture = 0.5, cutDepth = 0;
+      if (!GetDataStyle(DA, 0, ref style) || !DA.GetData(1, ref profile) || !DA.GetData(2, ref verticalAlignment) || !DA.GetData(3, ref horizontalAlignment) ||
+        !DA.GetData(4, ref insertAlignment) || !DA.GetData(5, ref alignmentOffset) || !DA.GetData(6, ref openingSide) || !DA.GetData(7, ref aperture) ||
+        !DA.GetData(8, ref maxAperture) || !DA.GetData(9, ref cutDepth))
+        return;
+      SetDataOption(DA, 0, new GhVaDoorOption(style.Id, profile.Id, (VaDbOpening.VerticalAlignment)verticalAlignment, (VaDbOpening.HorizontalAlignment)horizontalAlignment,
+        (VaDbOpening.Alignment)insertAlignment, alignmentOffset, (VaDbOpening.OpeningSide)openingSide, aperture, 0.0, maxAperture, cutDepth));
+    }
+
     #region Properties
 
-    protected override Bitmap Icon { get { return Resources.GhVaDoorOption; } }
+    protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GhVaDoorOption"); } }
 
     #endregion
   }

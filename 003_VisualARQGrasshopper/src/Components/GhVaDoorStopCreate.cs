@@ -7,13 +7,10 @@ using Grasshopper.Kernel;
 using Rhino.Geometry;
 
 using Quavevia.Grasshopper;
-using Quavevia.Grasshopper.Parameters;
 using Quavevia.Grasshopper.Types;
 
 using VisualARQ.Grasshopper.Parameters;
 using VisualARQ.Grasshopper.Types;
-using VisualARQ.Grasshopper.Utilities;
-
 namespace VisualARQ.Grasshopper.Components
 {
   /// <summary>
@@ -43,6 +40,37 @@ namespace VisualARQ.Grasshopper.Components
     {
       pManager.AddParameter(new GhVaDoorStopParam(), "Stop", "S",
         "Resulting door stop", GH_ParamAccess.item);
+    }
+
+    /// <summary>
+    /// The inputs are the outputs of Deconstruct Door Stop; width and depth have no default.
+    /// </summary>
+    protected override void RegisterInputParams(GH_InputParamManager pManager)
+    {
+      pManager.AddTextParameter("Name", "N", "Stop name", GH_ParamAccess.item, "Stop");
+      pManager.AddNumberParameter("Width", "W", "Stop width", GH_ParamAccess.item);
+      pManager.AddNumberParameter("Depth", "D", "Stop depth", GH_ParamAccess.item);
+    }
+
+    /// <summary>
+    /// Makes a stop in the document's kernel database; a width of zero or less is refused.
+    /// </summary>
+    protected override unsafe void SolveInstance(IGH_DataAccess DA)
+    {
+      string name = null;
+      double width = 0, depth = 0;
+      if (!DA.GetData(0, ref name) || !DA.GetData(1, ref width) || !DA.GetData(2, ref depth))
+        return;
+      Tibo.DbObject stop = Tibo.Database.Active.Add("VaDbDoorStop", null, name);
+      Tibo.ErrorStatus status = Tibo.Kernel.SetPositive(stop.Pointer, "Width", width);
+      if (status != Tibo.ErrorStatus.eOk)
+      {
+        stop.Erased = true;
+        AddVisualARQError(status);
+        return;
+      }
+      stop.Set("Depth", depth);
+      DA.SetData(0, new GhVaDoorStop(stop.Id));
     }
 
     protected override Bitmap Icon

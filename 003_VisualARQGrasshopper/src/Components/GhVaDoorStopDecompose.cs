@@ -6,14 +6,10 @@ using Grasshopper.Kernel;
 using Rhino.Geometry;
 
 using Quavevia.Grasshopper;
-using Quavevia.Grasshopper.Parameters;
 using Quavevia.Grasshopper.Types;
 
 using VisualARQ.Grasshopper.Parameters;
 using VisualARQ.Grasshopper.Types;
-using VisualARQ.Grasshopper.Utilities;
-
-
 namespace VisualARQ.Grasshopper.Components
 {
   /// <summary>
@@ -49,6 +45,16 @@ namespace VisualARQ.Grasshopper.Components
       pManager.AddTextParameter("Name", "N", "Stop name", GH_ParamAccess.item);
       pManager.AddNumberParameter("Width", "W", "Stop width", GH_ParamAccess.item);
       pManager.AddNumberParameter("Depth", "D", "Stop depth", GH_ParamAccess.item);
+    }
+
+    protected override void SolveInstance(IGH_DataAccess DA)
+    {
+      GhVaDoorStop stop = null;
+      if (!GetDataComponent(DA, 0, ref stop))
+        return;
+      SetDataString(DA, 0, stop.Name);
+      SetDataNumber(DA, 1, stop.Value("Width", 0.0));
+      SetDataNumber(DA, 2, stop.Value("Depth", 0.0));
     }
 
     protected override Bitmap Icon

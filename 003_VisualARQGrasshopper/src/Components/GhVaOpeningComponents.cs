@@ -61,7 +61,7 @@ namespace VisualARQ.Grasshopper.Components
       SetDataOption(DA, 1, opening.Option());
     }
 
-    protected override Bitmap Icon => Native.GetResourceBitmap("GhVaOpeningDecompose");
+    protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaOpeningDecompose");
 
     #endregion
   }

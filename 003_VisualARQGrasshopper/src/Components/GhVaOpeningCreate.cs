@@ -1,3 +1,4 @@
+using Rhino.Geometry;
 using System;
 using System.Drawing;
 using Grasshopper.Kernel;
@@ -11,6 +12,10 @@ namespace VisualARQ.Grasshopper.Components
   /// </summary>
   public class GhVaOpeningCreate : VA_BakeComponent
   {
+    public GhVaOpeningCreate()
+      : base("Opening", "Opening", "Create an opening from insert point.", "VisualARQ", "07.Opening")
+    { }
+
     public override Guid ComponentGuid => new Guid("{03E44D83-E834-4284-A92C-E1D0174664F8}");
     public override GH_Exposure Exposure => GH_Exposure.primary;
 
@@ -32,6 +37,28 @@ namespace VisualARQ.Grasshopper.Components
       pManager.AddParameter(new GhVaOpeningParam(), "Opening", "O", "Resulting opening", GH_ParamAccess.item);
     }
 
-    protected override Bitmap Icon => Native.GetResourceBitmap("GhVaOpeningCreate");
+    /// <summary>
+    /// Inserts an opening in the host (none for the empty host) at the point, set up by the
+    /// options, in the document's kernel database.
+    /// </summary>
+    protected override unsafe void SolveInstance(IGH_DataAccess DA)
+    {
+      GhVaHost host = null;
+      Point3d point = Point3d.Unset;
+      GhVaOpeningOption option = null;
+      if (!GetDataProduct(DA, 0, ref host) || !DA.GetData(1, ref point) || !DA.GetData(2, ref option))
+        return;
+      Tibo.DbObject opening = Tibo.Database.Active.Add("VaDbOpening");
+      Tibo.ErrorStatus status = Module1.ConfigureOpening((VaDbProduct*)opening.Pointer, host.Id, point, option);
+      if (status != Tibo.ErrorStatus.eOk)
+      {
+        opening.Erased = true;
+        AddVisualARQError(status);
+        return;
+      }
+      SetDataProduct(DA, 0, opening.Id);
+    }
+
+    protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaOpeningCreate");
   }
 }

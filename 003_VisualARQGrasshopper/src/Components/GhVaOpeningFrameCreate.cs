@@ -1,3 +1,4 @@
+using VisualARQ.Grasshopper.Types;
 using Grasshopper.Kernel;
 using System;
 using VisualARQ.Grasshopper.Parameters;
@@ -42,6 +43,37 @@ namespace VisualARQ.Grasshopper.Components
         protected override void RegisterOutputParams(GH_OutputParamManager pManager)
         {
             pManager.AddParameter(new GhVaOpeningFrameParam(), "Frame", "F", "Resulting opening frame", GH_ParamAccess.item);
+        }
+
+        /// <summary>
+        /// The inputs are the outputs of Deconstruct Opening Frame; width and depth have no default.
+        /// </summary>
+        protected override void RegisterInputParams(GH_InputParamManager pManager)
+        {
+            pManager.AddTextParameter("Name", "N", "Frame name", GH_ParamAccess.item, "Frame");
+            pManager.AddNumberParameter("Width", "W", "Frame width", GH_ParamAccess.item);
+            pManager.AddNumberParameter("Depth", "D", "Frame depth", GH_ParamAccess.item);
+        }
+
+        /// <summary>
+        /// Makes a frame in the document's kernel database; a width of zero or less is refused.
+        /// </summary>
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            string name = null;
+            double width = 0, depth = 0;
+            if (!DA.GetData(0, ref name) || !DA.GetData(1, ref width) || !DA.GetData(2, ref depth))
+                return;
+            Tibo.DbObject frame = Tibo.Database.Active.Add("VaDbOpeningFrame", null, name);
+            Tibo.ErrorStatus status = Tibo.Kernel.SetPositive(frame.Pointer, "Width", width);
+            if (status != Tibo.ErrorStatus.eOk)
+            {
+                frame.Erased = true;
+                AddVisualARQError(status);
+                return;
+            }
+            frame.Set("Depth", depth);
+            DA.SetData(0, new GhVaOpeningFrame(frame.Id));
         }
 
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaOpeningFrame");

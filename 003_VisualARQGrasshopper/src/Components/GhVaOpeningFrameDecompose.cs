@@ -1,3 +1,4 @@
+using VisualARQ.Grasshopper.Types;
 using Grasshopper.Kernel;
 using System;
 using VisualARQ.Grasshopper.Parameters;
@@ -48,6 +49,16 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddTextParameter("Name", "N", "Frame name", GH_ParamAccess.item);
             pManager.AddNumberParameter("Width", "W", "Frame width", GH_ParamAccess.item);
             pManager.AddNumberParameter("Depth", "D", "Frame depth", GH_ParamAccess.item);
+        }
+
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaOpeningFrame frame = null;
+            if (!GetDataComponent(DA, 0, ref frame))
+                return;
+            SetDataString(DA, 0, frame.Name);
+            SetDataNumber(DA, 1, frame.Value("Width", 0.0));
+            SetDataNumber(DA, 2, frame.Value("Depth", 0.0));
         }
 
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaOpeningFrameDecompose");

@@ -1,3 +1,4 @@
+using VisualARQ.Grasshopper.Types;
 using Grasshopper.Kernel;
 using System;
 using VisualARQ.Grasshopper.Parameters;
@@ -55,6 +56,23 @@ namespace VisualARQ.Grasshopper.Components
                 "\n0=Interior, 1=Center, 2=Exterior", GH_ParamAccess.item);
             pManager.AddNumberParameter("Alignment Offset", "Oa", "Insertion alignment offset", GH_ParamAccess.item);
             pManager.AddNumberParameter("Elevation", "E", "Opening elevation", GH_ParamAccess.item);           
+        }
+
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaOpeningOption option = null;
+            if (!DA.GetData(0, ref option))
+                return;
+            TbDbObjectId styleId, profileId;
+            option.styleId(&styleId);
+            option.profileId(&profileId);
+            SetDataStyle(DA, 0, styleId.IsNull ? new GhVaOpeningStyle() : new GhVaOpeningStyle(styleId));
+            SetDataProfile(DA, 1, profileId);
+            DA.SetData(2, (int)option.verticalAlignment());
+            DA.SetData(3, (int)option.horizontalAlignment());
+            DA.SetData(4, (int)option.insertAlignment());
+            SetDataNumber(DA, 5, option.alignmentOffset());
+            SetDataNumber(DA, 6, option.elevation());
         }
 
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaOpeningOptionDecompose");

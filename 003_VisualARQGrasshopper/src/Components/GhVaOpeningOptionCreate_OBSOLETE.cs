@@ -42,6 +42,19 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddParameter(new GhVaOpeningOptionParam(), "Options", "O", "Resulting opening options", GH_ParamAccess.item);
         }
 
+        /// <summary>
+        /// The same inputs, with the same defaults, as Opening Options.
+        /// </summary>
+        protected override void RegisterInputParams(GH_InputParamManager pManager)
+        {
+            GhVaOpeningOptionCreate.RegisterOptionInputs(pManager);
+        }
+
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaOpeningOptionCreate.SolveOption(this, DA);
+        }
+
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaOpeningOption");
 
         #endregion

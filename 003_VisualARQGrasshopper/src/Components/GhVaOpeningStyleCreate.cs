@@ -73,6 +73,41 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddParameter(new GhVaOpeningStyleParam(), "Style", "S", "Resulting opening style", GH_ParamAccess.item);
         }
 
+        /// <summary>
+        /// Makes the style of this name in the document's opening style table (a style of the same
+        /// name is replaced) with copies of its frame components; the host types may be left empty.
+        /// </summary>
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            string name = null;
+            var components = new System.Collections.Generic.List<GhVaComponent>();
+            VA_Profile profile = null;
+            var sizes = new System.Collections.Generic.List<VA_Profile>();
+            var hostTypes = new System.Collections.Generic.List<int>();
+            int alignment = 0;
+            if (!DA.GetData(0, ref name) || !DA.GetDataList(1, components) || !DA.GetData(2, ref profile) || !DA.GetDataList(3, sizes) || !DA.GetData(5, ref alignment))
+                return;
+            DA.GetDataList(4, hostTypes);
+            Tibo.Database database = Tibo.Database.Active;
+            TbDbObjectId tableId;
+            Module1.vadbGetOpeningStyleTableId(&tableId, database.Pointer, true);
+            Tibo.DbObject table = Tibo.DbObject.From(tableId);
+            Tibo.DbObject style = Tibo.Database.FindEntry(table, name);
+            if (style == null)
+                style = database.Add("VaDbOpeningStyle", table, name);
+            foreach (Tibo.DbObject old in style.Children.ToArray())
+                old.Erased = true;
+            style.Children.Clear();
+            style.Set("Profile", profile.Id).Set("Sizes", sizes.Select(size => size.Id).ToArray()).Set("HostTypes", hostTypes.ToArray()).Set("Alignment", alignment);
+            var result = new GhVaOpeningStyle(style.Id);
+            if (!result.AddComponents(components.Where(component => component is GhVaOpeningFrame).ToList()))
+            {
+                AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "A component could not be added to the style.");
+                return;
+            }
+            SetDataStyle(DA, 0, result);
+        }
+
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaOpeningStyleCreate");
 
         #endregion

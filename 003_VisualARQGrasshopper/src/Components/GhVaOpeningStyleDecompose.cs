@@ -1,3 +1,4 @@
+using System.Linq;
 using Grasshopper.Kernel;
 using System;
 using VisualARQ.Grasshopper.Parameters;
@@ -52,6 +53,19 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddIntegerParameter("Alignment", "A", "Leaves Alignment" +
                 "\n0=Interior, 1=Center, 2=Exterior", GH_ParamAccess.item);
             
+        }
+
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaOpeningStyle style = null;
+            if (!GetDataStyle(DA, 0, ref style) || !style.IsObjectLoaded)
+                return;
+            SetDataString(DA, 0, style.Name);
+            SetDataComponentList(DA, 1, (VaDbComponent*)style.DbObject.Pointer);
+            SetDataProfile(DA, 2, style.Value("Profile", TbDbObjectId.Null));
+            DA.SetDataList(3, style.Value("Sizes", new TbDbObjectId[0]).Select(id => new VA_Profile(id)));
+            DA.SetDataList(4, style.Value("HostTypes", new int[0]));
+            DA.SetData(5, style.Value("Alignment", 0));
         }
 
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaOpeningStyleDecompose");

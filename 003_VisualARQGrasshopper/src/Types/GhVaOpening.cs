@@ -11,7 +11,7 @@ namespace VisualARQ.Grasshopper.Types
     /// <summary>
     /// Generic opening wrapper; doors and windows have their own subtypes.
     /// </summary>
-    public class GhVaOpening : GhVaProduct
+    public partial class GhVaOpening : GhVaProduct
     {
         public GhVaOpening(TbDbObjectId id)
             : base(id)

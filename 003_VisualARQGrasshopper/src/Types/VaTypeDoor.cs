@@ -74,7 +74,7 @@ namespace VisualARQ.Grasshopper.Types
     /// <summary>
     /// Door wrapper is a plain product, not a host.
     /// </summary>
-    public class GhVaDoor : GhVaProduct
+    public partial class GhVaDoor : GhVaProduct
     {
         public GhVaDoor(TbDbObjectId id)
             : base(id)
