@@ -95,11 +95,17 @@ namespace Tibo
         [ShapeOf("VaDbUserAnnotation")]
         static List<GeometryBase> AnnotationShape(DbObject annotation)
         {
-            Plane plane = annotation.Get("Plane", Plane.WorldXY);
-            Vector3d scale = annotation.Get("Scale", new Vector3d(1, 1, 1));
-            Transform place = Transform.PlaneToPlane(Plane.WorldXY, plane) * Transform.Rotation(annotation.Get("Rotation", 0.0), Point3d.Origin) * Transform.Scale(Plane.WorldXY, scale.X, scale.Y, scale.Z);
             DbObject style = Style(annotation);
-            TbDbObjectId[] blocks = style == null ? null : style.Get<TbDbObjectId[]>("PlanBlocks");
+            return PlacedBlocks(annotation, style == null ? null : style.Get<TbDbObjectId[]>("PlanBlocks"));
+        }
+
+        /// <summary>The objects of the blocks, scaled, turned about the object's plane normal and
+        /// set on its plane; a point at the plane's origin when the blocks hold none.</summary>
+        public static List<GeometryBase> PlacedBlocks(DbObject obj, IEnumerable<TbDbObjectId> blocks)
+        {
+            Plane plane = obj.Get("Plane", Plane.WorldXY);
+            Vector3d scale = obj.Get("Scale", new Vector3d(1, 1, 1));
+            Transform place = Transform.PlaneToPlane(Plane.WorldXY, plane) * Transform.Rotation(obj.Get("Rotation", 0.0), Point3d.Origin) * Transform.Scale(Plane.WorldXY, scale.X, scale.Y, scale.Z);
             List<GeometryBase> shape = BlockGeometry(blocks ?? new TbDbObjectId[0]);
             foreach (GeometryBase piece in shape)
                 piece.Transform(place);
