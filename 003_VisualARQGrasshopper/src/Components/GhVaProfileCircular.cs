@@ -7,7 +7,8 @@ using VisualARQ.Grasshopper.Parameters;
 namespace VisualARQ.Grasshopper.Components
 {
     /// <summary>
-    /// Node with no inputs whose single output is a circular profile.
+    /// Node whose inputs are the name and sizes of a circular profile and whose single output is
+    /// that profile.
     /// </summary>
     public class GhVaProfileCircular : VA_Component
     {
@@ -34,11 +35,33 @@ namespace VisualARQ.Grasshopper.Components
         #region Methods
 
         /// <summary>
-        /// Only an output is registered, so the node takes no inputs.
+        /// The single output is the profile made from the inputs.
         /// </summary>
         protected override void RegisterOutputParams(GH_OutputParamManager pManager)
         {
             pManager.AddParameter(new VA_ProfileParam(), "Profile", "P", "Resulting profile", GH_ParamAccess.item);
+        }
+
+        /// <summary>
+        /// The profile's name and sizes, in the order of the kernel's circular profile sizes.
+        /// </summary>
+        protected override void RegisterInputParams(GH_InputParamManager pManager)
+        {
+            pManager.AddTextParameter("Name", "N", "Profile name", GH_ParamAccess.item, "New circular profile");
+            pManager.AddNumberParameter("Radius", "R", "Profile radius", GH_ParamAccess.item);
+        }
+
+        /// <summary>
+        /// Makes the profile in the document's kernel database; sizes that give no outline are
+        /// refused.
+        /// </summary>
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            string name = null;
+            double[] sizes;
+            if (!DA.GetData(0, ref name) || !GetDataSizes(DA, 1, out sizes))
+                return;
+            SetDataNewProfile(DA, 0, Module1.dvm(), name, sizes);
         }
 
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaProfileCircular");

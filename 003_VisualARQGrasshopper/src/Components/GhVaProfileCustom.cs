@@ -2,6 +2,7 @@ using Grasshopper.Kernel;
 using Grasshopper.Kernel.Parameters;
 using Rhino.Geometry;
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using VisualARQ.Grasshopper.Parameters;
 
@@ -54,6 +55,29 @@ namespace VisualARQ.Grasshopper.Components
         protected override void RegisterOutputParams(GH_OutputParamManager pManager)
         {
             pManager.AddParameter(new VA_ProfileParam(), "Profile", "P", "Resulting profile", GH_ParamAccess.item);
+        }
+
+        /// <summary>
+        /// Makes the profile in the document's kernel database from the closed planar curve and its
+        /// voids, moved together so that the curve lies in the world XY plane centred on the origin.
+        /// Voids that are not closed, such as the default line, make no hole; a curve that is not
+        /// closed and planar is refused.
+        /// </summary>
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            string name = null;
+            Curve curve = null;
+            var voids = new List<Curve>();
+            if (!DA.GetData(0, ref name) || !DA.GetData(1, ref curve) || !DA.GetDataList(2, voids))
+                return;
+            Tibo.DbObject profile;
+            Tibo.ErrorStatus status = Tibo.Profiles.MakeCustom(Tibo.Database.Active, name, curve, voids, out profile);
+            if (status != Tibo.ErrorStatus.eOk)
+            {
+                AddVisualARQError(status);
+                return;
+            }
+            SetDataProfile(DA, 0, profile.Id);
         }
 
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaProfileCustom");

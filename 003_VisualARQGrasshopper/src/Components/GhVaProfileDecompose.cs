@@ -1,7 +1,9 @@
 using Grasshopper.Kernel;
 using Rhino.Geometry;
 using System;
+using System.Collections.Generic;
 using VisualARQ.Grasshopper.Parameters;
+using VisualARQ.Grasshopper.Types;
 
 namespace VisualARQ.Grasshopper.Components
 {
@@ -45,6 +47,29 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddTextParameter("Name", "N", "Profile name", GH_ParamAccess.item);
             pManager.AddSurfaceParameter("Surface", "S", "Profile surface", GH_ParamAccess.item);
             pManager.AddCurveParameter("Curves", "C", "Profile curves", GH_ParamAccess.list);
+        }
+
+        /// <summary>
+        /// Outputs the profile's name, the planar surface bounded by its outline with its holes cut
+        /// out, and its outline followed by the curves of its holes. A profile without an outline,
+        /// such as the one that stands for the style's own profile, gives a warning.
+        /// </summary>
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            VA_Profile profile = null;
+            if (!DA.GetData(0, ref profile))
+                return;
+            Curve outline = profile.Outline();
+            if (outline == null)
+            {
+                AddRuntimeMessage(GH_RuntimeMessageLevel.Warning, "The profile has no outline");
+                return;
+            }
+            SetDataString(DA, 0, profile.Name);
+            SetDataSurface(DA, 1, profile.Surface());
+            var curves = new List<Curve> { outline };
+            curves.AddRange(profile.Voids());
+            SetDataCurveList(DA, 2, curves);
         }
 
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaProfileDecompose");

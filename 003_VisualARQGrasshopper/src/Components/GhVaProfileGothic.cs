@@ -6,7 +6,8 @@ using VisualARQ.Grasshopper.Parameters;
 namespace VisualARQ.Grasshopper.Components
 {
     /// <summary>
-    /// Node with no inputs whose single output is a gothic profile.
+    /// Node whose inputs are the name and sizes of a gothic profile and whose single output is
+    /// that profile.
     /// </summary>
     public class GhVaProfileGothic : VA_Component
     {
@@ -33,11 +34,36 @@ namespace VisualARQ.Grasshopper.Components
         #region Methods
 
         /// <summary>
-        /// Only an output is registered, so the node takes no inputs.
+        /// The single output is the profile made from the inputs.
         /// </summary>
         protected override void RegisterOutputParams(GH_OutputParamManager pManager)
         {
             pManager.AddParameter(new VA_ProfileParam(), "Profile", "P", "Resulting profile", GH_ParamAccess.item);
+        }
+
+        /// <summary>
+        /// The profile's name and sizes, in the order of the kernel's gothic profile sizes.
+        /// </summary>
+        protected override void RegisterInputParams(GH_InputParamManager pManager)
+        {
+            pManager.AddTextParameter("Name", "N", "Profile name", GH_ParamAccess.item, "New gothic profile");
+            pManager.AddNumberParameter("Width", "W", "Profile width", GH_ParamAccess.item);
+            pManager.AddNumberParameter("Height", "H", "Profile height", GH_ParamAccess.item);
+            pManager.AddNumberParameter("Arc height", "Ah", "Arc height", GH_ParamAccess.item);
+            pManager.AddNumberParameter("Arc radius", "Ar", "Arc radius", GH_ParamAccess.item);
+        }
+
+        /// <summary>
+        /// Makes the profile in the document's kernel database; sizes that give no outline are
+        /// refused.
+        /// </summary>
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            string name = null;
+            double[] sizes;
+            if (!DA.GetData(0, ref name) || !GetDataSizes(DA, 1, out sizes))
+                return;
+            SetDataNewProfile(DA, 0, Module1.fbi(), name, sizes);
         }
 
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaProfileGothic");

@@ -37,6 +37,30 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddParameter(new VA_ProfileParam(), "Profile", "P", "Resulting profile", GH_ParamAccess.item);
         }
         #endregion
+
+        /// <summary>
+        /// The profile's name and sizes, in the order of the kernel's rectangular profile sizes.
+        /// </summary>
+        protected override void RegisterInputParams(GH_InputParamManager pManager)
+        {
+            pManager.AddTextParameter("Name", "N", "Profile name", GH_ParamAccess.item, "New rectangular profile");
+            pManager.AddNumberParameter("Width", "W", "Profile width", GH_ParamAccess.item);
+            pManager.AddNumberParameter("Height", "H", "Profile height", GH_ParamAccess.item);
+        }
+
+        /// <summary>
+        /// Makes the profile in the document's kernel database; sizes that give no outline are
+        /// refused.
+        /// </summary>
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            string name = null;
+            double[] sizes;
+            if (!DA.GetData(0, ref name) || !GetDataSizes(DA, 1, out sizes))
+                return;
+            SetDataNewProfile(DA, 0, Module1.dvn(), name, sizes);
+        }
+
         protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaProfileRectangular");
     }
 }

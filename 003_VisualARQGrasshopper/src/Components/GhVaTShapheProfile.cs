@@ -5,7 +5,8 @@ using VisualARQ.Grasshopper.Parameters;
 namespace VisualARQ.Grasshopper.Components
 {
   /// <summary>
-  /// Component that offers a T profile on its single output; it registers no inputs.
+  /// Component that offers a T profile on its single output; its inputs are the profile's name
+  /// and sizes.
   /// </summary>
   public class GhVaTShapheProfile : VA_Component
   {
@@ -20,6 +21,8 @@ namespace VisualARQ.Grasshopper.Components
       get { return new Guid("{C7B4FCA0-910C-4DE2-B31D-20B791E73B3B}"); }
     }
 
+    public override GH_Exposure Exposure => GH_Exposure.secondary;
+
     /// <summary>
     /// One output holding a single profile item.
     /// </summary>
@@ -32,9 +35,40 @@ namespace VisualARQ.Grasshopper.Components
       GC.KeepAlive(this);
     }
 
+    /// <summary>
+    /// The profile's name and sizes, in the order of the kernel's T profile sizes. The radii and
+    /// slopes default to zero; they are kept but left out of the outline.
+    /// </summary>
+    protected override void RegisterInputParams(GH_InputParamManager pManager)
+    {
+      pManager.AddTextParameter("Name", "N", "Profile name", GH_ParamAccess.item, "New T profile");
+      pManager.AddNumberParameter("Depth", "D", "Profile depth", GH_ParamAccess.item);
+      pManager.AddNumberParameter("Flange width", "Fw", "Flange width", GH_ParamAccess.item);
+      pManager.AddNumberParameter("Web thickness", "Wt", "Web thickness", GH_ParamAccess.item);
+      pManager.AddNumberParameter("Flange thickness", "Ft", "Flange thickness", GH_ParamAccess.item);
+      pManager.AddNumberParameter("Fillet radius", "Fr", "Fillet radius", GH_ParamAccess.item, 0.0);
+      pManager.AddNumberParameter("Flange edge radius", "Fer", "Flange edge radius", GH_ParamAccess.item, 0.0);
+      pManager.AddNumberParameter("Web edge radius", "Wer", "Web edge radius", GH_ParamAccess.item, 0.0);
+      pManager.AddNumberParameter("Web slope", "Ws", "Web slope", GH_ParamAccess.item, 0.0);
+      pManager.AddNumberParameter("Flange slope", "Fs", "Flange slope", GH_ParamAccess.item, 0.0);
+    }
+
+    /// <summary>
+    /// Makes the profile in the document's kernel database; sizes that give no outline are
+    /// refused.
+    /// </summary>
+    protected override unsafe void SolveInstance(IGH_DataAccess DA)
+    {
+      string name = null;
+      double[] sizes;
+      if (!DA.GetData(0, ref name) || !GetDataSizes(DA, 1, out sizes))
+        return;
+      SetDataNewProfile(DA, 0, Module1.fbl(), name, sizes);
+    }
+
     protected override System.Drawing.Bitmap Icon
     {
-      get { return VisualARQ.Grasshopper.ClassRepository.GhVaResourceRepository.GetIcon("GhVaTShapheProfile"); }
+      get { return Module1.GetResourceBitmap("GhVaTShapheProfile"); }
     }
   }
 }

@@ -102,7 +102,7 @@ namespace VisualARQ.Grasshopper.Util
 }
 namespace VisualARQ.Grasshopper.Types
 {
-	public class VA_Profile : TB_NamedObject, IGH_BakeAwareData
+	public partial class VA_Profile : TB_NamedObject, IGH_BakeAwareData
 	{
 		public enum Family
 		{

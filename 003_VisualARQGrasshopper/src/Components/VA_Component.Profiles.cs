@@ -1,0 +1,40 @@
+using Grasshopper.Kernel;
+using Tibo;
+
+namespace VisualARQ.Grasshopper.Components
+{
+    public abstract partial class VA_Component
+    {
+        /// <summary>
+        /// Reads the number inputs from pos to the last input, in order; false when one could not
+        /// be read.
+        /// </summary>
+        public bool GetDataSizes(IGH_DataAccess DA, int pos, out double[] sizes)
+        {
+            sizes = new double[Params.Input.Count - pos];
+            for (int i = 0; i < sizes.Length; i++)
+            {
+                if (!DA.GetData(pos + i, ref sizes[i]))
+                    return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Makes a profile of the kernel class with the name and the sizes (in the order of the
+        /// class's sizes) in the document's kernel database, and outputs it. Sizes that give no
+        /// outline are refused and reported as an error.
+        /// </summary>
+        public unsafe void SetDataNewProfile(IGH_DataAccess DA, int pos, TbRxClass* pProfileClass, string name, double[] sizes)
+        {
+            DbObject profile;
+            ErrorStatus status = Profiles.Make(Database.Active, RxClass.From(pProfileClass), name, sizes, out profile);
+            if (status != ErrorStatus.eOk)
+            {
+                AddVisualARQError(status);
+                return;
+            }
+            SetDataProfile(DA, pos, profile.Id);
+        }
+    }
+}
