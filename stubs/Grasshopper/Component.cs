@@ -91,6 +91,7 @@ namespace Grasshopper.Kernel
 
             public int ParamCount { get { return m_owner.Params.Output.Count; } }
             public IGH_Param this[int index] { get { return m_owner.Params.Output[index]; } }
+            public IGH_Param Param(int index) { return this[index]; }
 
             public int AddParameter(IGH_Param param, string name, string nickname, string description, GH_ParamAccess access)
             {

@@ -13,7 +13,6 @@ using VisualARQ.Grasshopper.Types;
 using VisualARQ.Grasshopper.Parameters;
 using Quavevia.Grasshopper;
 using Quavevia.Grasshopper.Types;
-using Quavevia.Grasshopper.Parameters;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using Rhino.Render;
@@ -67,7 +66,27 @@ namespace VisualARQ.Grasshopper.Components
 
     #region Properties
 
-    protected override Bitmap Icon { get { return Resources.GhVaRailingBaluster; } }
+    /// <summary>
+    /// Makes a baluster of the profile in the document's kernel database, with the kernel's
+    /// defaults for its other values; a profile that is no profile object is refused.
+    /// </summary>
+    protected override void SolveInstance(IGH_DataAccess DA)
+    {
+      string name = null;
+      VA_Profile profile = null;
+      if (!DA.GetData(0, ref name) || !DA.GetData(1, ref profile))
+        return;
+      Tibo.DbObject baluster;
+      Tibo.ErrorStatus status = Tibo.Railings.AddPart(Tibo.Database.Active, "VaDbRailingBaluster", name, profile.Id, out baluster);
+      if (status != Tibo.ErrorStatus.eOk)
+      {
+        AddVisualARQError(status);
+        return;
+      }
+      DA.SetData(0, new GhVaRailingBaluster(baluster.Id));
+    }
+
+    protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GhVaRailingBaluster"); } }
 
     #endregion
   }

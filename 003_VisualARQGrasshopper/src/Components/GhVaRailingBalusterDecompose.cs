@@ -66,7 +66,24 @@ namespace VisualARQ.Grasshopper.Components
 
     #region Properties
 
-    protected override Bitmap Icon { get { return Resources.GhVaRailingBalusterDecompose; } }
+    protected override void SolveInstance(IGH_DataAccess DA)
+    {
+      GhVaRailingBaluster baluster = null;
+      if (!GetDataComponent(DA, 0, ref baluster))
+        return;
+      SetDataString(DA, 0, baluster.Name);
+      SetDataProfile(DA, 1, baluster.Value("Profile", TbDbObjectId.Null));
+      DA.SetData(2, baluster.Value("HorizontalAlignment", 0));
+      SetDataNumber(DA, 3, baluster.Value("HorizontalOffset", 0.0));
+      SetDataNumber(DA, 4, baluster.Value("PathDistance", 0.0));
+      DA.SetData(5, baluster.Value("PathAlignment", 0));
+      SetDataNumber(DA, 6, baluster.Value("PathMargin", 0.0));
+      SetDataNumber(DA, 7, baluster.Value("MarginTop", 0.0));
+      SetDataNumber(DA, 8, baluster.Value("MarginBottom", 0.0));
+      SetDataNumber(DA, 9, baluster.Value("ProfileRotation", 0.0));
+    }
+
+    protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GhVaRailingBalusterDecompose"); } }
 
     #endregion
   }

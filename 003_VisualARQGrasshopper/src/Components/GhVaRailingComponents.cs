@@ -66,7 +66,7 @@ namespace VisualARQ.Grasshopper.Components
 
     #region Properties
 
-    protected override Bitmap Icon { get { return Resources.GhVaRailingDecompose; } }
+    protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GhVaRailingDecompose"); } }
 
     #endregion
   }

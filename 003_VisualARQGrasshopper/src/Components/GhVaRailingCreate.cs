@@ -20,6 +20,8 @@ namespace VisualARQ.Grasshopper.Components
   /// </summary>
   public class GhVaRailingCreate : VA_BakeComponent
   {
+    public GhVaRailingCreate() : base("Railing", "Railing", "Create a railing from path curve.", "VisualARQ", "09.Railing") { }
+
     public override Guid ComponentGuid { get { return new Guid("{C8CF27A9-6EAC-4A59-B334-C91337D31171}"); } }
     public override GH_Exposure Exposure { get { return GH_Exposure.primary; } }
 
@@ -47,7 +49,35 @@ namespace VisualARQ.Grasshopper.Components
 
     #region Properties
 
-    protected override Bitmap Icon { get { return Resources.GhVaRailingCreate; } }
+    /// <summary>
+    /// Makes a railing along the curve in the document's kernel database, set up by the options.
+    /// </summary>
+    protected override unsafe void SolveInstance(IGH_DataAccess DA)
+    {
+      Curve curve = null;
+      GhVaRailingOption option = null;
+      if (!DA.GetData(0, ref curve) || !DA.GetData(1, ref option))
+        return;
+      TbDbObjectId styleId;
+      option.styleId(&styleId);
+      Tibo.DbObject railing = Tibo.Database.Active.Add("VaDbRailing");
+      TbGeCurve3d* path = Module1.ge_cast(curve);
+      Tibo.ErrorStatus status = Module1.dzd((VaDbProduct*)railing.Pointer, styleId);
+      if (status == Tibo.ErrorStatus.eOk)
+        status = Tibo.Kernel.SetCurve(railing.Pointer, "PathCurve", path);
+      if (status == Tibo.ErrorStatus.eOk)
+        status = Tibo.Railings.Configure(railing, option.alignment(), option.alignmentOffset(), option.height());
+      Module1.kill(path, 1U);
+      if (status != Tibo.ErrorStatus.eOk)
+      {
+        railing.Erased = true;
+        AddVisualARQError(status);
+        return;
+      }
+      SetDataProduct(DA, 0, railing.Id);
+    }
+
+    protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GhVaRailingCreate"); } }
 
     #endregion
   }

@@ -47,6 +47,19 @@ namespace VisualARQ.Grasshopper.Components
 
     }
 
+    protected override unsafe void SolveInstance(IGH_DataAccess DA)
+    {
+      GhVaRailingOption option = null;
+      if (!DA.GetData(0, ref option))
+        return;
+      TbDbObjectId styleId;
+      option.styleId(&styleId);
+      SetDataStyle(DA, 0, styleId.IsNull ? new GhVaRailingStyle() : new GhVaRailingStyle(styleId));
+      DA.SetData(1, (int)option.alignment());
+      SetDataNumber(DA, 2, option.alignmentOffset());
+      SetDataNumber(DA, 3, option.height());
+    }
+
     protected override System.Drawing.Bitmap Icon
     {
       get { return Module1.GetResourceBitmap("GhVaRailingOptionDecompose"); }

@@ -42,6 +42,26 @@ namespace VisualARQ.Grasshopper.Components
       pManager.AddParameter(new GhVaRailingPostParam(), "Post", "P", "Resulting railing post", GH_ParamAccess.item);
     }
 
+    /// <summary>
+    /// Makes a post of the profile in the document's kernel database, with the kernel's
+    /// defaults for its other values; a profile that is no profile object is refused.
+    /// </summary>
+    protected override void SolveInstance(IGH_DataAccess DA)
+    {
+      string name = null;
+      VA_Profile profile = null;
+      if (!DA.GetData(0, ref name) || !DA.GetData(1, ref profile))
+        return;
+      Tibo.DbObject post;
+      Tibo.ErrorStatus status = Tibo.Railings.AddPart(Tibo.Database.Active, "VaDbRailingPost", name, profile.Id, out post);
+      if (status != Tibo.ErrorStatus.eOk)
+      {
+        AddVisualARQError(status);
+        return;
+      }
+      DA.SetData(0, new GhVaRailingPost(post.Id));
+    }
+
     protected override System.Drawing.Bitmap Icon
     {
       get { return Module1.GetResourceBitmap("GhVaRailingPost"); }

@@ -43,7 +43,20 @@ namespace VisualARQ.Grasshopper.Components
       pManager.AddNumberParameter("Horizontal offset", "O", "Post horizontal offset", GH_ParamAccess.item);
       // The rotation output is flagged as an angle so Grasshopper treats its value as radians.
       pManager.AddNumberParameter("End margin", "M", "Post end margin", GH_ParamAccess.item);
-      (pManager[pManager.AddNumberParameter("Profile rotation", "R", "Post profile rotation in radians", GH_ParamAccess.item)] as Grasshopper.Kernel.Parameters.Param_Number).AngleParameter = true;
+      (pManager[pManager.AddNumberParameter("Profile rotation", "R", "Post profile rotation in radians", GH_ParamAccess.item)] as global::Grasshopper.Kernel.Parameters.Param_Number).AngleParameter = true;
+    }
+
+    protected override void SolveInstance(IGH_DataAccess DA)
+    {
+      GhVaRailingPost post = null;
+      if (!GetDataComponent(DA, 0, ref post))
+        return;
+      SetDataString(DA, 0, post.Name);
+      SetDataProfile(DA, 1, post.Value("Profile", TbDbObjectId.Null));
+      DA.SetData(2, post.Value("HorizontalAlignment", 0));
+      SetDataNumber(DA, 3, post.Value("HorizontalOffset", 0.0));
+      SetDataNumber(DA, 4, post.Value("EndMargin", 0.0));
+      SetDataNumber(DA, 5, post.Value("ProfileRotation", 0.0));
     }
 
     protected override System.Drawing.Bitmap Icon

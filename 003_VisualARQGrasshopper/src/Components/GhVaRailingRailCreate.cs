@@ -43,6 +43,26 @@ namespace VisualARQ.Grasshopper.Components
       pManager.AddParameter(new GhVaRailingRailParam(), "Rail", "R", "Resulting railing rail", GH_ParamAccess.item);
     }
 
+    /// <summary>
+    /// Makes a rail of the profile in the document's kernel database, with the kernel's
+    /// defaults for its other values; a profile that is no profile object is refused.
+    /// </summary>
+    protected override void SolveInstance(IGH_DataAccess DA)
+    {
+      string name = null;
+      VA_Profile profile = null;
+      if (!DA.GetData(0, ref name) || !DA.GetData(1, ref profile))
+        return;
+      Tibo.DbObject rail;
+      Tibo.ErrorStatus status = Tibo.Railings.AddPart(Tibo.Database.Active, "VaDbRailingRail", name, profile.Id, out rail);
+      if (status != Tibo.ErrorStatus.eOk)
+      {
+        AddVisualARQError(status);
+        return;
+      }
+      DA.SetData(0, new GhVaRailingRail(rail.Id));
+    }
+
     protected override System.Drawing.Bitmap Icon
     {
       get { return Module1.GetResourceBitmap("GhVaRailingRail"); }

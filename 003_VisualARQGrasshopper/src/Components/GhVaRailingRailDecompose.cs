@@ -53,7 +53,26 @@ namespace VisualARQ.Grasshopper.Components
       pManager.AddIntegerParameter("Planar joint", "Jp", "Rail planar joint\n0=None, 1=Break, 2=Miter", GH_ParamAccess.item);
       // Rotation output below is marked as an angle, so Grasshopper reads its value as radians.
       pManager.AddIntegerParameter("Non planar joint", "Jn", "Rail non planar joint\n0=None, 1=Break, 2=Miter, 3=Flat", GH_ParamAccess.item);
-      (pManager[pManager.AddNumberParameter("Profile rotation", "Pr", "Rail profile rotation in radians", GH_ParamAccess.item)] as Grasshopper.Kernel.Parameters.Param_Number).AngleParameter = true;
+      (pManager[pManager.AddNumberParameter("Profile rotation", "Pr", "Rail profile rotation in radians", GH_ParamAccess.item)] as global::Grasshopper.Kernel.Parameters.Param_Number).AngleParameter = true;
+    }
+
+    protected override void SolveInstance(IGH_DataAccess DA)
+    {
+      GhVaRailingRail rail = null;
+      if (!GetDataComponent(DA, 0, ref rail))
+        return;
+      SetDataString(DA, 0, rail.Name);
+      SetDataProfile(DA, 1, rail.Value("Profile", TbDbObjectId.Null));
+      DA.SetData(2, rail.Value("HorizontalAlignment", 0));
+      SetDataNumber(DA, 3, rail.Value("HorizontalOffset", 0.0));
+      DA.SetData(4, rail.Value("VerticalAlignment", 0));
+      SetDataNumber(DA, 5, rail.Value("VerticalOffset", 0.0));
+      DA.SetData(6, rail.Value("Orientation", 0));
+      DA.SetData(7, rail.Value("EndStyle", 0));
+      SetDataNumber(DA, 8, rail.Value("EndMargin", 0.0));
+      DA.SetData(9, rail.Value("PlanarJoint", 0));
+      DA.SetData(10, rail.Value("NonPlanarJoint", 0));
+      SetDataNumber(DA, 11, rail.Value("ProfileRotation", 0.0));
     }
 
     protected override System.Drawing.Bitmap Icon

@@ -44,6 +44,35 @@ namespace VisualARQ.Grasshopper.Components
       pManager.AddParameter(new GhVaRailingStyleParam(), "Style", "S", "Resulting railing style", GH_ParamAccess.item);
     }
 
+    /// <summary>
+    /// Makes the style of this name in the document's railing style table (a style of the same
+    /// name is replaced) with copies of the rails, posts and balusters.
+    /// </summary>
+    protected override unsafe void SolveInstance(IGH_DataAccess DA)
+    {
+      string name = null;
+      var components = new System.Collections.Generic.List<GhVaComponent>();
+      if (!DA.GetData(0, ref name) || !DA.GetDataList(1, components))
+        return;
+      Tibo.Database database = Tibo.Database.Active;
+      TbDbObjectId tableId;
+      Module1.vadbGetRailingStyleTableId(&tableId, database.Pointer);
+      Tibo.DbObject table = Tibo.DbObject.From(tableId);
+      Tibo.DbObject style = Tibo.Database.FindEntry(table, name);
+      if (style == null)
+        style = database.Add("VaDbRailingStyle", table, name);
+      foreach (Tibo.DbObject old in style.Children.ToArray())
+        old.Erased = true;
+      style.Children.Clear();
+      var result = new GhVaRailingStyle(style.Id);
+      if (!result.AddComponents(components.Where(component => component is GhVaRailingRail || component is GhVaRailingPost || component is GhVaRailingBaluster).ToList()))
+      {
+        AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "A component could not be added to the style.");
+        return;
+      }
+      SetDataStyle(DA, 0, result);
+    }
+
     protected override System.Drawing.Bitmap Icon
     {
       get { return Module1.GetResourceBitmap("GhVaRailingStyleCreate"); }

@@ -40,6 +40,15 @@ namespace VisualARQ.Grasshopper.Components
       pManager.AddParameter(new GhVaComponentParam<GhVaComponent>(), "Components", "C", "Railing style components\n(Baluster, Post and Rail components)", GH_ParamAccess.list);
     }
 
+    protected override unsafe void SolveInstance(IGH_DataAccess DA)
+    {
+      GhVaRailingStyle style = null;
+      if (!GetDataStyle(DA, 0, ref style) || !style.IsObjectLoaded)
+        return;
+      SetDataString(DA, 0, style.Name);
+      SetDataComponentList(DA, 1, (VaDbComponent*)style.DbObject.Pointer);
+    }
+
     protected override System.Drawing.Bitmap Icon
     {
       get { return Module1.GetResourceBitmap("GhVaRailingStyleDecompose"); }

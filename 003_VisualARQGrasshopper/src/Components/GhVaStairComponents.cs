@@ -43,6 +43,6 @@ namespace VisualARQ.Grasshopper.Components
       }
     }
 
-    protected override Bitmap Icon => Properties.Resources.VA_GhVaStairDecompose;
+    protected override Bitmap Icon => Module1.GetResourceBitmap("VA_GhVaStairDecompose");
   }
 }

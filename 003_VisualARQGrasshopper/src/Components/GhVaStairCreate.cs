@@ -1,3 +1,4 @@
+using Rhino.Geometry;
 using System;
 using System.Drawing;
 using Grasshopper.Kernel;
@@ -12,6 +13,11 @@ namespace VisualARQ.Grasshopper.Components
   /// </summary>
   public class GhVaStairCreate : VA_BakeComponent
   {
+    public GhVaStairCreate() : base("Stair", "Stair", "Create a stair from shape curve.",
+      "VisualARQ", "08.Stair")
+    {
+    }
+
     /// <summary>
     /// Saved definitions find this component by its id, so the id must not change.
     /// </summary>
@@ -36,6 +42,35 @@ namespace VisualARQ.Grasshopper.Components
       pManager.AddParameter(new GhVaStairParam(), "Stair", "S", "Resulting stair", GH_ParamAccess.item);
     }
 
-    protected override Bitmap Icon => Properties.Resources.VA_GhVaStairCreate;
+    /// <summary>
+    /// Makes a stair along the curve in the document's kernel database, set up by the options.
+    /// </summary>
+    protected override unsafe void SolveInstance(IGH_DataAccess DA)
+    {
+      Curve curve = null;
+      GhVaStairOption option = null;
+      if (!DA.GetData(0, ref curve) || !DA.GetData(1, ref option))
+        return;
+      TbDbObjectId styleId;
+      option.styleId(&styleId);
+      Tibo.DbObject stair = Tibo.Database.Active.Add("VaDbStair");
+      TbGeCurve3d* path = Module1.ge_cast(curve);
+      Tibo.ErrorStatus status = Module1.dzd((VaDbProduct*)stair.Pointer, styleId);
+      if (status == Tibo.ErrorStatus.eOk)
+        status = Tibo.Kernel.SetCurve(stair.Pointer, "PathCurve", path);
+      if (status == Tibo.ErrorStatus.eOk)
+        status = Tibo.Stairs.Configure(stair, option.alignment(), option.height(), option.width(), option.treadCount(), option.tread(),
+          option.startSlabThickness(), option.endSlabThickness());
+      Module1.kill(path, 1U);
+      if (status != Tibo.ErrorStatus.eOk)
+      {
+        stair.Erased = true;
+        AddVisualARQError(status);
+        return;
+      }
+      SetDataProduct(DA, 0, stair.Id);
+    }
+
+    protected override Bitmap Icon => Module1.GetResourceBitmap("VA_GhVaStairCreate");
   }
 }

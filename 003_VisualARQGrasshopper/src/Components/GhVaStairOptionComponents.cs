@@ -48,6 +48,23 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddNumberParameter("End thickness", "Et", "Stair slab end thickness", GH_ParamAccess.item);
         }
 
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaStairOption option = null;
+            if (!DA.GetData(0, ref option))
+                return;
+            TbDbObjectId styleId;
+            option.styleId(&styleId);
+            SetDataStyle(DA, 0, styleId.IsNull ? new GhVaStairStyle() : new GhVaStairStyle(styleId));
+            DA.SetData(1, (int)option.alignment());
+            SetDataNumber(DA, 2, option.height());
+            SetDataNumber(DA, 3, option.width());
+            DA.SetData(4, option.treadCount());
+            SetDataNumber(DA, 5, option.tread());
+            SetDataNumber(DA, 6, option.startSlabThickness());
+            SetDataNumber(DA, 7, option.endSlabThickness());
+        }
+
         protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaStairOptionDecompose");
     }
 }

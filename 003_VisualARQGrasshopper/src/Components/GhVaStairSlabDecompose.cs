@@ -1,7 +1,7 @@
 namespace VisualARQ.Grasshopper.Components
 {
-    using Grasshopper.Kernel;
-    using Grasshopper.Kernel.Parameters;
+    using global::Grasshopper.Kernel;
+    using global::Grasshopper.Kernel.Parameters;
     using Rhino.Geometry;
     using System;
     using Types;
@@ -22,6 +22,15 @@ namespace VisualARQ.Grasshopper.Components
             get { return new Guid("{D7733524-D174-4370-A011-243C00C1446A}"); }
         }
 
+        /// <summary>
+        /// Its exposure level is quarternary, so it appears in a lower toolbar group than the
+        /// tertiary create component.
+        /// </summary>
+        public override GH_Exposure Exposure
+        {
+            get { return GH_Exposure.quarternary; }
+        }
+
         protected override void RegisterInputParams(GH_InputParamManager pManager)
         {
             pManager.AddParameter(new GhVaStairSlabParam(), "Stair slab", "S", "Input stair slab", GH_ParamAccess.item);
@@ -36,9 +45,18 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddNumberParameter("Thickness", "T", "Slab thickness", GH_ParamAccess.item);
         }
 
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaStairSlab slab = null;
+            if (!GetDataComponent(DA, 0, ref slab))
+                return;
+            SetDataString(DA, 0, slab.Name);
+            SetDataNumber(DA, 1, slab.Value("Thickness", 0.0));
+        }
+
         protected override System.Drawing.Bitmap Icon
         {
-            get { return Module1.drk(GetType().Name); }
+            get { return Module1.GetResourceBitmap(GetType().Name); }
         }
     }
 }

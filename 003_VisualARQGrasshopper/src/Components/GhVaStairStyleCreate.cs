@@ -33,6 +33,57 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddParameter(new GhVaStairStyleParam(), "Style", "S", "Resulting stair style", GH_ParamAccess.item);
         }
 
+        /// <summary>
+        /// The inputs are the outputs of Deconstruct Stair Style.
+        /// </summary>
+        protected override void RegisterInputParams(GH_InputParamManager pManager)
+        {
+            pManager.AddTextParameter("Name", "N", "Stair style name", GH_ParamAccess.item);
+            pManager.AddParameter(new GhVaComponentParam<GhVaComponent>(), "Components", "C", "Stair style components\n(Slab component)", GH_ParamAccess.list);
+            pManager.AddBooleanParameter("Balanced", "B", "Stair is balanced?", GH_ParamAccess.item, false);
+            pManager.AddNumberParameter("Radius", "R", "Stair balanced radius", GH_ParamAccess.item, 0.0);
+            pManager.AddBooleanParameter("Draw tread", "Td", "Draw slab tread", GH_ParamAccess.item, false);
+            pManager.AddNumberParameter("Tread thickness", "Tt", "Tread slab thickness", GH_ParamAccess.item, 0.0);
+            pManager.AddNumberParameter("Tread nosing", "Tn", "Tread slab nosing", GH_ParamAccess.item, 0.0);
+            pManager.AddBooleanParameter("Draw riser", "Rd", "Draw slab riser", GH_ParamAccess.item, false);
+            pManager.AddNumberParameter("Riser thickness", "Rt", "Riser slab thickness", GH_ParamAccess.item, 0.0);
+        }
+
+        /// <summary>
+        /// Makes the style of this name in the document's stair style table (a style of the same name
+        /// is replaced) with copies of the slabs.
+        /// </summary>
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            string name = null;
+            var components = new System.Collections.Generic.List<GhVaComponent>();
+            bool balanced = false, drawTread = false, drawRiser = false;
+            double radius = 0, treadThickness = 0, treadNosing = 0, riserThickness = 0;
+            if (!DA.GetData(0, ref name) || !DA.GetDataList(1, components) || !DA.GetData(2, ref balanced) || !DA.GetData(3, ref radius) ||
+                !DA.GetData(4, ref drawTread) || !DA.GetData(5, ref treadThickness) || !DA.GetData(6, ref treadNosing) ||
+                !DA.GetData(7, ref drawRiser) || !DA.GetData(8, ref riserThickness))
+                return;
+            Tibo.Database database = Tibo.Database.Active;
+            TbDbObjectId tableId;
+            Module1.vadbGetStairStyleTableId(&tableId, database.Pointer, true);
+            Tibo.DbObject table = Tibo.DbObject.From(tableId);
+            Tibo.DbObject style = Tibo.Database.FindEntry(table, name);
+            if (style == null)
+                style = database.Add("VaDbStairStyle", table, name);
+            foreach (Tibo.DbObject old in style.Children.ToArray())
+                old.Erased = true;
+            style.Children.Clear();
+            style.Set("Balanced", balanced).Set("Radius", radius).Set("DrawTread", drawTread).Set("TreadThickness", treadThickness)
+                .Set("TreadNosing", treadNosing).Set("DrawRiser", drawRiser).Set("RiserThickness", riserThickness);
+            var result = new GhVaStairStyle(style.Id);
+            if (!result.AddComponents(components.Where(component => component is GhVaStairSlab).ToList()))
+            {
+                AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "A slab could not be added to the style.");
+                return;
+            }
+            SetDataStyle(DA, 0, result);
+        }
+
         protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaStairStyleCreate");
     }
 }

@@ -46,6 +46,22 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddNumberParameter("Riser thickness", "Rt", "Riser slab thickness", GH_ParamAccess.item);
         }
 
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaStairStyle style = null;
+            if (!GetDataStyle(DA, 0, ref style) || !style.IsObjectLoaded)
+                return;
+            SetDataString(DA, 0, style.Name);
+            SetDataComponentList(DA, 1, (VaDbComponent*)style.DbObject.Pointer);
+            DA.SetData(2, style.Value("Balanced", false));
+            SetDataNumber(DA, 3, style.Value("Radius", 0.0));
+            DA.SetData(4, style.Value("DrawTread", false));
+            SetDataNumber(DA, 5, style.Value("TreadThickness", 0.0));
+            SetDataNumber(DA, 6, style.Value("TreadNosing", 0.0));
+            DA.SetData(7, style.Value("DrawRiser", false));
+            SetDataNumber(DA, 8, style.Value("RiserThickness", 0.0));
+        }
+
         protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaStairStyleDecompose");
     }
 }

@@ -51,7 +51,7 @@ namespace VisualARQ.Grasshopper.Types
     /// <summary>
     /// Railing wrapper is a plain product, not a host.
     /// </summary>
-    public class GhVaRailing : GhVaProduct
+    public partial class GhVaRailing : GhVaProduct
     {
         public GhVaRailing(TbDbObjectId id)
             : base(id)
