@@ -241,8 +241,9 @@ namespace Tibo
             return parts;
         }
 
-        /// <summary>The default style's parts, objects of no database: a rail 0.05 round on top,
-        /// posts 0.05 square and balusters 0.02 square, 0.05 clear of the top and the bottom.</summary>
+        /// <summary>The default style's parts, objects of no database: a rail 0.05 round (a polygon
+        /// of 72 sides) on top, posts 0.05 square and balusters 0.02 square, 0.05 clear of the top
+        /// and the bottom.</summary>
         static List<DbObject> DefaultParts()
         {
             if (s_defaultParts != null)
@@ -256,7 +257,7 @@ namespace Tibo
                     made.Set(pair.Key, pair.Value);
                 return made.Set("Profile", profile.Id);
             };
-            parts.Add(part("VaDbRailingRail", new Circle(Plane.WorldXY, 0.025).ToNurbsCurve()));
+            parts.Add(part("VaDbRailingRail", new PolylineCurve(Shapes.Polyline(new ArcCurve(new Circle(Plane.WorldXY, 0.025))))));
             parts.Add(part("VaDbRailingPost", Square(0.05)));
             parts.Add(part("VaDbRailingBaluster", Square(0.02)).Set("MarginTop", 0.05).Set("MarginBottom", 0.05));
             s_defaultParts = parts;
@@ -452,6 +453,7 @@ namespace Tibo
                     {
                         Polyline at = Along(line, station, station + 1e-6 * Math.Max(1.0, length));
                         Vector3d direction = at[at.Count - 1] - at[0];
+                        direction.Z = 0;
                         Vector3d across = Across(direction);
                         if (!direction.Unitize() || top <= bottom)
                             continue;

@@ -29,7 +29,7 @@ namespace VisualARQ.Grasshopper.Components
     }
 
     /// <summary>
-    /// Only the output is registered here; any inputs come from the base class.
+    /// Only the output is registered here; the inputs are registered below.
     /// </summary>
     protected override void RegisterOutputParams(GH_OutputParamManager pManager)
     {

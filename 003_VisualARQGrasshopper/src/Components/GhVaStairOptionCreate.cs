@@ -15,8 +15,8 @@ using Rhino.Geometry;
 namespace VisualARQ.Grasshopper.Components
 {
     /// <summary>
-    /// Builds stair options. Only the output is registered here, so the inputs come from elsewhere
-    /// in the class.
+    /// Builds stair options. The output is registered here, and the inputs further down the
+    /// class.
     /// </summary>
     public class GhVaStairOptionCreate : VA_Component
     {

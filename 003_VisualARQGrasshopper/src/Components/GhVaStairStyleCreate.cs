@@ -14,7 +14,7 @@ using VisualARQ.Grasshopper.Types;
 namespace VisualARQ.Grasshopper.Components
 {
     /// <summary>
-    /// Builds a stair style. Only its output is registered here.
+    /// Builds a stair style. Its output is registered here, and its inputs further down.
     /// </summary>
     public class GhVaStairStyleCreate : VA_Component
     {
