@@ -14,12 +14,11 @@ namespace Tests
     /// <summary>The beam and column components, wired as in a definition.</summary>
     public class BeamColumnTests
     {
-        /// <summary>A rectangular profile of the document, its outline centred on the origin.</summary>
+        /// <summary>A rectangular profile made by the Rectangular Profile component: its outline
+        /// in the world XY plane, centred on the origin.</summary>
         static VA_Profile Profile(double width, double depth)
         {
-            Tibo.DbObject profile = Tibo.Database.Active.Add("VaDbProfileRectangular", null, width + "x" + depth);
-            profile.Set("Outline", new Rectangle3d(Plane.WorldXY, new Interval(-width / 2, width / 2), new Interval(-depth / 2, depth / 2)).ToNurbsCurve());
-            return new VA_Profile(profile.Id);
+            return Solve.Single<VA_Profile>(Solve.Component(new GhVaProfileRectangular(), width + "x" + depth, width, depth), 0);
         }
 
         static VA_ProfileParam Profiles(params VA_Profile[] profiles)

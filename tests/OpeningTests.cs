@@ -13,13 +13,11 @@ namespace Tests
     /// <summary>The opening components, wired as in a definition.</summary>
     public class OpeningTests
     {
-        /// <summary>A rectangular profile as the profile components leave one: its outline in the
-        /// world XY plane, centred on the origin.</summary>
+        /// <summary>A rectangular profile made by the Rectangular Profile component: its outline
+        /// in the world XY plane, centred on the origin.</summary>
         public static VA_Profile Profile(string name, double width, double height)
         {
-            Tibo.DbObject profile = Tibo.Database.Active.Add("VaDbProfileRectangular", null, name);
-            profile.Set("Outline", new Rectangle3d(Plane.WorldXY, new Interval(-width / 2, width / 2), new Interval(-height / 2, height / 2)).ToNurbsCurve());
-            return new VA_Profile(profile.Id);
+            return Solve.Single<VA_Profile>(Solve.Component(new GhVaProfileRectangular(), name, width, height), 0);
         }
 
         static T Made<T>(GH_Component component, params object[] inputs)

@@ -18,12 +18,11 @@ namespace Tests
             return Solve.Single<T>(Solve.Component(component, inputs), 0);
         }
 
-        /// <summary>A profile as the profile components leave it: a rectangle centred in world XY.</summary>
+        /// <summary>A rectangular profile made by the Rectangular Profile component: its outline
+        /// in the world XY plane, centred on the origin.</summary>
         static VA_Profile Profile(double width, double height)
         {
-            Tibo.DbObject profile = Tibo.Database.Active.Add("VaDbProfileRectangular", null, "Rectangle " + width + " x " + height);
-            profile.Set("Outline", new Rectangle3d(Plane.WorldXY, new Interval(-width / 2, width / 2), new Interval(-height / 2, height / 2)).ToNurbsCurve());
-            return new VA_Profile(profile.Id);
+            return Solve.Single<VA_Profile>(Solve.Component(new GhVaProfileRectangular(), "Rectangle " + width + " x " + height, width, height), 0);
         }
 
         static GhVaWall Wall(GhVaWallStyle style)

@@ -139,7 +139,7 @@ namespace Tibo
             return true;
         }
 
-        /// <summary>Keeps the outlines of the database's profiles up to date with their sizes.</summary>
+        /// <summary>Keeps the outline of each of the database's profiles that has sizes up to date with them.</summary>
         static void Watch(Database database)
         {
             lock (s_watched)
@@ -151,7 +151,8 @@ namespace Tibo
             }
             database.ObjectChanged += (obj, change) =>
             {
-                if (change == ObjectChange.Modified && obj.Class != null && SizeNames.ContainsKey(obj.Class.Name))
+                string[] names;
+                if (change == ObjectChange.Modified && obj.Class != null && SizeNames.TryGetValue(obj.Class.Name, out names) && System.Array.Exists(names, obj.Has))
                     Update(obj);
             };
         }
