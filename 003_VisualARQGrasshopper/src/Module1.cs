@@ -523,6 +523,9 @@ internal partial class Module1
                                                 e = GridAssemblySetRowFitType((VaDbGridAssembly*)otherGridAssembly, columnFit);
                                                 if (e == Tibo.ErrorStatus.kOk)
                                                     e = GridAssemblySetCellSize((VaDbGridAssembly*)otherGridAssembly, cellHeight);
+                                                // The grid keeps a copy of the perpendicular one as its infill.
+                                                if (e == Tibo.ErrorStatus.kOk)
+                                                    e = GridAssemblySetInfill((VaDbGridAssembly*)pGridAssembly, otherGridAssembly);
                                             }
                                         }
                                     }
@@ -645,6 +648,9 @@ internal partial class Module1
                     VaDbGridAssembly.Orientation.HORIZONTAL);
                 if (e == Tibo.ErrorStatus.kOk)
                     e = GridAssemblySetCellCount((VaDbGridAssembly*)otherGridAssembly, horizontalCount);
+                // The grid keeps a copy of the perpendicular one as its infill.
+                if (e == Tibo.ErrorStatus.kOk)
+                    e = GridAssemblySetInfill((VaDbGridAssembly*)pGridAssembly, otherGridAssembly);
                 }
             }
 

@@ -39,6 +39,39 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddParameter(new GhVaCurtainWallStyleParam(), "Style", "S", "Curtain wall infill syle", GH_ParamAccess.item);
         }
         #endregion
+
+        #region Data access
+        /// <summary>
+        /// Outputs the cell's name and width, outputs 0 and 1.
+        /// </summary>
+        public void SetDataName(IGH_DataAccess DA, GhVaCurtainWallCell cell)
+        {
+            SetDataString(DA, 0, cell.Name);
+            SetDataNumber(DA, 1, cell.Value("Width", 0.0));
+        }
+
+        /// <summary>
+        /// Outputs the cell's infill from pos on: the type as an integer, the panel thickness and
+        /// the style (the empty style when it has the default one).
+        /// </summary>
+        public void SetDataInfill(IGH_DataAccess DA, int pos, GhVaCurtainWallCell cell)
+        {
+            DA.SetData(pos, (int)cell.Value("InfillType", VaDbGridAssemblyInfill.InfillType.WALL_PROFILE));
+            SetDataNumber(DA, pos + 1, cell.Value("Thickness", 0.0));
+            TbDbObjectId styleId = cell.Value("Style", TbDbObjectId.Null);
+            SetDataStyle(DA, pos + 2, styleId.IsNull ? new GhVaCurtainWallStyle() : new GhVaCurtainWallStyle(styleId));
+        }
+
+        /// <summary>
+        /// The value the cell's infill (the grid of its second direction) holds under the name,
+        /// else the fallback.
+        /// </summary>
+        public T InfillValue<T>(GhVaCurtainWallCell cell, string name, T fallback)
+        {
+            Tibo.DbObject infill = Tibo.CurtainWalls.Infill(cell.DbObject);
+            return infill == null ? fallback : infill.Get(name, fallback);
+        }
+        #endregion
         #endregion
     }
 }

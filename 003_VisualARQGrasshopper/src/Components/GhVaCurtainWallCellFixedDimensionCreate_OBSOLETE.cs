@@ -11,8 +11,6 @@ using Grasshopper.Kernel.Data;
 using GH_IO.Serialization;
 using Grasshopper.GUI;
 using Grasshopper.GUI.Canvas;
-
-using VisualARQ.CurtainWalls;
 using VisualARQ.Grasshopper.Parameters;
 using VisualARQ.Grasshopper.Types;
 
@@ -35,10 +33,21 @@ namespace VisualARQ.Grasshopper.Components
         public override Guid ComponentGuid { get => new Guid("{6AA7F4DC-2B0F-4C4F-8DDD-977C560827D0}"); }
 
         #region Inputs / Outputs
+        /// <summary>
+        /// The name, width and cell sizes, as Deconstruct Curtain Wall Fixed Dimension Cell
+        /// (obsolete) outputs them: four inputs, ahead of the advanced ones.
+        /// </summary>
+        protected override void RegisterInputParamsBasic(GH_InputParamManager pManager)
+        {
+            RegisterInputNameParam(pManager);
+            pManager.AddNumberParameter("Height", "Hc", "Fixed cell height", GH_ParamAccess.item);
+            pManager.AddNumberParameter("Width", "Wc", "Fixed cell width", GH_ParamAccess.item);
+        }
+
         protected override void RegisterInputParamsAdvanced(GH_InputParamManager pManager)
         {
             pManager.AddIntegerParameter("Row fit", "Rf", "Row treatment of last element\n0=Trim last cells to fit, 1=Extend last cells to fit", GH_ParamAccess.item, 0);
-            // The fixed index 4 assumes the base class has already registered exactly four inputs;
+            // The fixed index 4 assumes RegisterInputParamsBasic has registered exactly four inputs;
             // if that count changes, the named values are silently dropped.
             if (pManager[4] is Param_Integer rowFitParam)
             {
@@ -80,14 +89,37 @@ namespace VisualARQ.Grasshopper.Components
         #endregion
 
         #region Icon
-        protected override Bitmap Icon => Properties.Resources.GhVaCurtainWallCellFixedDim;
+        protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallCellFixedDim");
         #endregion
 
         #endregion
         #endregion
 
         #region Methods
-
+        /// <summary>
+        /// Makes a cell divided into columns of the cell width and rows of the cell height, aligned
+        /// and fitted as given, with its infill, in the document's kernel database.
+        /// </summary>
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            string name = null;
+            double width = 0, cellHeight = 0, cellWidth = 0, thickness = 0;
+            int rowFit = 0, columnFit = 0, align = 4;
+            VaDbGridAssemblyInfill.InfillType type = VaDbGridAssemblyInfill.InfillType.WALL_PROFILE;
+            GhVaCurtainWallStyle style = null;
+            if (!GetDataName(DA, ref name, ref width) || !DA.GetData(2, ref cellHeight) || !DA.GetData(3, ref cellWidth) ||
+                !DA.GetData(4, ref rowFit) || !DA.GetData(5, ref columnFit) || !DA.GetData(6, ref align) ||
+                !GetDataInfill(DA, 7, ref type, ref thickness, ref style))
+                return;
+            Tibo.ErrorStatus status;
+            Tibo.DbObject cell = CreateCell(name, width, out status);
+            if (status == Tibo.ErrorStatus.eOk)
+                status = SetInfill(cell, type, thickness, style);
+            if (status == Tibo.ErrorStatus.eOk)
+                status = Module1.setupInfillBySize((VaDbGridAssemblyInfill*)cell.Pointer, cellHeight, cellWidth,
+                    (VaDbGridAssembly.FitType)rowFit, (VaDbGridAssembly.FitType)columnFit, align);
+            SetDataCell(DA, cell, status);
+        }
         #endregion
 
         #region Events
@@ -112,6 +144,19 @@ namespace VisualARQ.Grasshopper.Components
         public override Guid ComponentGuid { get => new Guid("{00236DFB-5BA8-417D-A64C-1792D80093D4}"); }
 
         #region Inputs / Outputs
+        /// <summary>
+        /// The name, width, cell sizes and whether each is used, as Deconstruct Curtain Wall Fixed
+        /// Dimension Cell outputs them; the sizes are used unless told otherwise.
+        /// </summary>
+        protected override void RegisterInputParamsBasic(GH_InputParamManager pManager)
+        {
+            RegisterInputNameParam(pManager);
+            pManager.AddNumberParameter("Height", "Hc", "Fixed cell height", GH_ParamAccess.item);
+            pManager.AddBooleanParameter("Fixed Height", "FH", "Use fixed heigth or fill curtain wall's total height instead", GH_ParamAccess.item, true);
+            pManager.AddNumberParameter("Width", "Wc", "Fixed cell width", GH_ParamAccess.item);
+            pManager.AddBooleanParameter("Fixed Width", "FW", "Use fixed width or fill curtain wall's total length instead", GH_ParamAccess.item, true);
+        }
+
         protected override void RegisterInputParamsAdvanced(GH_InputParamManager pManager)
         {
             // ParamCount taken before the add is the index the new parameter receives, for example
@@ -160,14 +205,43 @@ namespace VisualARQ.Grasshopper.Components
         #endregion
 
         #region Icon
-        protected override Bitmap Icon => Properties.Resources.GhVaCurtainWallCellFixedDim;
+        protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallCellFixedDim");
         #endregion
 
         #endregion
         #endregion
 
         #region Methods
-
+        /// <summary>
+        /// Makes a cell divided into columns of the cell width and rows of the cell height, aligned
+        /// and fitted as given, with its infill, in the document's kernel database; it keeps
+        /// whether each size is used.
+        /// </summary>
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            string name = null;
+            double width = 0, cellHeight = 0, cellWidth = 0, thickness = 0;
+            bool fixedHeight = true, fixedWidth = true;
+            int rowFit = 0, columnFit = 0, align = 4;
+            VaDbGridAssemblyInfill.InfillType type = VaDbGridAssemblyInfill.InfillType.WALL_PROFILE;
+            GhVaCurtainWallStyle style = null;
+            if (!GetDataName(DA, ref name, ref width) || !DA.GetData(2, ref cellHeight) || !DA.GetData(3, ref fixedHeight) ||
+                !DA.GetData(4, ref cellWidth) || !DA.GetData(5, ref fixedWidth) || !DA.GetData(6, ref rowFit) ||
+                !DA.GetData(7, ref columnFit) || !DA.GetData(8, ref align) || !GetDataInfill(DA, 9, ref type, ref thickness, ref style))
+                return;
+            Tibo.ErrorStatus status;
+            Tibo.DbObject cell = CreateCell(name, width, out status);
+            if (status == Tibo.ErrorStatus.eOk)
+                status = SetInfill(cell, type, thickness, style);
+            if (status == Tibo.ErrorStatus.eOk)
+                status = Module1.setupInfillBySize((VaDbGridAssemblyInfill*)cell.Pointer, cellHeight, cellWidth,
+                    (VaDbGridAssembly.FitType)rowFit, (VaDbGridAssembly.FitType)columnFit, align);
+            if (status == Tibo.ErrorStatus.eOk)
+                status = Tibo.Kernel.Set(cell.Pointer, "FixedHeight", fixedHeight);
+            if (status == Tibo.ErrorStatus.eOk)
+                status = Tibo.Kernel.Set(cell.Pointer, "FixedWidth", fixedWidth);
+            SetDataCell(DA, cell, status);
+        }
         #endregion
 
         #region Events

@@ -6,14 +6,10 @@ using Grasshopper.Kernel;
 using Rhino.Geometry;
 
 using Quavevia.Grasshopper;
-using Quavevia.Grasshopper.Parameters;
 using Quavevia.Grasshopper.Types;
 
 using VisualARQ.Grasshopper.Parameters;
 using VisualARQ.Grasshopper.Types;
-using VisualARQ.Grasshopper.Utilities;
-
-
 namespace VisualARQ.Grasshopper.Components
 {
   /// <summary>
@@ -66,6 +62,27 @@ namespace VisualARQ.Grasshopper.Components
         "0=Top Left, 1=Top Middle, 2=Top Right\n" + "3=Middle Left, 4=Center, 5=Middle Right\n" +
         "6=Bottom Left, 7=Bottom Middle, 8=Bottom Right", GH_ParamAccess.item);
       RegisterOutputInfillParam(pManager);
+    }
+
+    /// <summary>
+    /// The cell width, row fit and vertical alignment are the cell's own; the cell height, column
+    /// fit and horizontal alignment its infill's.
+    /// </summary>
+    protected override void SolveInstance(IGH_DataAccess DA)
+    {
+      GhVaCurtainWallCell cell = null;
+      if (!GetDataComponent(DA, 0, ref cell))
+        return;
+      SetDataName(DA, cell);
+      SetDataNumber(DA, 2, InfillValue(cell, "CellSize", 0.0));
+      DA.SetData(3, cell.Value("FixedHeight", true));
+      SetDataNumber(DA, 4, cell.Value("CellSize", 0.0));
+      DA.SetData(5, cell.Value("FixedWidth", true));
+      DA.SetData(6, (int)cell.Value("RowFit", VaDbGridAssembly.FitType.TRIM_LAST_CELL));
+      DA.SetData(7, (int)InfillValue(cell, "RowFit", VaDbGridAssembly.FitType.TRIM_LAST_CELL));
+      DA.SetData(8, Module1.GridAssemblyInfillAlignToGhAssemblyInfillAlign(cell.Value("StartEndFit", VaDbGridAssembly.StartEndFit.START_FIT_IS_FORCED),
+        InfillValue(cell, "StartEndFit", VaDbGridAssembly.StartEndFit.START_FIT_IS_FORCED)));
+      SetDataInfill(DA, 9, cell);
     }
 
     protected override Bitmap Icon

@@ -1,3 +1,4 @@
+using VisualARQ.Grasshopper.Types;
 using System;
 using System.Drawing;
 
@@ -43,7 +44,26 @@ namespace VisualARQ.Grasshopper.Components
         #endregion
 
         #region Icon
-        protected override Bitmap Icon => Properties.Resources.GhVaCurtainWallCellFixedDimDecompose;
+        /// <summary>
+        /// The cell width, row fit and vertical alignment are the cell's own; the cell height,
+        /// column fit and horizontal alignment its infill's.
+        /// </summary>
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaCurtainWallCell cell = null;
+            if (!GetDataComponent(DA, 0, ref cell))
+                return;
+            SetDataName(DA, cell);
+            SetDataNumber(DA, 2, InfillValue(cell, "CellSize", 0.0));
+            SetDataNumber(DA, 3, cell.Value("CellSize", 0.0));
+            DA.SetData(4, (int)cell.Value("RowFit", VaDbGridAssembly.FitType.TRIM_LAST_CELL));
+            DA.SetData(5, (int)InfillValue(cell, "RowFit", VaDbGridAssembly.FitType.TRIM_LAST_CELL));
+            DA.SetData(6, Module1.GridAssemblyInfillAlignToGhAssemblyInfillAlign(cell.Value("StartEndFit", VaDbGridAssembly.StartEndFit.START_FIT_IS_FORCED),
+                InfillValue(cell, "StartEndFit", VaDbGridAssembly.StartEndFit.START_FIT_IS_FORCED)));
+            SetDataInfill(DA, 7, cell);
+        }
+
+        protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallCellFixedDimDecompose");
         #endregion
 
         #endregion

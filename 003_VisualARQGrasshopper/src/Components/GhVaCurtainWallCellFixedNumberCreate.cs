@@ -6,13 +6,10 @@ using Grasshopper.Kernel;
 using Rhino.Geometry;
 
 using Quavevia.Grasshopper;
-using Quavevia.Grasshopper.Parameters;
 using Quavevia.Grasshopper.Types;
 
 using VisualARQ.Grasshopper.Parameters;
 using VisualARQ.Grasshopper.Types;
-using VisualARQ.Grasshopper.Utilities;
-
 namespace VisualARQ.Grasshopper.Components
 {
   /// <summary>
@@ -52,6 +49,29 @@ namespace VisualARQ.Grasshopper.Components
     protected override void RegisterInputParamsAdvanced(GH_InputParamManager pManager)
     {
       RegisterInputInfillParam(pManager);
+    }
+
+    /// <summary>
+    /// Makes a cell divided into the numbers of columns and rows, with its infill, in the
+    /// document's kernel database.
+    /// </summary>
+    protected override unsafe void SolveInstance(IGH_DataAccess DA)
+    {
+      string name = null;
+      double width = 0, thickness = 0;
+      int vertical = 0, horizontal = 0;
+      VaDbGridAssemblyInfill.InfillType type = VaDbGridAssemblyInfill.InfillType.WALL_PROFILE;
+      GhVaCurtainWallStyle style = null;
+      if (!GetDataName(DA, ref name, ref width) || !DA.GetData(2, ref vertical) || !DA.GetData(3, ref horizontal) ||
+        !GetDataInfill(DA, 4, ref type, ref thickness, ref style))
+        return;
+      Tibo.ErrorStatus status;
+      Tibo.DbObject cell = CreateCell(name, width, out status);
+      if (status == Tibo.ErrorStatus.eOk)
+        status = SetInfill(cell, type, thickness, style);
+      if (status == Tibo.ErrorStatus.eOk)
+        status = Module1.setupInfillVertical((VaDbGridAssemblyInfill*)cell.Pointer, vertical, horizontal);
+      SetDataCell(DA, cell, status);
     }
 
     protected override Bitmap Icon

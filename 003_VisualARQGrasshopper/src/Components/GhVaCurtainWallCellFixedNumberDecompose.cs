@@ -6,13 +6,10 @@ using Grasshopper.Kernel;
 using Rhino.Geometry;
 
 using Quavevia.Grasshopper;
-using Quavevia.Grasshopper.Parameters;
 using Quavevia.Grasshopper.Types;
 
 using VisualARQ.Grasshopper.Parameters;
 using VisualARQ.Grasshopper.Types;
-using VisualARQ.Grasshopper.Utilities;
-
 namespace VisualARQ.Grasshopper.Components
 {
   /// <summary>
@@ -45,6 +42,20 @@ namespace VisualARQ.Grasshopper.Components
       pManager.AddIntegerParameter("Vertical divisions", "V", "Number of vertical divisions", GH_ParamAccess.item);
       pManager.AddIntegerParameter("Horizontal divisions", "H", "Number of horizontal divisions", GH_ParamAccess.item);
       RegisterOutputInfillParam(pManager);
+    }
+
+    /// <summary>
+    /// The vertical divisions are the cell's own count; the horizontal ones its infill's.
+    /// </summary>
+    protected override void SolveInstance(IGH_DataAccess DA)
+    {
+      GhVaCurtainWallCell cell = null;
+      if (!GetDataComponent(DA, 0, ref cell))
+        return;
+      SetDataName(DA, cell);
+      DA.SetData(2, cell.Value("CellCount", 0));
+      DA.SetData(3, InfillValue(cell, "CellCount", 0));
+      SetDataInfill(DA, 4, cell);
     }
 
     protected override Bitmap Icon

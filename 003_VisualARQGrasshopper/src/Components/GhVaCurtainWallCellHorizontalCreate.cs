@@ -11,8 +11,6 @@ using Grasshopper.Kernel.Data;
 using GH_IO.Serialization;
 using Grasshopper.GUI;
 using Grasshopper.GUI.Canvas;
-
-using VisualARQ.CurtainWalls;
 using VisualARQ.Grasshopper.Parameters;
 using VisualARQ.Grasshopper.Types;
 
@@ -39,9 +37,10 @@ namespace VisualARQ.Grasshopper.Components
         {
             RegisterInputNameParam(pManager);
             pManager.AddIntegerParameter("Type", "T", "Subdivision type\n0=Percentage value 1=Fixed dimensions", GH_ParamAccess.item, 0);
-            // Index 1 holds only if RegisterInputNameParam adds exactly one parameter; otherwise
-            // the pattern match fails and the named values are silently skipped.
-            if (pManager[1] is Param_Integer param)
+            // Index 2 holds only because RegisterInputNameParam adds exactly two parameters (name
+            // and width); otherwise the pattern match fails and the named values are silently
+            // skipped.
+            if (pManager[2] is Param_Integer param)
             {
                 param.AddNamedValue("Percentage value", 0);
                 param.AddNamedValue("Fixed dimensions", 1);
@@ -56,7 +55,30 @@ namespace VisualARQ.Grasshopper.Components
         #endregion
 
         #region Icon
-        protected override Bitmap Icon => Properties.Resources.GhVaCurtainWallCellHorizontal;
+        /// <summary>
+        /// Makes a cell divided horizontally in the document's kernel database, holding copies of
+        /// the subcells; the type code is kept as given.
+        /// </summary>
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            string name = null;
+            double width = 0;
+            int type = 0;
+            var cells = new System.Collections.Generic.List<GhVaComponent>();
+            if (!GetDataName(DA, ref name, ref width) || !DA.GetData(2, ref type) || !DA.GetDataList(3, cells))
+                return;
+            Tibo.ErrorStatus status;
+            Tibo.DbObject cell = CreateCell(name, width, out status);
+            if (status == Tibo.ErrorStatus.eOk)
+                status = Module1.setupHorizontalGridAssembly((VaDbGridAssembly*)cell.Pointer);
+            if (status == Tibo.ErrorStatus.eOk)
+                status = Tibo.Kernel.Set(cell.Pointer, "Type", type);
+            if (status == Tibo.ErrorStatus.eOk && !new GhVaCurtainWallCell(cell.Id).AddComponents(cells))
+                status = Tibo.ErrorStatus.eNullPtr;
+            SetDataCell(DA, cell, status);
+        }
+
+        protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallCellHorizontal");
         #endregion
 
         #endregion

@@ -11,8 +11,6 @@ using Grasshopper.Kernel.Data;
 using GH_IO.Serialization;
 using Grasshopper.GUI;
 using Grasshopper.GUI.Canvas;
-
-using VisualARQ.CurtainWalls;
 using VisualARQ.Grasshopper.Parameters;
 using VisualARQ.Grasshopper.Types;
 
@@ -50,7 +48,17 @@ namespace VisualARQ.Grasshopper.Components
         #endregion
 
         #region Icon
-        protected override Bitmap Icon => Properties.Resources.GhVaCurtainWallCellHorizontalDecompose;
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaCurtainWallCell cell = null;
+            if (!GetDataComponent(DA, 0, ref cell) || !cell.IsObjectLoaded)
+                return;
+            SetDataName(DA, cell);
+            DA.SetData(2, cell.Value("Type", 0));
+            SetDataComponentList(DA, 3, (VaDbComponent*)cell.DbObject.Pointer);
+        }
+
+        protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallCellHorizontalDecompose");
         #endregion
 
         #endregion

@@ -42,6 +42,25 @@ namespace VisualARQ.Grasshopper.Components
             RegisterInputInfillParam(pManager);
         }
 
+        /// <summary>
+        /// Makes an undivided cell of the name and width, with its infill, in the document's kernel
+        /// database.
+        /// </summary>
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            string name = null;
+            double width = 0, thickness = 0;
+            VaDbGridAssemblyInfill.InfillType type = VaDbGridAssemblyInfill.InfillType.WALL_PROFILE;
+            GhVaCurtainWallStyle style = null;
+            if (!GetDataName(DA, ref name, ref width) || !GetDataInfill(DA, 2, ref type, ref thickness, ref style))
+                return;
+            Tibo.ErrorStatus status;
+            Tibo.DbObject cell = CreateCell(name, width, out status);
+            if (status == Tibo.ErrorStatus.eOk)
+                status = SetInfill(cell, type, thickness, style);
+            SetDataCell(DA, cell, status);
+        }
+
         protected override System.Drawing.Bitmap Icon { get => Module1.GetResourceBitmap("GhVaCurtainWallCellNone"); }
 
         #endregion

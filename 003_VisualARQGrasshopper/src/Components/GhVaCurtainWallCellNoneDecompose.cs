@@ -30,6 +30,15 @@ namespace VisualARQ.Grasshopper.Components
             RegisterOutputInfillParam(pManager);
         }
 
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaCurtainWallCell cell = null;
+            if (!GetDataComponent(DA, 0, ref cell))
+                return;
+            SetDataName(DA, cell);
+            SetDataInfill(DA, 2, cell);
+        }
+
         protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallCellNoneDecompose");
     }
 }

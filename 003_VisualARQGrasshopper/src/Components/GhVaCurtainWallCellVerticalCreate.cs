@@ -1,3 +1,4 @@
+using VisualARQ.Grasshopper.Types;
 using System;
 using System.Drawing;
 using Grasshopper.Kernel;
@@ -21,9 +22,9 @@ namespace VisualARQ.Grasshopper.Components
         {
             RegisterInputNameParam(pManager);
             pManager.AddIntegerParameter("Type", "T", "Subdivision type\n0=Percentage value 1=Fixed dimensions", GH_ParamAccess.item, 0);
-            // Index 1 is the Type parameter added just above; this cast depends on the Name
-            // parameter taking index 0.
-            var intParam = pManager[1] as Param_Integer;
+            // Index 2 is the Type parameter added just above; this cast depends on the Name and
+            // Width parameters taking indices 0 and 1.
+            var intParam = pManager[2] as Param_Integer;
             if (intParam != null)
             {
                 // Named values let users pick 0 or 1 from a menu; these must match the numbers in
@@ -33,6 +34,29 @@ namespace VisualARQ.Grasshopper.Components
             }
             // List access so any number of subcells can be given, including none.
             pManager.AddParameter(new GhVaCurtainWallCellParam(), "Cells", "C", "Subcells (children)", GH_ParamAccess.list);
+        }
+
+        /// <summary>
+        /// Makes a cell divided vertically in the document's kernel database, holding copies of
+        /// the subcells; the type code is kept as given.
+        /// </summary>
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            string name = null;
+            double width = 0;
+            int type = 0;
+            var cells = new System.Collections.Generic.List<GhVaComponent>();
+            if (!GetDataName(DA, ref name, ref width) || !DA.GetData(2, ref type) || !DA.GetDataList(3, cells))
+                return;
+            Tibo.ErrorStatus status;
+            Tibo.DbObject cell = CreateCell(name, width, out status);
+            if (status == Tibo.ErrorStatus.eOk)
+                status = Module1.setupVerticalGridAssembly((VaDbGridAssembly*)cell.Pointer);
+            if (status == Tibo.ErrorStatus.eOk)
+                status = Tibo.Kernel.Set(cell.Pointer, "Type", type);
+            if (status == Tibo.ErrorStatus.eOk && !new GhVaCurtainWallCell(cell.Id).AddComponents(cells))
+                status = Tibo.ErrorStatus.eNullPtr;
+            SetDataCell(DA, cell, status);
         }
 
         protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallCellVertical");

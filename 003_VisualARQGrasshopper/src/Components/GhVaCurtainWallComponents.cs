@@ -48,6 +48,6 @@ namespace VisualARQ.Grasshopper.Components
 
         }
 
-        protected override System.Drawing.Bitmap Icon => Resources.GhVaCurtainWallDecompose;
+        protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallDecompose");
     }
 }

@@ -28,8 +28,9 @@ namespace VisualARQ.Grasshopper.Components
 
             // Vertical
             VA_ProfileParam vertProfile = new VA_ProfileParam();
-            // Box profile is the default so the frame has geometry without a wired profile.
-            vertProfile.SetPersistentData(new VA_Profile(VA_ProfileType.Box));
+            // The style's own profile is the default so the frame has geometry without a wired
+            // profile.
+            vertProfile.SetPersistentData(new VA_Profile(Module1.DefaultBlock));
             pManager.AddParameter(vertProfile, "Vertical profile", "VP", "Vertical frame profile", GH_ParamAccess.item);
             // Angle input with default 0 means no rotation unless set.
             pManager.AddAngleParameter("Vertical rotation", "VR", "Vertical frame rotation", GH_ParamAccess.item, 0);
@@ -40,7 +41,7 @@ namespace VisualARQ.Grasshopper.Components
 
             // Horizontal
             VA_ProfileParam horizProfile = new VA_ProfileParam();
-            horizProfile.SetPersistentData(new VA_Profile(VA_ProfileType.Box));
+            horizProfile.SetPersistentData(new VA_Profile(Module1.DefaultBlock));
             pManager.AddParameter(horizProfile, "Horizontal profile", "HP", "Horizontal frame profile", GH_ParamAccess.item);
             // Both rotations share the nickname "VR"; Grasshopper tells inputs apart by index, not
             // nickname.
@@ -55,6 +56,27 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddParameter(new GhVaCurtainWallFrameParam(), "Frame", "F", "Resulting curtain wall frame", GH_ParamAccess.item);
         }
 
-        protected override System.Drawing.Bitmap Icon => Resources.GhVaCurtainWallFrame;
+        /// <summary>
+        /// Makes a frame of the name, with a profile and rotation for each direction, in the
+        /// document's kernel database; an unset profile is the style's own, an unset rotation 0.
+        /// </summary>
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            string name = null;
+            VA_Profile verticalProfile = new VA_Profile(Module1.DefaultBlock), horizontalProfile = new VA_Profile(Module1.DefaultBlock);
+            double verticalRotation = 0, horizontalRotation = 0;
+            if (!DA.GetData(0, ref name))
+                return;
+            DA.GetData(1, ref verticalProfile);
+            DA.GetData(2, ref verticalRotation);
+            DA.GetData(3, ref horizontalProfile);
+            DA.GetData(4, ref horizontalRotation);
+            Tibo.DbObject frame = Tibo.Database.Active.Add("VaDbCurtainWallFrame", null, name);
+            frame.Set("VerticalProfile", verticalProfile.Id).Set("VerticalRotation", verticalRotation)
+                .Set("HorizontalProfile", horizontalProfile.Id).Set("HorizontalRotation", horizontalRotation);
+            DA.SetData(0, new GhVaCurtainWallFrame(frame.Id));
+        }
+
+        protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallFrame");
     }
 }

@@ -15,7 +15,7 @@ namespace VisualARQ.Grasshopper.Components
     public class GhVaCurtainWallFrameCreate_OBSOLETE : VA_Component
     {
         public GhVaCurtainWallFrameCreate_OBSOLETE() : base("Curtain Wall Frame", "CurtainWallFrame", "Create curtain wall frame from atomic inputs.", "VisualARQ", "02.Curtain Wall")
-        { }
+        { Hidden = true; }
 
         /// <summary>
         /// Its GUID differs from the current frame builder's, so old and new instances never
@@ -30,6 +30,49 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddParameter(new GhVaCurtainWallFrameParam(), "Frame", "F", "Resulting curtain wall frame", GH_ParamAccess.item);
         }
 
-        protected override System.Drawing.Bitmap Icon => Resources.GhVaCurtainWallFrame;
+        /// <summary>
+        /// The inputs are the outputs of Deconstruct Curtain Wall Frame (obsolete); the sizes
+        /// default to those of the kernel's default profile.
+        /// </summary>
+        protected override void RegisterInputParams(GH_InputParamManager pManager)
+        {
+            pManager.AddTextParameter("Name", "N", "Frame name", GH_ParamAccess.item, "Frame");
+            pManager.AddNumberParameter("Vertical depth", "Vd", "Frame vertical depth", GH_ParamAccess.item, Tibo.CurtainWalls.DefaultProfileDepth);
+            pManager.AddNumberParameter("Vertical width", "Vw", "Frame vertical width", GH_ParamAccess.item, Tibo.CurtainWalls.DefaultProfileWidth);
+            pManager.AddNumberParameter("Horizontal depth", "Hd", "Frame horizontal depth", GH_ParamAccess.item, Tibo.CurtainWalls.DefaultProfileDepth);
+            pManager.AddNumberParameter("Horizontal width", "Hw", "Frame horizontal width", GH_ParamAccess.item, Tibo.CurtainWalls.DefaultProfileWidth);
+        }
+
+        /// <summary>
+        /// Makes a frame of the name whose profiles are rectangles of the sizes (width along the
+        /// wall, depth across it), in the document's kernel database; a size of zero or less is
+        /// refused.
+        /// </summary>
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            string name = null;
+            double verticalDepth = 0, verticalWidth = 0, horizontalDepth = 0, horizontalWidth = 0;
+            if (!DA.GetData(0, ref name) || !DA.GetData(1, ref verticalDepth) || !DA.GetData(2, ref verticalWidth) ||
+                !DA.GetData(3, ref horizontalDepth) || !DA.GetData(4, ref horizontalWidth))
+                return;
+            Tibo.Database database = Tibo.Database.Active;
+            Tibo.DbObject verticalProfile = Tibo.CurtainWalls.RectangularProfile(database, name + " vertical", verticalWidth, verticalDepth);
+            Tibo.DbObject horizontalProfile = Tibo.CurtainWalls.RectangularProfile(database, name + " horizontal", horizontalWidth, horizontalDepth);
+            if (verticalProfile == null || horizontalProfile == null)
+            {
+                if (verticalProfile != null)
+                    verticalProfile.Erased = true;
+                if (horizontalProfile != null)
+                    horizontalProfile.Erased = true;
+                AddVisualARQError(Tibo.ErrorStatus.eInvalidInput);
+                return;
+            }
+            Tibo.DbObject frame = database.Add("VaDbCurtainWallFrame", null, name);
+            frame.Set("VerticalProfile", verticalProfile.Id).Set("VerticalRotation", 0.0)
+                .Set("HorizontalProfile", horizontalProfile.Id).Set("HorizontalRotation", 0.0);
+            DA.SetData(0, new GhVaCurtainWallFrame(frame.Id));
+        }
+
+        protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallFrame");
     }
 }

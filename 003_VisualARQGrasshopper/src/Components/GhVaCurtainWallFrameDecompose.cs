@@ -34,7 +34,7 @@ namespace VisualARQ.Grasshopper.Components
             var vertProfile = new VA_ProfileParam();
             // Persistent data on an output parameter is set here, but the solve overwrites any
             // output value.
-            vertProfile.SetPersistentData(new VA_Profile(VA_ProfileType.Box));
+            vertProfile.SetPersistentData(new VA_Profile(Module1.DefaultBlock));
             pManager.AddParameter(vertProfile, "Vertical profile", "VP", "Vertical frame profile", GH_ParamAccess.item);
             // AddNumberParameter returns the new index, so the cast finds the parameter just
             // added; AngleParameter marks the value as an angle.
@@ -43,7 +43,7 @@ namespace VisualARQ.Grasshopper.Components
 
             // Horizontal
             var horizProfile = new VA_ProfileParam();
-            horizProfile.SetPersistentData(new VA_Profile(VA_ProfileType.Box));
+            horizProfile.SetPersistentData(new VA_Profile(Module1.DefaultBlock));
             pManager.AddParameter(horizProfile, "Horizontal profile", "HP", "Horizontal frame profile", GH_ParamAccess.item);
             // Same nickname "VR" as the vertical rotation output; outputs are distinguished by
             // position.
@@ -51,6 +51,18 @@ namespace VisualARQ.Grasshopper.Components
                 numHorizRot.AngleParameter = true;
         }
 
-        protected override System.Drawing.Bitmap Icon => Resources.GhVaCurtainWallFrameDecompose;
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaCurtainWallFrame frame = null;
+            if (!GetDataComponent(DA, 0, ref frame))
+                return;
+            SetDataString(DA, 0, frame.Name);
+            SetDataProfile(DA, 1, frame.Value("VerticalProfile", TbDbObjectId.Null));
+            SetDataNumber(DA, 2, frame.Value("VerticalRotation", 0.0));
+            SetDataProfile(DA, 3, frame.Value("HorizontalProfile", TbDbObjectId.Null));
+            SetDataNumber(DA, 4, frame.Value("HorizontalRotation", 0.0));
+        }
+
+        protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallFrameDecompose");
     }
 }

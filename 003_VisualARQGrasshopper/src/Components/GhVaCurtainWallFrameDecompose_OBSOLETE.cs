@@ -14,7 +14,7 @@ namespace VisualARQ.Grasshopper.Components
     public class GhVaCurtainWallFrameDecompose_OBSOLETE : VA_Component
     {
         public GhVaCurtainWallFrameDecompose_OBSOLETE() : base("Deconstruct Curtain Wall Frame", "DeCurtainWallFrame", "Deconstruct a curtain wall frame into its constituent parts.", "VisualARQ", "02.Curtain Wall")
-        { }
+        { Hidden = true; }
 
         public override Guid ComponentGuid => new Guid("{AD527A07-BB3F-48B1-B07E-CE08293E620F}");
 
@@ -36,6 +36,24 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddNumberParameter("Horizontal width", "Hw", "Frame horizontal width", GH_ParamAccess.item);
         }
 
-        protected override System.Drawing.Bitmap Icon => Resources.GhVaCurtainWallFrameDecompose_OBSOLETE;
+        /// <summary>
+        /// The sizes of the frame's profiles: width along X, depth along Y of each outline.
+        /// </summary>
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaCurtainWallFrame frame = null;
+            if (!GetDataComponent(DA, 0, ref frame))
+                return;
+            double verticalWidth, verticalDepth, horizontalWidth, horizontalDepth;
+            Tibo.CurtainWalls.ProfileSize(frame.Value("VerticalProfile", TbDbObjectId.Null), out verticalWidth, out verticalDepth);
+            Tibo.CurtainWalls.ProfileSize(frame.Value("HorizontalProfile", TbDbObjectId.Null), out horizontalWidth, out horizontalDepth);
+            SetDataString(DA, 0, frame.Name);
+            SetDataNumber(DA, 1, verticalDepth);
+            SetDataNumber(DA, 2, verticalWidth);
+            SetDataNumber(DA, 3, horizontalDepth);
+            SetDataNumber(DA, 4, horizontalWidth);
+        }
+
+        protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallFrameDecompose_OBSOLETE");
     }
 }

@@ -11,8 +11,6 @@ using Grasshopper.Kernel.Data;
 using GH_IO.Serialization;
 using Grasshopper.GUI;
 using Grasshopper.GUI.Canvas;
-
-using VisualARQ.CurtainWalls;
 using VisualARQ.Grasshopper.Parameters;
 using VisualARQ.Grasshopper.Types;
 
@@ -27,6 +25,7 @@ namespace VisualARQ.Grasshopper.Components
         public GhVaCurtainWallMullionCreate_OBSOLETE()
           : base("Curtain Wall Mullion", "CurtainWallMullion", "Create curtain wall mullion from atomic inputs.", "VisualARQ", "02.Curtain Wall")
         {
+            Hidden = true;
         }
         
         #region Properties
@@ -38,7 +37,20 @@ namespace VisualARQ.Grasshopper.Components
 
         #region Inputs / Outputs
         /// <summary>
-        /// Only the output is registered here, so this obsolete version shows no inputs.
+        /// The inputs are the outputs of Deconstruct Curtain Wall Mullion (obsolete); the sizes
+        /// default to those of the kernel's default profile.
+        /// </summary>
+        protected override void RegisterInputParams(GH_InputParamManager pManager)
+        {
+            pManager.AddTextParameter("Name", "N", "Mullion name", GH_ParamAccess.item, "Mullion");
+            pManager.AddNumberParameter("Vertical depth", "Vd", "Mullion vertical depth", GH_ParamAccess.item, Tibo.CurtainWalls.DefaultProfileDepth);
+            pManager.AddNumberParameter("Vertical width", "Vw", "Mullion vertical width", GH_ParamAccess.item, Tibo.CurtainWalls.DefaultProfileWidth);
+            pManager.AddNumberParameter("Horizontal depth", "Hd", "Mullion horizontal depth", GH_ParamAccess.item, Tibo.CurtainWalls.DefaultProfileDepth);
+            pManager.AddNumberParameter("Horizontal width", "Hw", "Mullion horizontal width", GH_ParamAccess.item, Tibo.CurtainWalls.DefaultProfileWidth);
+        }
+
+        /// <summary>
+        /// The one output is the mullion made from the inputs above.
         /// </summary>
         protected override void RegisterOutputParams(GH_OutputParamManager pManager)
         {
@@ -54,14 +66,42 @@ namespace VisualARQ.Grasshopper.Components
         #endregion
 
         #region Icon
-        protected override Bitmap Icon => Properties.Resources.GhVaCurtainWallMullion;
+        protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallMullion");
         #endregion
 
         #endregion
         #endregion
 
         #region Methods
-
+        /// <summary>
+        /// Makes a mullion of the name whose profiles are rectangles of the sizes (width along the
+        /// wall, depth across it), in the document's kernel database; a size of zero or less is
+        /// refused.
+        /// </summary>
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            string name = null;
+            double verticalDepth = 0, verticalWidth = 0, horizontalDepth = 0, horizontalWidth = 0;
+            if (!DA.GetData(0, ref name) || !DA.GetData(1, ref verticalDepth) || !DA.GetData(2, ref verticalWidth) ||
+                !DA.GetData(3, ref horizontalDepth) || !DA.GetData(4, ref horizontalWidth))
+                return;
+            Tibo.Database database = Tibo.Database.Active;
+            Tibo.DbObject verticalProfile = Tibo.CurtainWalls.RectangularProfile(database, name + " vertical", verticalWidth, verticalDepth);
+            Tibo.DbObject horizontalProfile = Tibo.CurtainWalls.RectangularProfile(database, name + " horizontal", horizontalWidth, horizontalDepth);
+            if (verticalProfile == null || horizontalProfile == null)
+            {
+                if (verticalProfile != null)
+                    verticalProfile.Erased = true;
+                if (horizontalProfile != null)
+                    horizontalProfile.Erased = true;
+                AddVisualARQError(Tibo.ErrorStatus.eInvalidInput);
+                return;
+            }
+            Tibo.DbObject mullion = database.Add("VaDbCurtainWallMullion", null, name);
+            mullion.Set("VerticalProfile", verticalProfile.Id).Set("VerticalRotation", 0.0)
+                .Set("HorizontalProfile", horizontalProfile.Id).Set("HorizontalRotation", 0.0);
+            DA.SetData(0, new GhVaCurtainWallMullion(mullion.Id));
+        }
         #endregion
 
         #region Events
@@ -121,14 +161,33 @@ namespace VisualARQ.Grasshopper.Components
         #endregion
 
         #region Icon
-        protected override Bitmap Icon => Properties.Resources.GhVaCurtainWallMullion;
+        protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallMullion");
         #endregion
 
         #endregion
         #endregion
 
         #region Methods
-
+        /// <summary>
+        /// Makes a mullion of the name, with a profile and rotation for each direction, in the
+        /// document's kernel database; an unset profile is the style's own, an unset rotation 0.
+        /// </summary>
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            string name = null;
+            VA_Profile verticalProfile = new VA_Profile(Module1.DefaultBlock), horizontalProfile = new VA_Profile(Module1.DefaultBlock);
+            double verticalRotation = 0, horizontalRotation = 0;
+            if (!DA.GetData(0, ref name))
+                return;
+            DA.GetData(1, ref verticalProfile);
+            DA.GetData(2, ref verticalRotation);
+            DA.GetData(3, ref horizontalProfile);
+            DA.GetData(4, ref horizontalRotation);
+            Tibo.DbObject mullion = Tibo.Database.Active.Add("VaDbCurtainWallMullion", null, name);
+            mullion.Set("VerticalProfile", verticalProfile.Id).Set("VerticalRotation", verticalRotation)
+                .Set("HorizontalProfile", horizontalProfile.Id).Set("HorizontalRotation", horizontalRotation);
+            DA.SetData(0, new GhVaCurtainWallMullion(mullion.Id));
+        }
         #endregion
 
         #region Events
@@ -147,6 +206,7 @@ namespace VisualARQ.Grasshopper.Components
         public GhVaCurtainWallMullionDecompose_OBSOLETE()
           : base("Deconstruct Curtain Wall Mullion", "DeCurtainWallMullion", "Deconstruct a curtain wall mullion into its constituent parts.", "VisualARQ", "02.Curtain Wall")
         {
+            Hidden = true;
         }
         
         #region Properties
@@ -172,7 +232,7 @@ namespace VisualARQ.Grasshopper.Components
         #endregion
 
         #region Icon
-        protected override Bitmap Icon => Properties.Resources.GhVaCurtainWallMullionDecompose_OBSOLETE;
+        protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallMullionDecompose_OBSOLETE");
         #endregion
 
         #endregion
@@ -180,7 +240,23 @@ namespace VisualARQ.Grasshopper.Components
         #endregion
 
         #region Methods
-
+        /// <summary>
+        /// The sizes of the mullion's profiles: width along X, depth along Y of each outline.
+        /// </summary>
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaCurtainWallMullion mullion = null;
+            if (!GetDataComponent(DA, 0, ref mullion))
+                return;
+            double verticalWidth, verticalDepth, horizontalWidth, horizontalDepth;
+            Tibo.CurtainWalls.ProfileSize(mullion.Value("VerticalProfile", TbDbObjectId.Null), out verticalWidth, out verticalDepth);
+            Tibo.CurtainWalls.ProfileSize(mullion.Value("HorizontalProfile", TbDbObjectId.Null), out horizontalWidth, out horizontalDepth);
+            SetDataString(DA, 0, mullion.Name);
+            SetDataNumber(DA, 1, verticalDepth);
+            SetDataNumber(DA, 2, verticalWidth);
+            SetDataNumber(DA, 3, horizontalDepth);
+            SetDataNumber(DA, 4, horizontalWidth);
+        }
         #endregion
 
         #region Events
@@ -228,7 +304,7 @@ namespace VisualARQ.Grasshopper.Components
         #endregion
 
         #region Icon
-        protected override Bitmap Icon => Properties.Resources.GhVaCurtainWallMullionDecompose;
+        protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallMullionDecompose");
 
         #endregion
 
@@ -237,7 +313,17 @@ namespace VisualARQ.Grasshopper.Components
         #endregion
 
         #region Methods
-
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaCurtainWallMullion mullion = null;
+            if (!GetDataComponent(DA, 0, ref mullion))
+                return;
+            SetDataString(DA, 0, mullion.Name);
+            SetDataProfile(DA, 1, mullion.Value("VerticalProfile", TbDbObjectId.Null));
+            SetDataNumber(DA, 2, mullion.Value("VerticalRotation", 0.0));
+            SetDataProfile(DA, 3, mullion.Value("HorizontalProfile", TbDbObjectId.Null));
+            SetDataNumber(DA, 4, mullion.Value("HorizontalRotation", 0.0));
+        }
         #endregion
 
         #region Events

@@ -12,8 +12,6 @@ using Grasshopper.Kernel.Data;
 using GH_IO.Serialization;
 using Grasshopper.GUI;
 using Grasshopper.GUI.Canvas;
-
-using VisualARQ.CurtainWalls;
 using VisualARQ.Grasshopper.Parameters;
 using VisualARQ.Grasshopper.Types;
 
@@ -60,7 +58,7 @@ namespace VisualARQ.Grasshopper.Components
         #endregion
 
         #region Icon
-        protected override Bitmap Icon => Properties.Resources.GhVaCurtainWallOptionDecompose;
+        protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallOptionDecompose");
 
         #endregion
 
@@ -68,7 +66,18 @@ namespace VisualARQ.Grasshopper.Components
         #endregion
 
         #region Methods
-
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaCurtainWallOption option = null;
+            if (!DA.GetData(0, ref option))
+                return;
+            TbDbObjectId styleId;
+            option.styleId(&styleId);
+            SetDataStyle(DA, 0, styleId.IsNull ? new GhVaCurtainWallStyle() : new GhVaCurtainWallStyle(styleId));
+            DA.SetData(1, (int)option.alignment());
+            SetDataNumber(DA, 2, option.alignmentOffset());
+            SetDataNumber(DA, 3, option.height());
+        }
         #endregion
 
         #region Events
@@ -90,8 +99,29 @@ namespace VisualARQ.Grasshopper.Components
 
         #region Inputs / Outputs
         /// <summary>
-        /// Only the output is declared here, so the inputs come from the base class or there are
-        /// none.
+        /// The inputs are the outputs of Deconstruct Curtain Wall Options: the empty style stands
+        /// for the default one, the alignment defaults to Center, a height of zero to none of the
+        /// curtain wall's own.
+        /// </summary>
+        protected override void RegisterInputParams(GH_InputParamManager pManager)
+        {
+            GhVaCurtainWallStyleParam styleParam = new GhVaCurtainWallStyleParam();
+            styleParam.AddPersistentData(new GhVaCurtainWallStyle());
+            pManager.AddParameter(styleParam, "Style", "S", "Curtain wall style", GH_ParamAccess.item);
+            AddEnumParameter(pManager, "Align", "A", "Curtain wall alignment\n0=Left, 1=Center, 2=Right", GH_ParamAccess.item, 1);
+            Quavevia.Grasshopper.Param_Enum aliParam = pManager[1] as Quavevia.Grasshopper.Param_Enum;
+            if (aliParam != null)
+            {
+                aliParam.AddNamedValue("Left", 0, Module1.GetResourceBitmap("GhVaAlignHorLeft"));
+                aliParam.AddNamedValue("Center", 1, Module1.GetResourceBitmap("GhVaAlignHorCenter"));
+                aliParam.AddNamedValue("Right", 2, Module1.GetResourceBitmap("GhVaAlignHorRight"));
+            }
+            pManager.AddNumberParameter("Offset", "O", "Curtain wall alignment offset", GH_ParamAccess.item, 0.0);
+            pManager.AddNumberParameter("Height", "H", "Curtain wall height", GH_ParamAccess.item, 0.0);
+        }
+
+        /// <summary>
+        /// The one output is the options made from the inputs above.
         /// </summary>
         protected override void RegisterOutputParams(GH_OutputParamManager pManager)
         {
@@ -104,14 +134,25 @@ namespace VisualARQ.Grasshopper.Components
         #endregion
 
         #region Icon
-        protected override Bitmap Icon => Properties.Resources.GhVaCurtainWallOption;
+        protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallOption");
         #endregion
 
         #endregion
         #endregion
 
         #region Methods
-
+        /// <summary>
+        /// The alignment code is kept as given.
+        /// </summary>
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaCurtainWallStyle style = null;
+            int align = 1;
+            double offset = 0, height = 0;
+            if (!GetDataStyle(DA, 0, ref style) || !DA.GetData(1, ref align) || !DA.GetData(2, ref offset) || !DA.GetData(3, ref height))
+                return;
+            SetDataOption(DA, 0, new GhVaCurtainWallOption(style.Id, (VaDbCurtainWall.Alignment)align, offset, height));
+        }
         #endregion
 
         #region Events

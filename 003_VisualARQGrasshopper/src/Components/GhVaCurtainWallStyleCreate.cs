@@ -1,6 +1,7 @@
 namespace VisualARQ.Grasshopper.Components
 {
     using System;
+    using System.Linq;
     using System.Drawing;
     using System.Windows;
     using global::Grasshopper.Kernel;
@@ -38,8 +39,8 @@ namespace VisualARQ.Grasshopper.Components
             {
                 // The named values must keep the integers 0 and 1 listed in the description, since
                 // the decompose component outputs the same plain integers.
-                enumType.AddNamedValue("Flat panel", (int)GhVaCurtainWallPanelType.Flat, Resources.GhVaCurtainWallFlatPanel);
-                enumType.AddNamedValue("Curved panel", (int)GhVaCurtainWallPanelType.Curved, Resources.GhVaCurtainWallCurvedPanel);
+                enumType.AddNamedValue("Flat panel", (int)GhVaCurtainWallPanelType.Flat, Module1.GetResourceBitmap("GhVaCurtainWallFlatPanel"));
+                enumType.AddNamedValue("Curved panel", (int)GhVaCurtainWallPanelType.Curved, Module1.GetResourceBitmap("GhVaCurtainWallCurvedPanel"));
             }
 
             // Panel alignment
@@ -49,9 +50,9 @@ namespace VisualARQ.Grasshopper.Components
             {
                 // Integer order Interior=0, Center=1, Exterior=2 is the public contract quoted in
                 // the parameter description.
-                enumAlignment.AddNamedValue("Interior", (int)GhVaCurtainWallPanelAlignment.Interior, Resources.GhVaAlignInterior);
-                enumAlignment.AddNamedValue("Center", (int)GhVaCurtainWallPanelAlignment.Center, Resources.GhVaAlignCenter);
-                enumAlignment.AddNamedValue("Exterior", (int)GhVaCurtainWallPanelAlignment.Exterior, Resources.GhVaAlignExterior);
+                enumAlignment.AddNamedValue("Interior", (int)GhVaCurtainWallPanelAlignment.Interior, Module1.GetResourceBitmap("GhVaAlignInterior"));
+                enumAlignment.AddNamedValue("Center", (int)GhVaCurtainWallPanelAlignment.Center, Module1.GetResourceBitmap("GhVaAlignCenter"));
+                enumAlignment.AddNamedValue("Exterior", (int)GhVaCurtainWallPanelAlignment.Exterior, Module1.GetResourceBitmap("GhVaAlignExterior"));
             }
         }
 
@@ -60,6 +61,38 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddParameter(new GhVaCurtainWallStyleParam(), "Style", "S", "Resulting curtain wall style", GH_ParamAccess.item);
         }
 
-        protected override System.Drawing.Bitmap Icon => Resources.GhVaCurtainWallStyleCreate;
+        /// <summary>
+        /// Makes the style of this name in the document's curtain wall style table (a style of the
+        /// same name is replaced) with copies of the frames, mullions, cells and supports.
+        /// </summary>
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            string name = null;
+            var components = new System.Collections.Generic.List<GhVaComponent>();
+            int panelType = 1, panelAlignment = 1;
+            if (!DA.GetData(0, ref name) || !DA.GetDataList(1, components) || !DA.GetData(2, ref panelType) || !DA.GetData(3, ref panelAlignment))
+                return;
+            Tibo.Database database = Tibo.Database.Active;
+            TbDbObjectId tableId;
+            Module1.vadbGetCurtainWallStyleTableId(&tableId, database.Pointer);
+            Tibo.DbObject table = Tibo.DbObject.From(tableId);
+            Tibo.DbObject style = Tibo.Database.FindEntry(table, name);
+            if (style == null)
+                style = database.Add("VaDbCurtainWallStyle", table, name);
+            foreach (Tibo.DbObject old in style.Children.ToArray())
+                old.Erased = true;
+            style.Children.Clear();
+            style.Set("PanelType", Module1.intToPanelStyle(panelType)).Set("PanelAlignment", Module1.intToPanelAlignment(panelAlignment));
+            var result = new GhVaCurtainWallStyle(style.Id);
+            if (!result.AddComponents(components.FindAll(component => component is GhVaCurtainWallFrame || component is GhVaCurtainWallMullion ||
+                component is GhVaCurtainWallCell || component is GhVaCurtainWallSupport)))
+            {
+                AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "A component could not be added to the style.");
+                return;
+            }
+            SetDataStyle(DA, 0, result);
+        }
+
+        protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallStyleCreate");
     }
 }

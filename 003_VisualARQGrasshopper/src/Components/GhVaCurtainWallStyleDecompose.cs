@@ -36,6 +36,17 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddIntegerParameter("Panel Alignment", "A", "Position relative to frame\nInterior=0, Center=1, Exterior=2", GH_ParamAccess.item);
         }
 
-        protected override System.Drawing.Bitmap Icon => Resources.GhVaCurtainWallStyleDecompose;
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaCurtainWallStyle style = null;
+            if (!GetDataStyle(DA, 0, ref style) || !style.IsObjectLoaded)
+                return;
+            SetDataString(DA, 0, style.Name);
+            SetDataComponentList(DA, 1, (VaDbComponent*)style.DbObject.Pointer);
+            DA.SetData(2, Module1.panelStyleToInt(style.Value("PanelType", VaDbCurtainWallStyle.PanelStyle.Straight)));
+            DA.SetData(3, Module1.panelAlignmentToInt(style.Value("PanelAlignment", VaDbCurtainWallStyle.PanelAlignment.Middle)));
+        }
+
+        protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallStyleDecompose");
     }
 }

@@ -47,6 +47,38 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddParameter(new GhVaCurtainWallSupportParam(), "Support", "S", "Resulting curtain wall support", GH_ParamAccess.item);
         }
 
-        protected override System.Drawing.Bitmap Icon => Resources.GhVaCurtainWallSupport;
+        /// <summary>
+        /// The inputs Deconstruct Curtain Wall Support outputs after the profile: applied to the
+        /// ends or not, the offsets and the profile rotation, none by default.
+        /// </summary>
+        protected override void RegisterInputParamsAdvanced(GH_InputParamManager pManager)
+        {
+            pManager.AddBooleanParameter("Ends", "E", "Apply to the ends", GH_ParamAccess.item, false);
+            pManager.AddNumberParameter("Longitudinal offset", "Lo", "Support longitudinal offset", GH_ParamAccess.item, 0.0);
+            pManager.AddNumberParameter("Transversal offset", "To", "Support transversal offset", GH_ParamAccess.item, 0.0);
+            pManager.AddAngleParameter("Profile rotation", "R", "Support profile rotation in radians", GH_ParamAccess.item, 0.0);
+        }
+
+        /// <summary>
+        /// Makes a support of the name in the document's kernel database; the type code is kept as
+        /// given.
+        /// </summary>
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            string name = null;
+            int type = 0;
+            VA_Profile profile = null;
+            bool ends = false;
+            double longitudinalOffset = 0, transversalOffset = 0, rotation = 0;
+            if (!DA.GetData(0, ref name) || !DA.GetData(1, ref type) || !DA.GetData(2, ref profile) || !DA.GetData(3, ref ends) ||
+                !DA.GetData(4, ref longitudinalOffset) || !DA.GetData(5, ref transversalOffset) || !DA.GetData(6, ref rotation))
+                return;
+            Tibo.DbObject support = Tibo.Database.Active.Add("VaDbCurtainWallSupport", null, name);
+            support.Set("Type", type).Set("Profile", profile.Id).Set("Ends", ends).Set("LongitudinalOffset", longitudinalOffset)
+                .Set("TransversalOffset", transversalOffset).Set("ProfileRoll", rotation);
+            DA.SetData(0, new GhVaCurtainWallSupport(support.Id));
+        }
+
+        protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallSupport");
     }
 }

@@ -1,3 +1,4 @@
+using VisualARQ.Grasshopper.Types;
 using System;
 using System.Drawing;
 
@@ -54,7 +55,21 @@ namespace VisualARQ.Grasshopper.Components
         #endregion
 
         #region Icon
-        protected override Bitmap Icon => Properties.Resources.GhVaCurtainWallSupportDecompose;
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaCurtainWallSupport support = null;
+            if (!GetDataComponent(DA, 0, ref support))
+                return;
+            SetDataString(DA, 0, support.Name);
+            DA.SetData(1, support.Value("Type", 0));
+            SetDataProfile(DA, 2, support.Value("Profile", TbDbObjectId.Null));
+            DA.SetData(3, support.Value("Ends", false));
+            SetDataNumber(DA, 4, support.Value("LongitudinalOffset", 0.0));
+            SetDataNumber(DA, 5, support.Value("TransversalOffset", 0.0));
+            SetDataNumber(DA, 6, support.Value("ProfileRoll", 0.0));
+        }
+
+        protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallSupportDecompose");
 
         #endregion
 

@@ -67,7 +67,7 @@ namespace VisualARQ.Grasshopper.Types
     ///     Product class for Curtain Wall.
     ///   </para>
     /// </summary>
-    public class GhVaCurtainWall : GhVaHost
+    public partial class GhVaCurtainWall : GhVaHost
     {
 
         public GhVaCurtainWall(TbDbObjectId id) : base(id)
