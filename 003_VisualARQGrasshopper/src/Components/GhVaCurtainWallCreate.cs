@@ -15,16 +15,8 @@ namespace VisualARQ.Grasshopper.Components
     /// </summary>
     public class GhVaCurtainWallCreate : VA_BakeComponent
     {
-		public GhVaCurtainWallCreate()
-			: base
-			(
-				"Curtain Wall",
-				"Curtain Wall",
-				"Create a curtain wall from path curve.",
-				"VisualARQ",
-				"02.Curtain Wall"
-			)
-		{ }
+        public GhVaCurtainWallCreate() : base("Curtain Wall", "Curtain Wall", "Create a curtain wall from path curve.", "VisualARQ", "02.Curtain Wall")
+        { }
 
         public override Guid ComponentGuid => new Guid("{8D163791-2AB7-477B-80CC-A00506D2603E}");
 
