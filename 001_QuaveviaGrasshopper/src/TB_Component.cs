@@ -57,12 +57,15 @@ namespace Quavevia.Grasshopper
         }
 
         /// <summary>
-        /// Gives the boundary input a default: the closed unit square on the world XY plane.
+        /// Gives the boundary input (a curve or a geometry input) a default: the closed unit square
+        /// on the world XY plane.
         /// </summary>
         public void SetDefaultClosedCurveGeom(IGH_Param param)
         {
             if (param is Param_Curve curveParam)
                 curveParam.SetPersistentData(new Rectangle3d(Plane.WorldXY, 1, 1).ToNurbsCurve());
+            else if (param is Param_Geometry geometryParam)
+                geometryParam.SetPersistentData(new GH_Curve(new Rectangle3d(Plane.WorldXY, 1, 1).ToNurbsCurve()));
         }
 
         public IGH_Param GetParam(int index)

@@ -154,6 +154,14 @@ namespace TbDb
 {
     public enum OpenMode { kForRead = 0, kForWrite = 1, kForNotify = 2 }
 
+    /// <summary>What an add or subtract operation does with its operands: 0 = add them, 1 = take
+    /// them away.</summary>
+    public enum BoolOperType
+    {
+        Add = 0, Unite = 0, Union = 0, UNION = 0, BO_ADD = 0,
+        Subtract = 1, Subtraction = 1, eSubtract = 1, DIFFERENCE = 1, BO_SUB = 1, foSubtract = 1,
+    }
+
     /// <summary>A unit of the database: its id in the first 16 bits.</summary>
     public struct UnitsValue { ulong m_value; }
 }

@@ -12,8 +12,6 @@ using Grasshopper.Kernel;
 using Grasshopper.Kernel.Parameters;
 
 using Quavevia.Grasshopper;
-using Quavevia.Grasshopper.Parameters;
-
 using VisualARQ.Grasshopper.Parameters;
 using VisualARQ.Grasshopper.Types;
 
@@ -78,7 +76,7 @@ namespace VisualARQ.Grasshopper.Components
 
                 // The surface list is only set when GetBaseSurfaces reports success, so a stale or
                 // null list is never passed on.
-                if (gh_roof.GetBaseSurfaces(ref surfs))
+                if (gh_roof.GetBaseSurfaces(out surfs))
                     SetDataSurfaceList(DA, 0, surfs);
 
                 var crv = gh_roof.BaseCurve();

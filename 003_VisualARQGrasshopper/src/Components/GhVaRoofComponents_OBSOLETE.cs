@@ -44,9 +44,9 @@ namespace VisualARQ.Grasshopper.Components
 
     protected override void SolveInstance(IGH_DataAccess DA)
     {
-      GhVaRoof roof;
+      GhVaRoof roof = null;
       // Nothing is output when the input roof cannot be read.
-      if (GetDataProduct(DA, 0, out roof))
+      if (GetDataProduct(DA, 0, ref roof))
       {
         // A roof may have no base curve; the curve output is then left empty instead of receiving
         // null.

@@ -1,6 +1,8 @@
 #pragma warning disable 1591
 #pragma warning disable 419
 
+using Grasshopper.Kernel.Types;
+using System.Collections.Generic;
 using System;
 using System.Drawing;
 
@@ -11,14 +13,10 @@ using Grasshopper.Kernel;
 using Grasshopper.Kernel.Parameters;
 
 using Quavevia.Grasshopper;
-using Quavevia.Grasshopper.Parameters;
-
 using VisualARQ.Grasshopper.Parameters;
 using VisualARQ.Grasshopper.Types;
 
 using TbDb;
-using VisualARQ.ObjectModel.Histories;
-
 namespace VisualARQ.Grasshopper.Components
 {
     /// <summary>
@@ -27,6 +25,9 @@ namespace VisualARQ.Grasshopper.Components
     /// </summary>
     public class GhVaRoofCreate : VA_BakeComponent
     {
+        public GhVaRoofCreate() :
+            base("Roof", "Roof", "Create a roof from boundary curve or surface.", "VisualARQ", "11.Roof") { }
+
         /// <summary>
         /// Gets the unique ID for this component. Do not change this ID after release.
         /// </summary>
@@ -61,6 +62,33 @@ namespace VisualARQ.Grasshopper.Components
         protected override void RegisterOutputParams(GH_OutputParamManager pManager)
         {
             pManager.AddParameter(new GhVaRoofParam(), "Roof", "R", "Resulting roof", GH_ParamAccess.item);
+        }
+
+        /// <summary>
+        /// Makes a roof on the boundary curve (or on the loops of the planar surface) in the
+        /// document's kernel database, set up by the options.
+        /// </summary>
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            IGH_GeometricGoo geometry = null;
+            GhVaRoofOption option = null;
+            if (!DA.GetData(0, ref geometry) || !DA.GetData(1, ref option))
+                return;
+            TbDbObjectId styleId;
+            option.styleId(&styleId);
+            Tibo.DbObject roof = Tibo.Database.Active.Add("VaDbRoof");
+            Tibo.ErrorStatus status = Module1.dzd((VaDbProduct*)roof.Pointer, styleId);
+            if (status == Tibo.ErrorStatus.eOk)
+                status = Tibo.Slabs.SetBoundary(roof, Module1.ConvertToGeometryBase(geometry));
+            if (status != Tibo.ErrorStatus.eOk)
+            {
+                roof.Erased = true;
+                AddVisualARQError(status);
+                return;
+            }
+            roof.Set("Type", option.type()).Set("EdgeType", option.edgeCut()).Set("Slopes", new List<double>(option.slopes()))
+                .Set("Direction", option.direction()).Set("TopHeight", option.topHeight()).Set("Alignment", option.alignment());
+            SetDataProduct(DA, 0, roof.Id);
         }
 
         /// <summary>

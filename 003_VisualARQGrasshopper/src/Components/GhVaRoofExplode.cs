@@ -1,6 +1,7 @@
 #pragma warning disable 1591
 #pragma warning disable 419
 
+using System.Collections.Generic;
 using System;
 using System.Drawing;
 
@@ -14,9 +15,7 @@ using VisualARQ.Grasshopper.Parameters;
 using VisualARQ.Grasshopper.Types;
 
 using TbDb;
-using VisualARQ.ObjectModel.Histories;
 using VisualARQ;
-using VisualARQ.RhinoSDK.Commands;
 using Quavevia.Grasshopper;
 
 namespace VisualARQ.Grasshopper.Components
@@ -63,6 +62,28 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddBrepParameter("Breps", "B", "Roof breps", GH_ParamAccess.list);
         }
         
+        /// <summary>
+        /// A slab for each plane of the roof, made in the document's kernel database, and each
+        /// slab's solid.
+        /// </summary>
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaRoof roof = null;
+            if (!GetDataProduct(DA, 0, ref roof) || roof.DbObject == null)
+                return;
+            var slabs = new List<GhVaProduct>();
+            var breps = new List<Brep>();
+            foreach (Tibo.DbObject slab in Tibo.Roofs.Explode(roof.DbObject))
+            {
+                slabs.Add(CreateVARQProduct(slab.Id));
+                foreach (GeometryBase solid in Tibo.Shapes.Of(slab))
+                    if (solid is Brep brep)
+                        breps.Add(brep);
+            }
+            SetDataProductList(DA, 0, slabs);
+            DA.SetDataList(1, breps);
+        }
+
         /// <summary>
         /// Gets the icon for this component.
         /// </summary>

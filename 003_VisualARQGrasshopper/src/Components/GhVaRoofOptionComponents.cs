@@ -11,8 +11,6 @@ using Grasshopper.Kernel;
 using Grasshopper.Kernel.Parameters;
 
 using Quavevia.Grasshopper;
-using Quavevia.Grasshopper.Parameters;
-
 using VisualARQ.Grasshopper.Parameters;
 using VisualARQ.Grasshopper.Types;
 
@@ -73,6 +71,28 @@ namespace VisualARQ.Grasshopper.Components
         }
 
 
+
+        /// <summary>
+        /// An edge cut "by style" is given as 10 plus the style's edge cut.
+        /// </summary>
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaRoofOption option = null;
+            if (!DA.GetData(0, ref option))
+                return;
+            TbDbObjectId styleId;
+            option.styleId(&styleId);
+            SetDataStyle(DA, 0, styleId.IsNull ? new GhVaRoofStyle() : new GhVaRoofStyle(styleId));
+            DA.SetData(1, (int)option.type());
+            int edgeCut = (int)option.edgeCut();
+            if (option.edgeCut() == VaDbSlabStyle.EdgeCutType.ByStyle)
+                edgeCut = 10 + (int)Tibo.Roofs.StyleEdgeCut(Tibo.DbObject.From(styleId));
+            DA.SetData(2, edgeCut);
+            DA.SetDataList(3, option.slopes());
+            DA.SetData(4, option.direction());
+            SetDataNumber(DA, 5, option.topHeight());
+            SetDataNumber(DA, 6, (int)option.alignment());
+        }
 
         /// <summary>
         /// Gets the icon for this component.

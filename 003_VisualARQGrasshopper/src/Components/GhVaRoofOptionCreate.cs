@@ -9,16 +9,12 @@ using Grasshopper.Kernel;
 using Grasshopper.Kernel.Parameters;
 
 using Quavevia.Grasshopper;
-using Quavevia.Grasshopper.Parameters;
-
 using TbDb;
 
 using VisualARQ.Grasshopper.Parameters;
 using VisualARQ.Grasshopper.Types;
 
 using Rhino.Geometry;
-using VisualARQ.ObjectModel.Histories;
-
 namespace VisualARQ.Grasshopper.Components
 {
     /// <summary>
@@ -108,6 +104,23 @@ namespace VisualARQ.Grasshopper.Components
         protected override void RegisterOutputParams(GH_OutputParamManager pManager)
         {
             pManager.AddParameter(new GhVaRoofOptionParam(), "Options", "O", "Resulting roof options", GH_ParamAccess.item);
+        }
+
+        /// <summary>
+        /// The empty style stands for the default one; the codes are kept as given.
+        /// </summary>
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaRoofStyle style = null;
+            int type = 0, edgeCut = 2, alignment = 0;
+            var slopes = new System.Collections.Generic.List<double>();
+            Vector3d direction = Vector3d.XAxis;
+            double topHeight = 0;
+            if (!GetDataStyle(DA, 0, ref style) || !DA.GetData(1, ref type) || !DA.GetData(2, ref edgeCut) || !DA.GetDataList(3, slopes) ||
+                !DA.GetData(4, ref direction) || !DA.GetData(5, ref topHeight) || !DA.GetData(6, ref alignment))
+                return;
+            SetDataOption(DA, 0, new GhVaRoofOption(style.Id, (VaDbRoof.RoofType)type, (VaDbSlabStyle.EdgeCutType)edgeCut, slopes, direction, topHeight,
+                (VaDbSlab.Alignment)alignment));
         }
 
         /// <summary>

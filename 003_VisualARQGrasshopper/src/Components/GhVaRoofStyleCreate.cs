@@ -9,8 +9,6 @@ using Grasshopper.Kernel;
 using Grasshopper.Kernel.Parameters;
 
 using Quavevia.Grasshopper;
-using Quavevia.Grasshopper.Parameters;
-
 using TbDb;
 
 using VisualARQ.Grasshopper.Parameters;
@@ -67,6 +65,29 @@ namespace VisualARQ.Grasshopper.Components
         protected override void RegisterOutputParams(GH_OutputParamManager pManager)
         {
             pManager.AddParameter(new GhVaRoofStyleParam(), "Style", "S", "Resulting roof style", GH_ParamAccess.item);
+        }
+
+        /// <summary>
+        /// Makes the style of this name in the document's roof style table (a style of the same name
+        /// is replaced) with the slab style and the edge cut; the empty slab style stands for the
+        /// default one.
+        /// </summary>
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            string name = null;
+            GhVaSlabStyle slabStyle = null;
+            int edgeCut = 2;
+            if (!DA.GetData(0, ref name) || !GetDataStyle(DA, 1, ref slabStyle) || !DA.GetData(2, ref edgeCut))
+                return;
+            Tibo.Database database = Tibo.Database.Active;
+            TbDbObjectId tableId;
+            Module1.vadbGetRoofStyleTableId(&tableId, database.Pointer);
+            Tibo.DbObject table = Tibo.DbObject.From(tableId);
+            Tibo.DbObject style = Tibo.Database.FindEntry(table, name);
+            if (style == null)
+                style = database.Add("VaDbRoofStyle", table, name);
+            style.Set("SlabStyle", slabStyle.Id).Set("EdgeType", (VaDbSlabStyle.EdgeCutType)edgeCut);
+            SetDataStyle(DA, 0, new GhVaRoofStyle(style.Id));
         }
 
         /// <summary>

@@ -11,9 +11,7 @@ using VisualARQ.Grasshopper.Parameters;
 using VisualARQ.Grasshopper.Types;
 
 using TbDb;
-using VisualARQ.ObjectModel.Histories;
 using VisualARQ;
-using VisualARQ.RhinoSDK.Commands;
 using Quavevia.Grasshopper;
 
 namespace VisualARQ.Grasshopper.Components
@@ -58,6 +56,17 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddParameter(new GhVaSlabStyleParam(), "Slope", "S", "Roof default slope\n(Slab Style)", GH_ParamAccess.item);
             // Edge cut codes are 0 to 2 only. The By Style values do not apply at the style level.
             pManager.AddIntegerParameter("Edge Cut", "E", "Edge cut\n0=Square, 1=Plumb, 2=Flat", GH_ParamAccess.item);
+        }
+
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaRoofStyle style = null;
+            if (!GetDataStyle(DA, 0, ref style) || !style.IsObjectLoaded)
+                return;
+            SetDataString(DA, 0, style.Name);
+            TbDbObjectId slabStyleId = style.Value("SlabStyle", TbDbObjectId.Null);
+            SetDataStyle(DA, 1, slabStyleId.IsNull ? new GhVaSlabStyle() : new GhVaSlabStyle(slabStyleId));
+            DA.SetData(2, (int)style.Value("EdgeType", Tibo.Roofs.DefaultEdgeCut));
         }
 
         /// <summary>

@@ -12,14 +12,10 @@ using Grasshopper.Kernel;
 using Grasshopper.Kernel.Parameters;
 
 using Quavevia.Grasshopper;
-using Quavevia.Grasshopper.Parameters;
-
 using VisualARQ.Grasshopper.Parameters;
 using VisualARQ.Grasshopper.Types;
 
 using TbDb;
-using VisualARQ.ObjectModel.Histories;
-
 namespace VisualARQ.Grasshopper.Components
 {
     /// <summary>

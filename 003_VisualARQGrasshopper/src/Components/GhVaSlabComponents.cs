@@ -43,7 +43,8 @@ namespace VisualARQ.Grasshopper.Components
 		{
 			// When no slab can be read, the method returns before any output is set, so all three
 			// outputs stay empty for that iteration.
-			if (!GetDataProduct(DA, 0, out GhVaSlab product)) return;
+			GhVaSlab product = null;
+			if (!GetDataProduct(DA, 0, ref product)) return;
 
 			// Output indices 0, 1 and 2 must match the registration order in RegisterOutputParams.
 			SetDataSurface(DA, 0, product.BaseSurface());

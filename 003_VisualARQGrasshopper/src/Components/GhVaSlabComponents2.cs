@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Parameters;
@@ -16,6 +17,9 @@ namespace VisualARQ.Grasshopper.Components
 	/// </summary>
 	public class GhVaSlabCreate : VA_BakeComponent
 	{
+		public GhVaSlabCreate() :
+			base("Slab", "Slab", "Create a slab from boundary curve or surface.", "VisualARQ", "10.Slab") { }
+
 		public override Guid ComponentGuid => new Guid("{AF7306F3-C49B-48C4-9A38-3D9F92AC6B93}");
 		public override GH_Exposure Exposure => GH_Exposure.primary;
 
@@ -38,11 +42,38 @@ namespace VisualARQ.Grasshopper.Components
 			pManager.AddParameter(new GhVaSlabParam(), "Slab", "S", "Resulting slab", GH_ParamAccess.item);
 		}
 
+		/// <summary>
+		/// Makes a slab on the boundary curve (or on the loops of the planar surface) in the
+		/// document's kernel database, set up by the options.
+		/// </summary>
+		protected override unsafe void SolveInstance(IGH_DataAccess DA)
+		{
+			IGH_GeometricGoo geometry = null;
+			GhVaSlabOption option = null;
+			if (!DA.GetData(0, ref geometry) || !DA.GetData(1, ref option))
+				return;
+			TbDbObjectId styleId;
+			option.styleId(&styleId);
+			Tibo.DbObject slab = Tibo.Database.Active.Add("VaDbSlab");
+			Tibo.ErrorStatus status = Module1.dzd((VaDbProduct*)slab.Pointer, styleId);
+			if (status == Tibo.ErrorStatus.eOk)
+				status = Tibo.Slabs.SetBoundary(slab, Module1.ConvertToGeometryBase(geometry));
+			if (status != Tibo.ErrorStatus.eOk)
+			{
+				slab.Erased = true;
+				AddVisualARQError(status);
+				return;
+			}
+			slab.Set("Alignment", option.alignment()).Set("LayerThickness", new List<double>(option.thickness() ?? new List<double>()))
+				.Set("EdgeType", option.edgeCut());
+			SetDataProduct(DA, 0, slab.Id);
+		}
+
 		protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaSlabCreate");
 	}
 
 	/// <summary>
-	/// Only the output is registered, so this class reads no inputs of its own.
+	/// Its inputs are the outputs of Deconstruct Slab Layer.
 	/// </summary>
 	public class GhVaSlabLayerCreate : VA_Component
 	{
@@ -60,6 +91,39 @@ namespace VisualARQ.Grasshopper.Components
 		protected override void RegisterOutputParams(GH_OutputParamManager pManager)
 		{
 			pManager.AddParameter(new GhVaSlabLayerParam(), "Layer", "L", "Resulting slab layer", GH_ParamAccess.item);
+		}
+
+		/// <summary>
+		/// The inputs are the outputs of Deconstruct Slab Layer; the name and the core flag have
+		/// defaults.
+		/// </summary>
+		protected override void RegisterInputParams(GH_InputParamManager pManager)
+		{
+			pManager.AddTextParameter("Name", "N", "Layer name", GH_ParamAccess.item, "Layer");
+			pManager.AddNumberParameter("Thickness", "T", "Layer thickness", GH_ParamAccess.item);
+			pManager.AddBooleanParameter("Core", "C", "Core layer", GH_ParamAccess.item, false);
+		}
+
+		/// <summary>
+		/// Makes a layer in the document's kernel database; a thickness of zero or less is refused.
+		/// </summary>
+		protected override unsafe void SolveInstance(IGH_DataAccess DA)
+		{
+			string name = null;
+			double thickness = 0;
+			bool core = false;
+			if (!DA.GetData(0, ref name) || !DA.GetData(1, ref thickness) || !DA.GetData(2, ref core))
+				return;
+			Tibo.DbObject layer = Tibo.Database.Active.Add("VaDbSlabLayer", null, name);
+			Tibo.ErrorStatus status = Tibo.Kernel.SetPositive(layer.Pointer, "Thickness", thickness);
+			if (status != Tibo.ErrorStatus.eOk)
+			{
+				layer.Erased = true;
+				AddVisualARQError(status);
+				return;
+			}
+			layer.Set("Core", core);
+			DA.SetData(0, new GhVaSlabLayer(layer.Id));
 		}
 
 		protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaSlabLayerCreate");
@@ -91,6 +155,16 @@ namespace VisualARQ.Grasshopper.Components
 			pManager.AddTextParameter("Name", "N", "Layer name", GH_ParamAccess.item);
 			pManager.AddNumberParameter("Thickness", "T", "Layer thickness", GH_ParamAccess.item);
 			pManager.AddBooleanParameter("Core", "C", "Core layer", GH_ParamAccess.item);
+		}
+
+		protected override void SolveInstance(IGH_DataAccess DA)
+		{
+			GhVaSlabLayer layer = null;
+			if (!GetDataComponent(DA, 0, ref layer))
+				return;
+			SetDataString(DA, 0, layer.Name);
+			SetDataNumber(DA, 1, layer.Value("Thickness", 0.0));
+			DA.SetData(2, layer.Value("Core", false));
 		}
 
 		protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaSlabLayerDecompose");
@@ -125,6 +199,19 @@ namespace VisualARQ.Grasshopper.Components
 			pManager.AddNumberParameter("Thickness", "T", "Slab thickness", GH_ParamAccess.list);
 			// Codes match GhVaSlabOptionCreate: 0 Square, 1 Plumb, 2 Flat.
 			pManager.AddIntegerParameter("Edge Cut", "E", "Edge cut\n0=Square, 1=Plumb, 2=Flat", GH_ParamAccess.item);
+		}
+
+		protected override unsafe void SolveInstance(IGH_DataAccess DA)
+		{
+			GhVaSlabOption option = null;
+			if (!DA.GetData(0, ref option))
+				return;
+			TbDbObjectId styleId;
+			option.styleId(&styleId);
+			SetDataStyle(DA, 0, styleId.IsNull ? new GhVaSlabStyle() : new GhVaSlabStyle(styleId));
+			DA.SetData(1, (int)option.alignment());
+			DA.SetDataList(2, option.thickness() ?? new List<double>());
+			DA.SetData(3, (int)option.edgeCut());
 		}
 
 		protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaSlabOptionDecompose");
@@ -187,6 +274,19 @@ namespace VisualARQ.Grasshopper.Components
 			pManager.AddParameter(new GhVaSlabOptionParam(), "Options", "O", "Resulting slab options", GH_ParamAccess.item);
 		}
 
+		/// <summary>
+		/// The empty style stands for the default one; the codes are kept as given.
+		/// </summary>
+		protected override void SolveInstance(IGH_DataAccess DA)
+		{
+			GhVaSlabStyle style = null;
+			int align = 0, edgeCut = 2;
+			var thickness = new List<double>();
+			if (!GetDataStyle(DA, 0, ref style) || !DA.GetData(1, ref align) || !DA.GetDataList(2, thickness) || !DA.GetData(3, ref edgeCut))
+				return;
+			SetDataOption(DA, 0, new GhVaSlabOption(style.Id, (VaDbSlab.Alignment)align, thickness, (VaDbSlabStyle.EdgeCutType)edgeCut));
+		}
+
 		protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaSlabOption");
 	}
 
@@ -213,6 +313,15 @@ namespace VisualARQ.Grasshopper.Components
 			pManager.AddTextParameter("Name", "N", "Slab style name", GH_ParamAccess.item);
 			// Each list item is one layer component of the style.
 			pManager.AddParameter(new GhVaComponentParam<GhVaComponent>(), "Components", "C", "Slab style components\n\n(Layer component)", GH_ParamAccess.list);
+		}
+
+		protected override unsafe void SolveInstance(IGH_DataAccess DA)
+		{
+			GhVaSlabStyle style = null;
+			if (!GetDataStyle(DA, 0, ref style) || !style.IsObjectLoaded)
+				return;
+			SetDataString(DA, 0, style.Name);
+			SetDataComponentList(DA, 1, (VaDbComponent*)style.DbObject.Pointer);
 		}
 
 		protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaSlabStyleDecompose");
@@ -286,6 +395,28 @@ namespace VisualARQ.Grasshopper.Components
 		protected override void RegisterOutputParams(GH_OutputParamManager pManager)
 		{
 			pManager.AddParameter(new GhVaSlabParam(), "Slab", "S", "Resulting slab", GH_ParamAccess.item);
+		}
+
+		/// <summary>
+		/// A copy of the slab with a hole where the stair comes within the clearance height under
+		/// it.
+		/// </summary>
+		protected override void SolveInstance(IGH_DataAccess DA)
+		{
+			GhVaSlab slab = null;
+			GhVaStair stair = null;
+			double height = 0;
+			if (!GetDataProduct(DA, 0, ref slab) || !GetDataProduct(DA, 1, ref stair) || !DA.GetData(2, ref height) || slab.DbObject == null || stair.DbObject == null)
+				return;
+			Tibo.DbObject result = slab.DbObject.Clone(null);
+			Tibo.ErrorStatus status = Tibo.Slabs.SubtractClearance(result, stair.DbObject, height);
+			if (status != Tibo.ErrorStatus.eOk)
+			{
+				result.Erased = true;
+				AddVisualARQError(status);
+				return;
+			}
+			SetDataProduct(DA, 0, result.Id);
 		}
 
 		protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaSlabSubtractStair");

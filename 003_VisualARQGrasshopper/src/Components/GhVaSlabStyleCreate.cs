@@ -40,6 +40,35 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddParameter(new GhVaSlabStyleParam(), "Style", "S", "Resulting slab style", GH_ParamAccess.item);
         }
 
+        /// <summary>
+        /// Makes the style of this name in the document's slab style table (a style of the same name
+        /// is replaced) with copies of the slab layers.
+        /// </summary>
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            string name = null;
+            var layers = new System.Collections.Generic.List<GhVaComponent>();
+            if (!DA.GetData(0, ref name) || !DA.GetDataList(1, layers))
+                return;
+            Tibo.Database database = Tibo.Database.Active;
+            TbDbObjectId tableId;
+            Module1.vadbGetSlabStyleTableId(&tableId, database.Pointer, true);
+            Tibo.DbObject table = Tibo.DbObject.From(tableId);
+            Tibo.DbObject style = Tibo.Database.FindEntry(table, name);
+            if (style == null)
+                style = database.Add("VaDbSlabStyle", table, name);
+            foreach (Tibo.DbObject old in style.Children.ToArray())
+                old.Erased = true;
+            style.Children.Clear();
+            var result = new GhVaSlabStyle(style.Id);
+            if (!result.AddComponents(layers.Where(layer => layer is GhVaSlabLayer).ToList()))
+            {
+                AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "A layer could not be added to the style.");
+                return;
+            }
+            SetDataStyle(DA, 0, result);
+        }
+
         protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaSlabStyleCreate");
     }
 }

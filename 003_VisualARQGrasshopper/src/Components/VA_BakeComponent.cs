@@ -12,7 +12,7 @@ namespace VisualARQ.Grasshopper.Components
   /// <summary>
   /// A base for components whose bake goes through their output parameters.
   /// </summary>
-  public abstract class VA_BakeComponent : VA_Component, IGH_BakeAwareObject
+  public abstract partial class VA_BakeComponent : VA_Component, IGH_BakeAwareObject
   {
     public VA_BakeComponent(string visualName, string nickName, string description,
                             string category, string subCategory)

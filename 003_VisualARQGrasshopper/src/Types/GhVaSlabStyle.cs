@@ -7,7 +7,7 @@ namespace VisualARQ.Grasshopper.Types
     /// <summary>
     /// Retrieves or stores the data specific to the object.
     /// </summary>
-    public class GhVaSlabStyle : GhVaStyle
+    public partial class GhVaSlabStyle : GhVaStyle
     {
         public GhVaSlabStyle(TbDbObjectId objectId) : base(objectId) { }
         public GhVaSlabStyle(TbDbHandle h, string name) : base(h, name) { }

@@ -97,7 +97,7 @@ namespace VisualARQ.Grasshopper.Types
     /// <summary>
     /// Slab is a host, so openings may query its path.
     /// </summary>
-    public class GhVaSlab : GhVaHost
+    public partial class GhVaSlab : GhVaHost
     {
         public GhVaSlab(TbDbObjectId id)
             : base(id)
