@@ -77,8 +77,7 @@ namespace VisualARQ.Grasshopper.Components
             {
                 slabs.Add(CreateVARQProduct(slab.Id));
                 foreach (GeometryBase solid in Tibo.Shapes.Of(slab))
-                    if (solid is Brep brep)
-                        breps.Add(brep);
+                    breps.Add(Brep.TryConvertBrep(solid));
             }
             SetDataProductList(DA, 0, slabs);
             DA.SetDataList(1, breps);
