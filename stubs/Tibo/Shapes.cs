@@ -39,8 +39,16 @@ namespace Tibo
         }
 
         /// <summary>The object's geometry: what the builder of its class (or of the nearest base
-        /// class that has one) makes, else the geometry stored on it.</summary>
+        /// class that has one) makes, else the geometry stored on it; and the solids added to it.</summary>
         public static List<GeometryBase> Of(DbObject obj)
+        {
+            List<GeometryBase> shape = Own(obj);
+            foreach (Brep solid in obj.Get("AddedSolids", new List<Brep>()))
+                shape.Add(solid.DuplicateBrep());
+            return shape;
+        }
+
+        static List<GeometryBase> Own(DbObject obj)
         {
             for (RxClass cls = obj.Class; cls != null; cls = cls.Parent)
             {

@@ -45,6 +45,16 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddBrepParameter("Breps", "B", "Extracted solids", GH_ParamAccess.list);
         }
         
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GhVaProduct product = null;
+            if (!GetDataProduct(DA, 0, ref product) || product.DbObject == null)
+                return;
+            Tibo.DbObject result = product.DbObject.Clone(null);
+            DA.SetDataList(1, Tibo.Booleans.Extract(result));
+            SetDataProduct(DA, 0, result.Id);
+        }
+
         protected override Bitmap Icon
         {
             get { return Module1.GetResourceBitmap("GhVaExtractSolids"); }

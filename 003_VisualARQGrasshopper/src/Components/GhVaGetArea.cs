@@ -57,7 +57,7 @@ namespace VisualARQ.Grasshopper.Components
         SetDataNumber(DA, 0, value.Value);
     }
 
-    protected override Bitmap Icon => Native.GetResourceBitmap("GhVaGetArea");
+    protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaGetArea");
 
     #endregion
   }

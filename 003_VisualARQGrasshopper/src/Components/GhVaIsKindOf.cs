@@ -1,6 +1,8 @@
 namespace VisualARQ.Grasshopper.Components
 {
     using System;
+    using System.Collections.Generic;
+    using global::Grasshopper.Kernel.Types;
     using System.Drawing;
     using global::Grasshopper.Kernel;
     using VisualARQ.Grasshopper;
@@ -81,6 +83,15 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddBooleanParameter("IsOfType", "I", "True if i-elem is of class", GH_ParamAccess.list);
         }
         
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            var objects = new List<IGH_Goo>();
+            int kind = 0;
+            if (!DA.GetDataList(0, objects) || !DA.GetData(1, ref kind))
+                return;
+            DA.SetDataList(0, objects.ConvertAll(goo => Module1.IsKindOf(goo, (Module1.GhVaTypes)kind)));
+        }
+
         protected override Bitmap Icon
         {
             get { return Module1.GetResourceBitmap("GhVaIsKindOf"); }

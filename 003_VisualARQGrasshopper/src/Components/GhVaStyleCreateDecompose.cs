@@ -61,11 +61,11 @@ namespace VisualARQ.Grasshopper.Components
 
     protected override unsafe void SolveInstance(IGH_DataAccess DA)
     {
-        TbDbObjectId tableId;
-        Module1.vadbGetUserElementStyleTableId(&tableId, Tibo.Database.Active.Pointer, true);
-        GhVaUserElementStyle style = ReplaceBlockStyle<GhVaUserElementStyle>(DA, tableId, "VaDbUserElementStyle");
-        if (style != null)
-            SetDataStyle(DA, 0, style);
+      TbDbObjectId tableId;
+      Module1.vadbGetUserElementStyleTableId(&tableId, Tibo.Database.Active.Pointer, true);
+      GhVaUserElementStyle style = ReplaceBlockStyle<GhVaUserElementStyle>(DA, tableId, "VaDbUserElementStyle");
+      if (style != null)
+        SetDataStyle(DA, 0, style);
     }
 
     protected override Bitmap Icon
@@ -112,9 +112,9 @@ namespace VisualARQ.Grasshopper.Components
 
     protected override void SolveInstance(IGH_DataAccess DA)
     {
-        GhVaUserElementStyle style = null;
-        if (GetDataStyle(DA, 0, ref style) && style.IsObjectLoaded)
-            SetBlockStyleOutputs(DA, style);
+      GhVaUserElementStyle style = null;
+      if (GetDataStyle(DA, 0, ref style) && style.IsObjectLoaded)
+        SetBlockStyleOutputs(DA, style);
     }
 
     protected override Bitmap Icon

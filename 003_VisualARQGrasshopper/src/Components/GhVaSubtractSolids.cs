@@ -3,7 +3,6 @@ using System;
 using System.Drawing;
 using System.Linq;
 using TbDb;
-using VisualARQ.Grasshopper.Persistents;
 using VisualARQ.Grasshopper.Parameters;
 using VisualARQ.Grasshopper.Types;
 

@@ -54,13 +54,13 @@ namespace VisualARQ.Grasshopper.Components
 
     protected override unsafe void SolveInstance(IGH_DataAccess DA)
     {
-        Plane position = Plane.Unset;
-        GhVaUserElementOption option = null;
-        if (!DA.GetData(0, ref position) || !DA.GetData(1, ref option))
-            return;
-        TbDbObjectId styleId;
-        option.styleId(&styleId);
-        Place(DA, "VaDbUserElement", position, styleId, option.rotation(), option.scale());
+      Plane position = Plane.Unset;
+      GhVaUserElementOption option = null;
+      if (!DA.GetData(0, ref position) || !DA.GetData(1, ref option))
+        return;
+      TbDbObjectId styleId;
+      option.styleId(&styleId);
+      Place(DA, "VaDbUserElement", position, styleId, option.rotation(), option.scale());
     }
 
     protected override Bitmap Icon

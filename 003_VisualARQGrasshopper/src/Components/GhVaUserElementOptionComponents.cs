@@ -58,14 +58,14 @@ namespace VisualARQ.Grasshopper.Components
 
     protected override unsafe void SolveInstance(IGH_DataAccess DA)
     {
-        GhVaUserElementOption option = null;
-        if (!DA.GetData(0, ref option))
-            return;
-        TbDbObjectId styleId;
-        option.styleId(&styleId);
-        SetDataStyle(DA, 0, styleId.IsNull ? new GhVaUserElementStyle() : new GhVaUserElementStyle(styleId));
-        SetDataNumber(DA, 1, option.rotation());
-        DA.SetData(2, option.scale());
+      GhVaUserElementOption option = null;
+      if (!DA.GetData(0, ref option))
+        return;
+      TbDbObjectId styleId;
+      option.styleId(&styleId);
+      SetDataStyle(DA, 0, styleId.IsNull ? new GhVaUserElementStyle() : new GhVaUserElementStyle(styleId));
+      SetDataNumber(DA, 1, option.rotation());
+      DA.SetData(2, option.scale());
     }
 
     protected override Bitmap Icon

@@ -61,12 +61,12 @@ namespace VisualARQ.Grasshopper.Components
 
     protected override void SolveInstance(IGH_DataAccess DA)
     {
-        GhVaUserElementStyle style = null;
-        double rotation = 0;
-        Vector3d scale = Vector3d.Unset;
-        if (!GetDataStyle(DA, 0, ref style) || !DA.GetData(1, ref rotation) || !DA.GetData(2, ref scale))
-            return;
-        SetDataOption(DA, 0, new GhVaUserElementOption(style.Id, rotation, scale));
+      GhVaUserElementStyle style = null;
+      double rotation = 0;
+      Vector3d scale = Vector3d.Unset;
+      if (!GetDataStyle(DA, 0, ref style) || !DA.GetData(1, ref rotation) || !DA.GetData(2, ref scale))
+        return;
+      SetDataOption(DA, 0, new GhVaUserElementOption(style.Id, rotation, scale));
     }
 
     protected override Bitmap Icon
