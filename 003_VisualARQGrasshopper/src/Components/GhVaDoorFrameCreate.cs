@@ -63,13 +63,8 @@ namespace VisualARQ.Grasshopper.Components
       if (!DA.GetData(0, ref name) || !DA.GetData(1, ref width) || !DA.GetData(2, ref depth))
         return;
       Tibo.DbObject frame = Tibo.Database.Active.Add("VaDbDoorFrame", null, name);
-      Tibo.ErrorStatus status = Tibo.Kernel.SetPositive(frame.Pointer, "Width", width);
-      if (status != Tibo.ErrorStatus.eOk)
-      {
-        frame.Erased = true;
-        AddVisualARQError(status);
+      if (!KeepOrErase(frame, Tibo.Kernel.SetPositive(frame.Pointer, "Width", width)))
         return;
-      }
       frame.Set("Depth", depth);
       DA.SetData(0, new GhVaDoorFrame(frame.Id));
     }

@@ -73,13 +73,8 @@ namespace VisualARQ.Grasshopper.Components
         return;
       DA.GetDataList(1, components);
       Tibo.DbObject leaf = Tibo.Database.Active.Add("VaDbDoorLeaf", null, name);
-      Tibo.ErrorStatus status = Tibo.Kernel.SetPositive(leaf.Pointer, "Thickness", thickness);
-      if (status != Tibo.ErrorStatus.eOk)
-      {
-        leaf.Erased = true;
-        AddVisualARQError(status);
+      if (!KeepOrErase(leaf, Tibo.Kernel.SetPositive(leaf.Pointer, "Thickness", thickness)))
         return;
-      }
       leaf.Set("Width", width).Set("Invert", invert).Set("Fixed", isFixed);
       var result = new GhVaDoorLeaf(leaf.Id);
       if (!result.AddComponents(components.Where(component => component is GhVaDoorLeafGlass || component is GhVaDoorLeafHandle).ToList()))

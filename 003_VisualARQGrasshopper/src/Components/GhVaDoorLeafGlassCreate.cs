@@ -70,13 +70,8 @@ namespace VisualARQ.Grasshopper.Components
         !DA.GetData(4, ref vertical) || !DA.GetData(5, ref frameWidth))
         return;
       Tibo.DbObject glass = Tibo.Database.Active.Add("VaDbDoorLeafGlass", null, name);
-      Tibo.ErrorStatus status = Tibo.Kernel.SetPositive(glass.Pointer, "Thickness", thickness);
-      if (status != Tibo.ErrorStatus.eOk)
-      {
-        glass.Erased = true;
-        AddVisualARQError(status);
+      if (!KeepOrErase(glass, Tibo.Kernel.SetPositive(glass.Pointer, "Thickness", thickness)))
         return;
-      }
       glass.Set("Width", width).Set("Horizontal", horizontal).Set("Vertical", vertical).Set("FrameWidth", frameWidth);
       DA.SetData(0, new GhVaDoorLeafGlass(glass.Id));
     }

@@ -62,13 +62,8 @@ namespace VisualARQ.Grasshopper.Components
       if (!DA.GetData(0, ref name) || !DA.GetData(1, ref width) || !DA.GetData(2, ref depth))
         return;
       Tibo.DbObject stop = Tibo.Database.Active.Add("VaDbDoorStop", null, name);
-      Tibo.ErrorStatus status = Tibo.Kernel.SetPositive(stop.Pointer, "Width", width);
-      if (status != Tibo.ErrorStatus.eOk)
-      {
-        stop.Erased = true;
-        AddVisualARQError(status);
+      if (!KeepOrErase(stop, Tibo.Kernel.SetPositive(stop.Pointer, "Width", width)))
         return;
-      }
       stop.Set("Depth", depth);
       DA.SetData(0, new GhVaDoorStop(stop.Id));
     }

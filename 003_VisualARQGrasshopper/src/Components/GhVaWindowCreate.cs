@@ -75,12 +75,8 @@ namespace VisualARQ.Grasshopper.Components
             Tibo.ErrorStatus status = Module1.dzd((VaDbProduct*)window.Pointer, styleId);
             if (status == Tibo.ErrorStatus.eOk)
                 status = Tibo.Windows.Insert(window, host.Id, position);
-            if (status != Tibo.ErrorStatus.eOk)
-            {
-                window.Erased = true;
-                AddVisualARQError(status);
+            if (!KeepOrErase(window, status))
                 return;
-            }
             window.Set("Profile", profileId).Set("VerticalAlignment", option.verticalAlignment()).Set("HorizontalAlignment", option.horizontalAlignment())
                 .Set("InsertAlignment", option.insertAlignment()).Set("AlignmentOffset", option.alignmentOffset()).Set("Elevation", option.elevation())
                 .Set("OpeningSide", option.openingSide()).Set("Aperture", option.aperture()).Set("MaxAperture", option.maxAperture()).Set("CutDepth", option.cutDepth());

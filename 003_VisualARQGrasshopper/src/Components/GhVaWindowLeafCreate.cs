@@ -65,12 +65,8 @@ namespace VisualARQ.Grasshopper.Components
             Tibo.ErrorStatus status = Tibo.Kernel.SetPositive(leaf.Pointer, "Width", width);
             if (status == Tibo.ErrorStatus.eOk)
                 status = Tibo.Kernel.SetPositive(leaf.Pointer, "Thickness", thickness);
-            if (status != Tibo.ErrorStatus.eOk)
-            {
-                leaf.Erased = true;
-                AddVisualARQError(status);
+            if (!KeepOrErase(leaf, status))
                 return;
-            }
             leaf.Set("Invert", invert).Set("Fixed", isFixed);
             var result = new GhVaWindowLeaf(leaf.Id);
             if (!result.AddComponents(components.FindAll(component => component is GhVaWindowLeafGlass || component is GhVaWindowLeafHandle)))

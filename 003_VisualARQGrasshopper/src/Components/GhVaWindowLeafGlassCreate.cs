@@ -65,12 +65,8 @@ namespace VisualARQ.Grasshopper.Components
             Tibo.ErrorStatus status = Tibo.Kernel.SetPositive(glass.Pointer, "Thickness", thickness);
             if (status == Tibo.ErrorStatus.eOk)
                 status = Tibo.Kernel.SetPositive(glass.Pointer, "FrameWidth", frameWidth);
-            if (status != Tibo.ErrorStatus.eOk)
-            {
-                glass.Erased = true;
-                AddVisualARQError(status);
+            if (!KeepOrErase(glass, status))
                 return;
-            }
             glass.Set("Width", width).Set("HorizontalCount", horizontal).Set("VerticalCount", vertical);
             DA.SetData(0, new GhVaWindowLeafGlass(glass.Id));
         }

@@ -59,13 +59,8 @@ namespace VisualARQ.Grasshopper.Components
                 !DA.GetData(4, ref exteriorExtension) || !DA.GetData(5, ref exteriorDepth))
                 return;
             Tibo.DbObject sill = Tibo.Database.Active.Add("VaDbSill", null, name);
-            Tibo.ErrorStatus status = Tibo.Kernel.SetPositive(sill.Pointer, "Thickness", thickness);
-            if (status != Tibo.ErrorStatus.eOk)
-            {
-                sill.Erased = true;
-                AddVisualARQError(status);
+            if (!KeepOrErase(sill, Tibo.Kernel.SetPositive(sill.Pointer, "Thickness", thickness)))
                 return;
-            }
             sill.Set("InteriorExtension", interiorExtension).Set("InteriorDepth", interiorDepth).Set("ExteriorExtension", exteriorExtension).Set("ExteriorDepth", exteriorDepth);
             DA.SetData(0, new GhVaSill(sill.Id));
         }

@@ -59,12 +59,8 @@ namespace VisualARQ.Grasshopper.Components
             Tibo.ErrorStatus status = Tibo.Kernel.SetPositive(stop.Pointer, "Width", width);
             if (status == Tibo.ErrorStatus.eOk)
                 status = Tibo.Kernel.SetPositive(stop.Pointer, "Depth", depth);
-            if (status != Tibo.ErrorStatus.eOk)
-            {
-                stop.Erased = true;
-                AddVisualARQError(status);
+            if (!KeepOrErase(stop, status))
                 return;
-            }
             DA.SetData(0, new GhVaWindowStop(stop.Id));
         }
 
