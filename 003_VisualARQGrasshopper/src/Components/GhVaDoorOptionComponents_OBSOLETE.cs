@@ -50,15 +50,7 @@ namespace VisualARQ.Grasshopper.Components
 			GhVaDoorOption option = null;
 			if (!DA.GetData(0, ref option))
 				return;
-			TbDbObjectId styleId, profileId;
-			option.styleId(&styleId);
-			option.profileId(&profileId);
-			SetDataStyle(DA, 0, styleId.IsNull ? new GhVaDoorStyle() : new GhVaDoorStyle(styleId));
-			SetDataProfile(DA, 1, profileId);
-			DA.SetData(2, (int)option.verticalAlignment());
-			DA.SetData(3, (int)option.horizontalAlignment());
-			DA.SetData(4, (int)option.insertAlignment());
-			SetDataNumber(DA, 5, option.alignmentOffset());
+			SetOpeningOptionOutputs<GhVaDoorStyle>(DA, option);
 			DA.SetData(6, (int)option.openingSide());
 			SetDataNumber(DA, 7, option.aperture());
 			SetDataNumber(DA, 8, option.elevation());

@@ -63,15 +63,7 @@ namespace VisualARQ.Grasshopper.Components
             GhVaOpeningOption option = null;
             if (!DA.GetData(0, ref option))
                 return;
-            TbDbObjectId styleId, profileId;
-            option.styleId(&styleId);
-            option.profileId(&profileId);
-            SetDataStyle(DA, 0, styleId.IsNull ? new GhVaOpeningStyle() : new GhVaOpeningStyle(styleId));
-            SetDataProfile(DA, 1, profileId);
-            DA.SetData(2, (int)option.verticalAlignment());
-            DA.SetData(3, (int)option.horizontalAlignment());
-            DA.SetData(4, (int)option.insertAlignment());
-            SetDataNumber(DA, 5, option.alignmentOffset());
+            SetOpeningOptionOutputs<GhVaOpeningStyle>(DA, option);
             SetDataNumber(DA, 6, option.elevation());
         }
 
