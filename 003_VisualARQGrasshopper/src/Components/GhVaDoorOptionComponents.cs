@@ -75,7 +75,7 @@ namespace VisualARQ.Grasshopper.Components
 
     #endregion
 
-    protected override unsafe void SolveInstance(IGH_DataAccess DA)
+    protected override void SolveInstance(IGH_DataAccess DA)
     {
       GhVaDoorOption option = null;
       if (!DA.GetData(0, ref option))

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System;
 using System.Drawing;
 using System.Linq;
@@ -100,38 +99,12 @@ namespace VisualARQ.Grasshopper.Components
     /// is replaced) with copies of its frame, stop and leaf components; the host types may be
     /// left empty.
     /// </summary>
-    protected override unsafe void SolveInstance(IGH_DataAccess DA)
+    protected override void SolveInstance(IGH_DataAccess DA)
     {
-      string name = null;
-      var components = new List<GhVaComponent>();
-      int type = 0, alignment = 0;
-      VA_Profile profile = null;
-      var sizes = new List<VA_Profile>();
-      TB_Block modelBlock = null, planBlock = null;
-      var hostTypes = new List<int>();
-      if (!DA.GetData(0, ref name) || !DA.GetDataList(1, components) || !DA.GetData(2, ref type) || !DA.GetData(3, ref profile) || !DA.GetDataList(4, sizes) ||
-        !DA.GetData(5, ref modelBlock) || !DA.GetData(6, ref planBlock) || !DA.GetData(8, ref alignment))
-        return;
-      DA.GetDataList(7, hostTypes);
-      Tibo.Database database = Tibo.Database.Active;
-      TbDbObjectId tableId;
-      Module1.vadbGetDoorStyleTableId(&tableId, database.Pointer, true);
-      Tibo.DbObject table = Tibo.DbObject.From(tableId);
-      Tibo.DbObject style = Tibo.Database.FindEntry(table, name);
-      if (style == null)
-        style = database.Add("VaDbDoorStyle", table, name);
-      foreach (Tibo.DbObject old in style.Children.ToArray())
-        old.Erased = true;
-      style.Children.Clear();
-      style.Set("Type", type).Set("Profile", profile.Id).Set("Sizes", sizes.Select(size => size.Id).ToArray()).Set("ModelBlock", modelBlock.Id)
-        .Set("PlanBlock", planBlock.Id).Set("HostTypes", hostTypes.ToArray()).Set("Alignment", alignment);
-      var result = new GhVaDoorStyle(style.Id);
-      if (!result.AddComponents(components.Where(component => component is GhVaDoorFrame || component is GhVaDoorStop || component is GhVaDoorLeaf).ToList()))
-      {
-        AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "A component could not be added to the style.");
-        return;
-      }
-      SetDataStyle(DA, 0, result);
+      GhVaDoorStyle style = ReplaceDoorWindowStyle<GhVaDoorStyle>(DA, "VaDbDoorStyle",
+        component => component is GhVaDoorFrame || component is GhVaDoorStop || component is GhVaDoorLeaf);
+      if (style != null)
+        SetDataStyle(DA, 0, style);
     }
 
     protected override Bitmap Icon

@@ -1,5 +1,3 @@
-using Quavevia.Grasshopper.Types;
-using System.Linq;
 using System;
 using System.Drawing;
 using System.Runtime.InteropServices;
@@ -55,20 +53,12 @@ namespace VisualARQ.Grasshopper.Components
       pManager.AddIntegerParameter("Alignment", "A", "Leaves Alignment\n0=Interior, 1=Center, 2=Exterior", GH_ParamAccess.item);
     }
 
-    protected override unsafe void SolveInstance(IGH_DataAccess DA)
+    protected override void SolveInstance(IGH_DataAccess DA)
     {
       GhVaDoorStyle style = null;
       if (!GetDataStyle(DA, 0, ref style) || !style.IsObjectLoaded)
         return;
-      SetDataString(DA, 0, style.Name);
-      SetDataComponentList(DA, 1, (VaDbComponent*)style.DbObject.Pointer);
-      DA.SetData(2, style.Value("Type", 0));
-      SetDataProfile(DA, 3, style.Value("Profile", TbDbObjectId.Null));
-      DA.SetDataList(4, style.Value("Sizes", new TbDbObjectId[0]).Select(id => new VA_Profile(id)));
-      DA.SetData(5, new TB_Block(style.Value("ModelBlock", TbDbObjectId.Null)));
-      DA.SetData(6, new TB_Block(style.Value("PlanBlock", TbDbObjectId.Null)));
-      DA.SetDataList(7, style.Value("HostTypes", new int[0]));
-      DA.SetData(8, style.Value("Alignment", 0));
+      SetDoorWindowStyleOutputs(DA, style);
     }
 
     protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaDoorStyleDecompose");

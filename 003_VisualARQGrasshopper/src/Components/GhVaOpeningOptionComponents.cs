@@ -58,7 +58,7 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddNumberParameter("Elevation", "E", "Opening elevation", GH_ParamAccess.item);           
         }
 
-        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        protected override void SolveInstance(IGH_DataAccess DA)
         {
             GhVaOpeningOption option = null;
             if (!DA.GetData(0, ref option))

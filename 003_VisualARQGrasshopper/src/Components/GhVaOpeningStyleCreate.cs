@@ -88,16 +88,9 @@ namespace VisualARQ.Grasshopper.Components
             if (!DA.GetData(0, ref name) || !DA.GetDataList(1, components) || !DA.GetData(2, ref profile) || !DA.GetDataList(3, sizes) || !DA.GetData(5, ref alignment))
                 return;
             DA.GetDataList(4, hostTypes);
-            Tibo.Database database = Tibo.Database.Active;
             TbDbObjectId tableId;
-            Module1.vadbGetOpeningStyleTableId(&tableId, database.Pointer, true);
-            Tibo.DbObject table = Tibo.DbObject.From(tableId);
-            Tibo.DbObject style = Tibo.Database.FindEntry(table, name);
-            if (style == null)
-                style = database.Add("VaDbOpeningStyle", table, name);
-            foreach (Tibo.DbObject old in style.Children.ToArray())
-                old.Erased = true;
-            style.Children.Clear();
+            Module1.vadbGetOpeningStyleTableId(&tableId, Tibo.Database.Active.Pointer, true);
+            Tibo.DbObject style = ReplaceStyle(tableId, "VaDbOpeningStyle", name);
             style.Set("Profile", profile.Id).Set("Sizes", sizes.Select(size => size.Id).ToArray()).Set("HostTypes", hostTypes.ToArray()).Set("Alignment", alignment);
             var result = new GhVaOpeningStyle(style.Id);
             if (!result.AddComponents(components.Where(component => component is GhVaOpeningFrame).ToList()))

@@ -51,7 +51,7 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddNumberParameter("Elevation", "E", "Window elevation", GH_ParamAccess.item);
         }
 
-        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        protected override void SolveInstance(IGH_DataAccess DA)
         {
             GhVaWindowOption option = null;
             if (!DA.GetData(0, ref option))

@@ -1,4 +1,8 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using Grasshopper.Kernel;
+using Quavevia.Grasshopper.Types;
 using VisualARQ.Grasshopper.Types;
 
 namespace VisualARQ.Grasshopper.Components
@@ -33,6 +37,56 @@ namespace VisualARQ.Grasshopper.Components
             DA.SetData(3, (int)option.horizontalAlignment());
             DA.SetData(4, (int)option.insertAlignment());
             SetDataNumber(DA, 5, option.alignmentOffset());
+        }
+
+        /// <summary>
+        /// The door or window style of a style component's name (replacing one of the same name),
+        /// with its type, profile, sizes, model and plan blocks, host types (which may be left
+        /// empty) and leaf alignment, and copies of the components kept; null when an input has no
+        /// value or a component could not be added.
+        /// </summary>
+        protected unsafe S ReplaceDoorWindowStyle<S>(IGH_DataAccess DA, string className, Func<GhVaComponent, bool> keep) where S : GhVaStyle, new()
+        {
+            string name = null;
+            var components = new List<GhVaComponent>();
+            int type = 0, alignment = 0;
+            VA_Profile profile = null;
+            var sizes = new List<VA_Profile>();
+            TB_Block modelBlock = null, planBlock = null;
+            var hostTypes = new List<int>();
+            if (!DA.GetData(0, ref name) || !DA.GetDataList(1, components) || !DA.GetData(2, ref type) || !DA.GetData(3, ref profile) || !DA.GetDataList(4, sizes) ||
+                !DA.GetData(5, ref modelBlock) || !DA.GetData(6, ref planBlock) || !DA.GetData(8, ref alignment))
+                return null;
+            DA.GetDataList(7, hostTypes);
+            TbDbObjectId tableId;
+            Tibo.Kernel.StyleTableId(&tableId, className, Tibo.Database.Active.Pointer);
+            Tibo.DbObject style = ReplaceStyle(tableId, className, name);
+            style.Set("Type", type).Set("Profile", profile.Id).Set("Sizes", sizes.Select(size => size.Id).ToArray()).Set("ModelBlock", modelBlock.Id)
+                .Set("PlanBlock", planBlock.Id).Set("HostTypes", hostTypes.ToArray()).Set("Alignment", alignment);
+            var result = (S)new S().Instantiate(style.Id);
+            if (!result.AddComponents(components.Where(keep).ToList()))
+            {
+                AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "A component could not be added to the style.");
+                return null;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Gives a door or window style's name, components, type, profile, sizes, model and plan
+        /// blocks, host types and leaf alignment.
+        /// </summary>
+        protected unsafe void SetDoorWindowStyleOutputs(IGH_DataAccess DA, GhVaStyle style)
+        {
+            SetDataString(DA, 0, style.Name);
+            SetDataComponentList(DA, 1, (VaDbComponent*)style.DbObject.Pointer);
+            DA.SetData(2, style.Value("Type", 0));
+            SetDataProfile(DA, 3, style.Value("Profile", TbDbObjectId.Null));
+            DA.SetDataList(4, style.Value("Sizes", new TbDbObjectId[0]).Select(id => new VA_Profile(id)));
+            DA.SetData(5, new TB_Block(style.Value("ModelBlock", TbDbObjectId.Null)));
+            DA.SetData(6, new TB_Block(style.Value("PlanBlock", TbDbObjectId.Null)));
+            DA.SetDataList(7, style.Value("HostTypes", new int[0]));
+            DA.SetData(8, style.Value("Alignment", 0));
         }
     }
 }
