@@ -56,18 +56,9 @@ namespace VisualARQ.Grasshopper.Components
         /// </summary>
         protected override void SolveInstance(IGH_DataAccess DA)
         {
-            string name = null;
-            int handleType = 0, escutcheon = 0, orientation = 0, verticalAlignment = 1, horizontalAlignment = 0, side = 0;
-            double verticalOffset = 0, horizontalOffset = 0;
-            if (!DA.GetData(0, ref name) || !DA.GetData(1, ref handleType) || !DA.GetData(2, ref escutcheon) || !DA.GetData(3, ref orientation) ||
-                !DA.GetData(4, ref verticalAlignment) || !DA.GetData(5, ref verticalOffset) || !DA.GetData(6, ref horizontalAlignment) ||
-                !DA.GetData(7, ref horizontalOffset) || !DA.GetData(8, ref side))
-                return;
-            Tibo.DbObject handle = Tibo.Database.Active.Add("VaDbDoorLeafHandle", null, name);
-            handle.Set("HandleType", handleType).Set("Escutcheon", escutcheon).Set("Orientation", orientation)
-                .Set("VerticalAlignment", verticalAlignment).Set("VerticalOffset", verticalOffset)
-                .Set("HorizontalAlignment", horizontalAlignment).Set("HorizontalOffset", horizontalOffset).Set("Side", side);
-            DA.SetData(0, new GhVaDoorLeafHandle(handle.Id));
+            Tibo.DbObject handle = AddLeafHandle(DA, "VaDbDoorLeafHandle");
+            if (handle != null)
+                DA.SetData(0, new GhVaDoorLeafHandle(handle.Id));
         }
 
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaDoorLeafHandle");

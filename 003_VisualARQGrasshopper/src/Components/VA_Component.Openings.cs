@@ -88,5 +88,24 @@ namespace VisualARQ.Grasshopper.Components
             DA.SetDataList(7, style.Value("HostTypes", new int[0]));
             DA.SetData(8, style.Value("Alignment", 0));
         }
+
+        /// <summary>
+        /// A door or window leaf handle of the kernel class with the name, handle type, escutcheon,
+        /// orientation, alignments, offsets and side of inputs 0 to 8, the codes kept as given; null
+        /// when an input has no value.
+        /// </summary>
+        protected Tibo.DbObject AddLeafHandle(IGH_DataAccess DA, string className)
+        {
+            string name = null;
+            int type = 0, escutcheon = 0, orientation = 0, verticalAlignment = 0, horizontalAlignment = 0, side = 0;
+            double verticalOffset = 0, horizontalOffset = 0;
+            if (!DA.GetData(0, ref name) || !DA.GetData(1, ref type) || !DA.GetData(2, ref escutcheon) || !DA.GetData(3, ref orientation) ||
+                !DA.GetData(4, ref verticalAlignment) || !DA.GetData(5, ref verticalOffset) || !DA.GetData(6, ref horizontalAlignment) ||
+                !DA.GetData(7, ref horizontalOffset) || !DA.GetData(8, ref side))
+                return null;
+            return Tibo.Database.Active.Add(className, null, name).Set("HandleType", type).Set("Escutcheon", escutcheon).Set("Orientation", orientation)
+                .Set("VerticalAlignment", verticalAlignment).Set("VerticalOffset", verticalOffset).Set("HorizontalAlignment", horizontalAlignment)
+                .Set("HorizontalOffset", horizontalOffset).Set("Side", side);
+        }
     }
 }
