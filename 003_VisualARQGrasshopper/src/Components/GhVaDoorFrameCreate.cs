@@ -56,17 +56,11 @@ namespace VisualARQ.Grasshopper.Components
     /// <summary>
     /// Makes a frame in the document's kernel database; a width of zero or less is refused.
     /// </summary>
-    protected override unsafe void SolveInstance(IGH_DataAccess DA)
+    protected override void SolveInstance(IGH_DataAccess DA)
     {
-      string name = null;
-      double width = 0, depth = -1;
-      if (!DA.GetData(0, ref name) || !DA.GetData(1, ref width) || !DA.GetData(2, ref depth))
-        return;
-      Tibo.DbObject frame = Tibo.Database.Active.Add("VaDbDoorFrame", null, name);
-      if (!KeepOrErase(frame, Tibo.Kernel.SetPositive(frame.Pointer, "Width", width)))
-        return;
-      frame.Set("Depth", depth);
-      DA.SetData(0, new GhVaDoorFrame(frame.Id));
+      Tibo.DbObject frame = AddFrameOrStop(DA, "VaDbDoorFrame");
+      if (frame != null)
+        DA.SetData(0, new GhVaDoorFrame(frame.Id));
     }
 
     protected override Bitmap Icon

@@ -55,17 +55,11 @@ namespace VisualARQ.Grasshopper.Components
     /// <summary>
     /// Makes a stop in the document's kernel database; a width of zero or less is refused.
     /// </summary>
-    protected override unsafe void SolveInstance(IGH_DataAccess DA)
+    protected override void SolveInstance(IGH_DataAccess DA)
     {
-      string name = null;
-      double width = 0, depth = 0;
-      if (!DA.GetData(0, ref name) || !DA.GetData(1, ref width) || !DA.GetData(2, ref depth))
-        return;
-      Tibo.DbObject stop = Tibo.Database.Active.Add("VaDbDoorStop", null, name);
-      if (!KeepOrErase(stop, Tibo.Kernel.SetPositive(stop.Pointer, "Width", width)))
-        return;
-      stop.Set("Depth", depth);
-      DA.SetData(0, new GhVaDoorStop(stop.Id));
+      Tibo.DbObject stop = AddFrameOrStop(DA, "VaDbDoorStop");
+      if (stop != null)
+        DA.SetData(0, new GhVaDoorStop(stop.Id));
     }
 
     protected override Bitmap Icon

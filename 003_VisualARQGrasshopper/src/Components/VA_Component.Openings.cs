@@ -23,6 +23,22 @@ namespace VisualARQ.Grasshopper.Components
         }
 
         /// <summary>
+        /// A frame or stop of the kernel class with the name, width and depth of inputs 0 to 2; null
+        /// when an input has no value or, with the error given, when the width is zero or less.
+        /// </summary>
+        protected unsafe Tibo.DbObject AddFrameOrStop(IGH_DataAccess DA, string className)
+        {
+            string name = null;
+            double width = 0, depth = 0;
+            if (!DA.GetData(0, ref name) || !DA.GetData(1, ref width) || !DA.GetData(2, ref depth))
+                return null;
+            Tibo.DbObject part = Tibo.Database.Active.Add(className, null, name);
+            if (!KeepOrErase(part, Tibo.Kernel.SetPositive(part.Pointer, "Width", width)))
+                return null;
+            return part.Set("Depth", depth);
+        }
+
+        /// <summary>
         /// Gives the options' style of type S (the empty style when they have none), profile,
         /// vertical, horizontal and insertion alignments and alignment offset, on outputs 0 to 5.
         /// </summary>
