@@ -58,20 +58,12 @@ namespace VisualARQ.Grasshopper.Components
             pManager.AddNumberParameter("Elevation", "E", "Opening elevation", GH_ParamAccess.item);           
         }
 
-        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        protected override void SolveInstance(IGH_DataAccess DA)
         {
             GhVaOpeningOption option = null;
             if (!DA.GetData(0, ref option))
                 return;
-            TbDbObjectId styleId, profileId;
-            option.styleId(&styleId);
-            option.profileId(&profileId);
-            SetDataStyle(DA, 0, styleId.IsNull ? new GhVaOpeningStyle() : new GhVaOpeningStyle(styleId));
-            SetDataProfile(DA, 1, profileId);
-            DA.SetData(2, (int)option.verticalAlignment());
-            DA.SetData(3, (int)option.horizontalAlignment());
-            DA.SetData(4, (int)option.insertAlignment());
-            SetDataNumber(DA, 5, option.alignmentOffset());
+            SetOpeningOptionOutputs<GhVaOpeningStyle>(DA, option);
             SetDataNumber(DA, 6, option.elevation());
         }
 
