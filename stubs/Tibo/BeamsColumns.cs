@@ -107,13 +107,6 @@ namespace Tibo
 
         // --- profiles ---
 
-        /// <summary>The product's style, or null when it has the default one.</summary>
-        public static DbObject Style(DbObject product)
-        {
-            DbObject style = DbObject.From(product.Get("Style", TbDbObjectId.Null));
-            return style == null || style.Erased ? null : style;
-        }
-
         static DbObject LiveProfile(TbDbObjectId id)
         {
             DbObject profile = DbObject.From(id);
@@ -125,7 +118,7 @@ namespace Tibo
         public static DbObject Profile(DbObject product)
         {
             DbObject profile = LiveProfile(product.Get("Profile", TbDbObjectId.Null));
-            DbObject style = Style(product);
+            DbObject style = product.Referenced("Style");
             if (profile != null || style == null)
                 return profile;
             profile = LiveProfile(style.Get("Profile", TbDbObjectId.Null));
@@ -308,7 +301,7 @@ namespace Tibo
             double height = column.Get("Height", 0.0);
             if (height > 0)
                 return height;
-            DbObject style = Style(column);
+            DbObject style = column.Referenced("Style");
             height = style == null ? 0.0 : style.Get("Height", 0.0);
             return height > 0 ? height : DefaultColumnHeight;
         }

@@ -22,13 +22,6 @@ namespace Tibo
         /// <summary>The thickness of a single panel infill when none is given.</summary>
         public const double DefaultPanelThickness = 0.02;
 
-        /// <summary>The curtain wall's style, or null when it has the default one.</summary>
-        public static DbObject Style(DbObject wall)
-        {
-            DbObject style = DbObject.From(wall.Get("Style", TbDbObjectId.Null));
-            return style == null || style.Erased ? null : style;
-        }
-
         /// <summary>The curtain wall's own height when it has one, else the default.</summary>
         public static double Height(DbObject wall)
         {
@@ -70,7 +63,7 @@ namespace Tibo
         public static double Thickness(DbObject wall)
         {
             double thickness = 0;
-            DbObject style = Style(wall);
+            DbObject style = wall.Referenced("Style");
             if (style != null)
             {
                 foreach (DbObject child in style.Children)

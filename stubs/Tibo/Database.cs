@@ -122,6 +122,14 @@ namespace Tibo
 
         public bool Has(string key) { return m_values.ContainsKey(key); }
 
+        /// <summary>The live object whose id is stored under the key (a style, a host, ...); null
+        /// when there is none or it is erased.</summary>
+        public DbObject Referenced(string key)
+        {
+            DbObject obj = From(Get(key, TbDbObjectId.Null));
+            return obj == null || obj.Erased ? null : obj;
+        }
+
         public DbObject Set(string key, object value)
         {
             m_values[key] = value;

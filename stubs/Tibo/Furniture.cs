@@ -12,7 +12,7 @@ namespace Tibo
         [ShapeOf("VaDbUserElement")]
         static List<GeometryBase> Shape(DbObject product)
         {
-            DbObject style = Sections.Style(product);
+            DbObject style = product.Referenced("Style");
             return Sections.PlacedBlocks(product, style == null ? null : style.Get<List<TbDbObjectId>>("ModelBlock"));
         }
     }

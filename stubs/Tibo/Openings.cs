@@ -95,20 +95,6 @@ namespace Tibo
             }
         }
 
-        /// <summary>The opening's host, or null when it has none.</summary>
-        public static DbObject Host(DbObject opening)
-        {
-            DbObject host = DbObject.From(opening.Get("Host", TbDbObjectId.Null));
-            return host == null || host.Erased ? null : host;
-        }
-
-        /// <summary>The opening's style, or null when it has the default one.</summary>
-        public static DbObject Style(DbObject opening)
-        {
-            DbObject style = DbObject.From(opening.Get("Style", TbDbObjectId.Null));
-            return style == null || style.Erased ? null : style;
-        }
-
         /// <summary>The outline of the profile of this id, in the world XY plane; null when the id is
         /// no profile (a null id, or the default block that stands for the style's own).</summary>
         public static Curve ProfileOutline(TbDbObjectId profileId)
@@ -122,7 +108,7 @@ namespace Tibo
         public static Curve Outline(DbObject opening)
         {
             Curve outline = ProfileOutline(opening.Get("Profile", TbDbObjectId.Null));
-            DbObject style = Style(opening);
+            DbObject style = opening.Referenced("Style");
             if (outline == null && style != null)
                 outline = ProfileOutline(style.Get("Profile", TbDbObjectId.Null));
             if (outline != null)
@@ -136,7 +122,7 @@ namespace Tibo
         /// front.</summary>
         public static void Depth(DbObject opening, out double back, out double front)
         {
-            DbObject host = Host(opening);
+            DbObject host = opening.Referenced("Host");
             double left, right;
             if (host != null && host.IsA("VaDbWall"))
             {
@@ -171,7 +157,7 @@ namespace Tibo
         /// when the frame's depth follows the host (-1).</summary>
         public static double FrameDepth(DbObject opening)
         {
-            DbObject style = Style(opening);
+            DbObject style = opening.Referenced("Style");
             if (style != null)
                 foreach (DbObject child in style.Children)
                     if (!child.Erased && (child.IsA("VaDbDoorFrame") || child.IsA("VaDbOpeningFrame") || child.IsA("VaDbWindowFrame")))

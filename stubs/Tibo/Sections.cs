@@ -19,13 +19,6 @@ namespace Tibo
         public const bool DefaultMarkFilled = true;
         public const bool DefaultMarkMirrored = false;
 
-        /// <summary>The product's style, or null when it has the default one.</summary>
-        public static DbObject Style(DbObject product)
-        {
-            DbObject style = DbObject.From(product.Get("Style", TbDbObjectId.Null));
-            return style == null || style.Erased ? null : style;
-        }
-
         /// <summary>The geometry of the blocks, each block's own and its sub-objects'.</summary>
         public static List<GeometryBase> BlockGeometry(IEnumerable<TbDbObjectId> blockIds)
         {
@@ -95,7 +88,7 @@ namespace Tibo
         [ShapeOf("VaDbUserAnnotation")]
         static List<GeometryBase> AnnotationShape(DbObject annotation)
         {
-            DbObject style = Style(annotation);
+            DbObject style = annotation.Referenced("Style");
             return PlacedBlocks(annotation, style == null ? null : style.Get<TbDbObjectId[]>("PlanBlocks"));
         }
 

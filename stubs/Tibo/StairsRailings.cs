@@ -46,13 +46,6 @@ namespace Tibo
             return ErrorStatus.eOk;
         }
 
-        /// <summary>The stair's style, or null when it has the default one.</summary>
-        public static DbObject Style(DbObject stair)
-        {
-            DbObject style = DbObject.From(stair.Get("Style", TbDbObjectId.Null));
-            return style == null || style.Erased ? null : style;
-        }
-
         static double Own(DbObject stair, string key, double fallback)
         {
             double value = stair.Get(key, 0.0);
@@ -83,7 +76,7 @@ namespace Tibo
         public static double SlabThickness(DbObject stair, bool end)
         {
             double thickness = 0;
-            DbObject style = Style(stair);
+            DbObject style = stair.Referenced("Style");
             if (style != null)
                 foreach (DbObject child in style.Children)
                     if (!child.Erased && child.IsA("VaDbStairSlab"))
@@ -214,12 +207,6 @@ namespace Tibo
             if (height > 0)
                 railing.Set("Height", height);
             return ErrorStatus.eOk;
-        }
-
-        public static DbObject Style(DbObject railing)
-        {
-            DbObject style = DbObject.From(railing.Get("Style", TbDbObjectId.Null));
-            return style == null || style.Erased ? null : style;
         }
 
         public static double Height(DbObject railing)
@@ -402,7 +389,7 @@ namespace Tibo
             if (path == null)
                 return solids;
             Polyline polyline = Shapes.Polyline(path);
-            List<DbObject> parts = Parts(Style(railing));
+            List<DbObject> parts = Parts(railing.Referenced("Style"));
             double height = Height(railing), width = 0;
             foreach (DbObject part in parts)
                 width = Math.Max(width, Width(part));

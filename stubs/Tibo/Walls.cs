@@ -13,13 +13,6 @@ namespace Tibo
         public const double DefaultThickness = 0.2;
         public const double DefaultHeight = 3.0;
 
-        /// <summary>The wall's style, or null when it has the default one.</summary>
-        public static DbObject Style(DbObject wall)
-        {
-            DbObject style = DbObject.From(wall.Get("Style", TbDbObjectId.Null));
-            return style == null || style.Erased ? null : style;
-        }
-
         /// <summary>The layers of a style, in order.</summary>
         public static List<DbObject> Layers(DbObject style)
         {
@@ -35,7 +28,7 @@ namespace Tibo
         /// one value a layer (the default style has one layer).</summary>
         public static List<double> LayerValues(DbObject wall, string property)
         {
-            List<DbObject> layers = Layers(Style(wall));
+            List<DbObject> layers = Layers(wall.Referenced("Style"));
             var values = new List<double>();
             if (layers.Count == 0)
                 values.Add(property == "Thickness" ? DefaultThickness : 0.0);
@@ -63,7 +56,7 @@ namespace Tibo
             double height = wall.Get("Height", 0.0);
             if (height > 0)
                 return height;
-            DbObject style = Style(wall);
+            DbObject style = wall.Referenced("Style");
             height = style == null ? 0.0 : style.Get("Height", 0.0);
             return height > 0 ? height : DefaultHeight;
         }

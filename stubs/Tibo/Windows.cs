@@ -36,27 +36,13 @@ namespace Tibo
             return ErrorStatus.eOk;
         }
 
-        /// <summary>The window's host, or null when it has none.</summary>
-        public static DbObject Host(DbObject window)
-        {
-            DbObject host = DbObject.From(window.Get("Host", TbDbObjectId.Null));
-            return host == null || host.Erased ? null : host;
-        }
-
-        /// <summary>The window's style, or null when it has the default one.</summary>
-        public static DbObject Style(DbObject window)
-        {
-            DbObject style = DbObject.From(window.Get("Style", TbDbObjectId.Null));
-            return style == null || style.Erased ? null : style;
-        }
-
         /// <summary>The window's plane: at its point (moved onto its host's path, at the point's
         /// height), along the path, up.</summary>
         public static Plane Plane(DbObject window)
         {
             Point3d origin = window.Get("Position", Point3d.Origin);
             Vector3d along = Vector3d.XAxis;
-            DbObject host = Host(window);
+            DbObject host = window.Referenced("Host");
             Curve path = host == null ? null : host.Get<Curve>("PathCurve");
             if (path != null)
             {
@@ -79,7 +65,7 @@ namespace Tibo
         /// for the default one.</summary>
         static Curve ProfileOutline(DbObject window)
         {
-            foreach (DbObject owner in new[] { window, Style(window) })
+            foreach (DbObject owner in new[] { window, window.Referenced("Style") })
             {
                 DbObject profile = owner == null ? null : DbObject.From(owner.Get("Profile", TbDbObjectId.Null));
                 Curve outline = profile == null || profile.Erased ? null : profile.Get<Curve>("Outline");
@@ -111,7 +97,7 @@ namespace Tibo
         /// depth adjusts to the wall, or none) its host's thickness, else the default.</summary>
         public static double Depth(DbObject window)
         {
-            DbObject style = Style(window);
+            DbObject style = window.Referenced("Style");
             if (style != null)
                 foreach (DbObject child in style.Children)
                     if (!child.Erased && child.IsA("VaDbWindowFrame"))
@@ -121,7 +107,7 @@ namespace Tibo
                             return depth;
                         break;
                     }
-            double thickness = HostThickness(Host(window));
+            double thickness = HostThickness(window.Referenced("Host"));
             return thickness > 0 ? thickness : DefaultDepth;
         }
 
@@ -130,7 +116,7 @@ namespace Tibo
         /// own depth.</summary>
         static void Faces(DbObject window, double depth, out double interior, out double exterior)
         {
-            DbObject host = Host(window);
+            DbObject host = window.Referenced("Host");
             if (host != null && host.IsA("VaDbWall"))
             {
                 double left, right;
