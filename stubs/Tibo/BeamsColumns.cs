@@ -155,15 +155,6 @@ namespace Tibo
             return outline;
         }
 
-        /// <summary>The area inside a closed outline in the XY plane.</summary>
-        public static double Area(Polyline outline)
-        {
-            double area = 0;
-            for (int i = 0; i + 1 < outline.Count; i++)
-                area += outline[i].X * outline[i + 1].Y - outline[i + 1].X * outline[i].Y;
-            return Math.Abs(area) / 2;
-        }
-
         // --- beams ---
 
         /// <summary>The plane square to a path's direction at the point: X horizontal (to the left
@@ -288,7 +279,7 @@ namespace Tibo
             switch (name)
             {
                 case "length": return length;
-                case "volume": return length * Area(Outline(beam, DefaultBeamWidth, DefaultBeamDepth));
+                case "volume": return length * Shapes.Area(Outline(beam, DefaultBeamWidth, DefaultBeamDepth), Plane.WorldXY);
             }
             return null;
         }
@@ -327,7 +318,7 @@ namespace Tibo
             switch (name)
             {
                 case "height": return Height(column);
-                case "volume": return Height(column) * Area(Outline(column, DefaultColumnWidth, DefaultColumnWidth));
+                case "volume": return Height(column) * Shapes.Area(Outline(column, DefaultColumnWidth, DefaultColumnWidth), Plane.WorldXY);
             }
             return null;
         }

@@ -219,18 +219,9 @@ namespace Tibo
             {
                 case "width": return box.Max.X - box.Min.X;
                 case "height": return box.Max.Y - box.Min.Y;
-                case "area": return Math.Abs(Area(Shapes.Polyline(Outline(opening))));
+                case "area": return Shapes.Area(Shapes.Polyline(Outline(opening)), Plane.WorldXY);
             }
             return null;
-        }
-
-        /// <summary>The signed area a closed polyline encloses in the world XY plane.</summary>
-        static double Area(Polyline polyline)
-        {
-            double area = 0;
-            for (int i = 0; i + 1 < polyline.Count; i++)
-                area += polyline[i].X * polyline[i + 1].Y - polyline[i + 1].X * polyline[i].Y;
-            return area / 2;
         }
     }
 }

@@ -97,6 +97,31 @@ namespace Tibo
             return Polyline(curve).Length;
         }
 
+        /// <summary>The area a closed polyline encloses, measured on its points' coordinates in the
+        /// plane.</summary>
+        public static double Area(Polyline polyline, Plane plane)
+        {
+            double twice = 0;
+            for (int i = 0; i + 1 < polyline.Count; i++)
+            {
+                double u0, v0, u1, v1;
+                plane.ClosestParameter(polyline[i], out u0, out v0);
+                plane.ClosestParameter(polyline[i + 1], out u1, out v1);
+                twice += u0 * v1 - u1 * v0;
+            }
+            return Math.Abs(twice) / 2;
+        }
+
+        /// <summary>The area a closed planar curve encloses, measured on its polyline in its plane;
+        /// zero for any other curve.</summary>
+        public static double Area(Curve curve)
+        {
+            Plane plane;
+            if (curve == null || !curve.IsClosed || !curve.TryGetPlane(out plane))
+                return 0;
+            return Area(Polyline(curve), plane);
+        }
+
         /// <summary>The parameter of the curve's point closest to the point: the nearest of 256
         /// samples, refined by halving steps.</summary>
         public static double ClosestParameter(Curve curve, Point3d point)

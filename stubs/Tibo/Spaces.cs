@@ -2,7 +2,6 @@
 // is its base (a point, a closed planar curve or a planar surface) swept up by its height; its area
 // and perimeter are those of its boundary. A space with no height of its own takes the default,
 // 3. A level spans from its elevation (above its building's) to the next level's.
-using System;
 using System.Collections.Generic;
 using Rhino.Geometry;
 
@@ -31,24 +30,6 @@ namespace Tibo
             return curves;
         }
 
-        /// <summary>The area enclosed by a closed planar curve, measured on its polyline in its plane.</summary>
-        public static double Area(Curve boundary)
-        {
-            Plane plane;
-            if (boundary == null || !boundary.IsClosed || !boundary.TryGetPlane(out plane))
-                return 0;
-            Polyline polyline = Shapes.Polyline(boundary);
-            double twice = 0;
-            for (int i = 0; i + 1 < polyline.Count; i++)
-            {
-                double u0, v0, u1, v1;
-                plane.ClosestParameter(polyline[i], out u0, out v0);
-                plane.ClosestParameter(polyline[i + 1], out u1, out v1);
-                twice += u0 * v1 - u1 * v0;
-            }
-            return Math.Abs(twice) / 2;
-        }
-
         [ShapeOf("VaDbSpace")]
         static List<GeometryBase> Shape(DbObject space)
         {
@@ -69,7 +50,7 @@ namespace Tibo
             double area = 0, perimeter = 0;
             foreach (Curve curve in boundary)
             {
-                area += Area(curve);
+                area += Shapes.Area(curve);
                 perimeter += Shapes.Length(curve);
             }
             switch (name)
