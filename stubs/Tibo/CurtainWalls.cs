@@ -85,21 +85,7 @@ namespace Tibo
         /// it): the path is its left face, its axis or its right face, moved by the offset.</summary>
         public static void Faces(DbObject wall, out double left, out double right)
         {
-            double thickness = Thickness(wall);
-            switch (wall.Get("Alignment", VaDbCurtainWall.Alignment.kCenter))
-            {
-                case VaDbCurtainWall.Alignment.kLeft:
-                    left = 0;
-                    break;
-                case VaDbCurtainWall.Alignment.kRight:
-                    left = thickness;
-                    break;
-                default:
-                    left = thickness / 2;
-                    break;
-            }
-            left += wall.Get("AlignmentOffset", 0.0);
-            right = left - thickness;
+            Shapes.Faces((int)wall.Get("Alignment", VaDbCurtainWall.Alignment.kCenter), Thickness(wall), wall.Get("AlignmentOffset", 0.0), out left, out right);
         }
 
         // --- grid assemblies ---
@@ -141,16 +127,9 @@ namespace Tibo
         [ShapeOf("VaDbCurtainWall")]
         static List<GeometryBase> Shape(DbObject wall)
         {
-            var solids = new List<GeometryBase>();
-            Curve path = wall.Get<Curve>("PathCurve");
-            if (path == null)
-                return solids;
             double left, right;
             Faces(wall, out left, out right);
-            Brep solid = Shapes.SweepPath(path, left, right, wall.Get("Elevation", 0.0), Height(wall));
-            if (solid != null)
-                solids.Add(solid);
-            return solids;
+            return Shapes.SweptPath(wall, left, right, Height(wall));
         }
 
         [PropertyOf("VaDbCurtainWall")]

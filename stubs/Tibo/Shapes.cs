@@ -189,6 +189,28 @@ namespace Tibo
             return normal;
         }
 
+        /// <summary>How far the faces of an object as thick as given lie to the left of its path
+        /// (looking along it): the path is its left face (alignment 0), its axis or its right face
+        /// (2), moved to the left by the offset.</summary>
+        public static void Faces(int alignment, double thickness, double offset, out double left, out double right)
+        {
+            left = alignment == 0 ? 0 : alignment == 2 ? thickness : thickness / 2;
+            left += offset;
+            right = left - thickness;
+        }
+
+        /// <summary>The object's path ("PathCurve") swept between two offsets (distances to its
+        /// left), from its elevation up by the height: one solid, or none.</summary>
+        public static List<GeometryBase> SweptPath(DbObject obj, double left, double right, double height)
+        {
+            var solids = new List<GeometryBase>();
+            Curve path = obj.Get<Curve>("PathCurve");
+            Brep solid = path == null ? null : SweepPath(path, left, right, obj.Get("Elevation", 0.0), height);
+            if (solid != null)
+                solids.Add(solid);
+            return solids;
+        }
+
         /// <summary>The solid between two offsets of a path (distances to its left), from the path's
         /// height plus the elevation, up by the height; a closed path gives two halves.</summary>
         public static Brep SweepPath(Curve path, double left, double right, double elevation, double height)

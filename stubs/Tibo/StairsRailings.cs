@@ -91,20 +91,7 @@ namespace Tibo
         /// path is its left side, its axis or its right side.</summary>
         public static void Sides(DbObject stair, out double left, out double right)
         {
-            double width = Width(stair);
-            switch (stair.Get("Alignment", VaDbStair.Alignment.kCenter))
-            {
-                case VaDbStair.Alignment.kLeft:
-                    left = 0;
-                    break;
-                case VaDbStair.Alignment.kRight:
-                    left = width;
-                    break;
-                default:
-                    left = width / 2;
-                    break;
-            }
-            right = left - width;
+            Shapes.Faces((int)stair.Get("Alignment", VaDbStair.Alignment.kCenter), Width(stair), 0, out left, out right);
         }
 
         [ShapeOf("VaDbStair")]

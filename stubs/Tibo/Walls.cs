@@ -65,21 +65,7 @@ namespace Tibo
         /// is the wall's left face, its axis or its right face, moved by the alignment offset.</summary>
         public static void Faces(DbObject wall, out double left, out double right)
         {
-            double thickness = Thickness(wall);
-            switch (wall.Get("Alignment", VaDbWall.Alignment.kCenter))
-            {
-                case VaDbWall.Alignment.kLeft:
-                    left = 0;
-                    break;
-                case VaDbWall.Alignment.kRight:
-                    left = thickness;
-                    break;
-                default:
-                    left = thickness / 2;
-                    break;
-            }
-            left += wall.Get("AlignmentOffset", 0.0);
-            right = left - thickness;
+            Shapes.Faces((int)wall.Get("Alignment", VaDbWall.Alignment.kCenter), Thickness(wall), wall.Get("AlignmentOffset", 0.0), out left, out right);
         }
 
         [ShapeOf("VaDbWall")]
@@ -93,15 +79,9 @@ namespace Tibo
                     solids.Add(brep.DuplicateBrep());
                 return solids;
             }
-            Curve path = wall.Get<Curve>("PathCurve");
-            if (path == null)
-                return solids;
             double left, right;
             Faces(wall, out left, out right);
-            Brep solid = Shapes.SweepPath(path, left, right, wall.Get("Elevation", 0.0), Height(wall));
-            if (solid != null)
-                solids.Add(solid);
-            return solids;
+            return Shapes.SweptPath(wall, left, right, Height(wall));
         }
 
         [PropertyOf("VaDbWall")]
