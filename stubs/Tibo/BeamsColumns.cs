@@ -289,12 +289,8 @@ namespace Tibo
         /// <summary>The column's own height when it has one, else its style's, else the default.</summary>
         public static double Height(DbObject column)
         {
-            double height = column.Get("Height", 0.0);
-            if (height > 0)
-                return height;
             DbObject style = column.Referenced("Style");
-            height = style == null ? 0.0 : style.Get("Height", 0.0);
-            return height > 0 ? height : DefaultColumnHeight;
+            return column.Positive("Height", style == null ? DefaultColumnHeight : style.Positive("Height", DefaultColumnHeight));
         }
 
         [ShapeOf("VaDbColumn")]

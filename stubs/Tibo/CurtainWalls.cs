@@ -25,8 +25,7 @@ namespace Tibo
         /// <summary>The curtain wall's own height when it has one, else the default.</summary>
         public static double Height(DbObject wall)
         {
-            double height = wall.Get("Height", 0.0);
-            return height > 0 ? height : DefaultHeight;
+            return wall.Positive("Height", DefaultHeight);
         }
 
         /// <summary>The width (along X) and depth (along Y) of a profile's outline; the default

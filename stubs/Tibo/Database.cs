@@ -122,6 +122,13 @@ namespace Tibo
 
         public bool Has(string key) { return m_values.ContainsKey(key); }
 
+        /// <summary>The number stored under the key when it is above zero, else the fallback.</summary>
+        public double Positive(string key, double fallback)
+        {
+            double value = Get(key, 0.0);
+            return value > 0 ? value : fallback;
+        }
+
         /// <summary>The live object whose id is stored under the key (a style, a host, ...); null
         /// when there is none or it is erased.</summary>
         public DbObject Referenced(string key)

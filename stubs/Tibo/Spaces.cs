@@ -13,8 +13,7 @@ namespace Tibo
 
         public static double Height(DbObject space)
         {
-            double height = space.Get("Height", 0.0);
-            return height > 0 ? height : DefaultHeight;
+            return space.Positive("Height", DefaultHeight);
         }
 
         /// <summary>The boundary curves of a base: the curve itself, or the surface's outer edges.</summary>

@@ -46,15 +46,9 @@ namespace Tibo
             return ErrorStatus.eOk;
         }
 
-        static double Own(DbObject stair, string key, double fallback)
-        {
-            double value = stair.Get(key, 0.0);
-            return value > 0 ? value : fallback;
-        }
+        public static double Height(DbObject stair) { return stair.Positive("Height", DefaultHeight); }
 
-        public static double Height(DbObject stair) { return Own(stair, "Height", DefaultHeight); }
-
-        public static double Width(DbObject stair) { return Own(stair, "Width", DefaultWidth); }
+        public static double Width(DbObject stair) { return stair.Positive("Width", DefaultWidth); }
 
         public static int StepCount(DbObject stair)
         {
@@ -66,7 +60,7 @@ namespace Tibo
         public static double Tread(DbObject stair)
         {
             Curve path = stair.Get<Curve>("PathCurve");
-            return Own(stair, "Tread", path == null ? 0.0 : Shapes.Polyline(path).Length / StepCount(stair));
+            return stair.Positive("Tread", path == null ? 0.0 : Shapes.Polyline(path).Length / StepCount(stair));
         }
 
         public static double Riser(DbObject stair) { return Height(stair) / StepCount(stair); }
@@ -84,7 +78,7 @@ namespace Tibo
                         thickness = child.Get("Thickness", 0.0);
                         break;
                     }
-            return Own(stair, end ? "EndSlabThickness" : "StartSlabThickness", thickness > 0 ? thickness : DefaultSlabThickness);
+            return stair.Positive(end ? "EndSlabThickness" : "StartSlabThickness", thickness > 0 ? thickness : DefaultSlabThickness);
         }
 
         /// <summary>How far the stair's sides lie to the left of its path (looking along it): the
@@ -198,8 +192,7 @@ namespace Tibo
 
         public static double Height(DbObject railing)
         {
-            double height = railing.Get("Height", 0.0);
-            return height > 0 ? height : DefaultHeight;
+            return railing.Positive("Height", DefaultHeight);
         }
 
         /// <summary>The rails, posts and balusters of a style, in order; the default style's when

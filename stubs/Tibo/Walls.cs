@@ -53,12 +53,8 @@ namespace Tibo
         /// <summary>The wall's own height when it has one, else its style's, else the default.</summary>
         public static double Height(DbObject wall)
         {
-            double height = wall.Get("Height", 0.0);
-            if (height > 0)
-                return height;
             DbObject style = wall.Referenced("Style");
-            height = style == null ? 0.0 : style.Get("Height", 0.0);
-            return height > 0 ? height : DefaultHeight;
+            return wall.Positive("Height", style == null ? DefaultHeight : style.Positive("Height", DefaultHeight));
         }
 
         /// <summary>How far the wall's faces lie to the left of its path (looking along it): the path
