@@ -182,7 +182,8 @@ namespace Tibo
             return offset;
         }
 
-        static Vector3d LeftNormal(Vector3d direction)
+        /// <summary>The unit vector square to the direction in plan, to its left.</summary>
+        public static Vector3d LeftNormal(Vector3d direction)
         {
             var normal = new Vector3d(-direction.Y, direction.X, 0);
             normal.Unitize();

@@ -288,13 +288,6 @@ namespace Tibo
             return placed;
         }
 
-        static Vector3d Across(Vector3d direction)
-        {
-            var across = new Vector3d(-direction.Y, direction.X, 0);
-            across.Unitize();
-            return across;
-        }
-
         /// <summary>How far the part's axis lies to the left of the railing's path: the railing's
         /// axis (its exterior side is its left) moved by the part's alignment and offset in the
         /// railing's width, the width of its widest part.</summary>
@@ -391,7 +384,7 @@ namespace Tibo
                     for (int i = 1; i < rail.Count; i++)
                     {
                         Vector3d direction = rail[i] - rail[i - 1];
-                        Vector3d across = Across(direction);
+                        Vector3d across = Shapes.LeftNormal(direction);
                         if (!direction.Unitize() || !across.IsValid || across.IsZero)
                             continue;
                         Vector3d up = Vector3d.CrossProduct(direction, across);
@@ -421,7 +414,7 @@ namespace Tibo
                         Polyline at = Along(line, station, station + 1e-6 * Math.Max(1.0, length));
                         Vector3d direction = at[at.Count - 1] - at[0];
                         direction.Z = 0;
-                        Vector3d across = Across(direction);
+                        Vector3d across = Shapes.LeftNormal(direction);
                         if (!direction.Unitize() || top <= bottom)
                             continue;
                         AddSolid(solids, Place(outline, new Plane(at[0] + Vector3d.ZAxis * bottom, across, direction)), Vector3d.ZAxis * (top - bottom));
