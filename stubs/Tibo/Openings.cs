@@ -107,14 +107,21 @@ namespace Tibo
         /// profile's, else its style's, else a default rectangle of its class.</summary>
         public static Curve Outline(DbObject opening)
         {
+            bool door = opening.IsA("VaDbDoor");
+            return Outline(opening, door ? DefaultDoorWidth : DefaultOpeningWidth, door ? DefaultDoorHeight : DefaultOpeningHeight);
+        }
+
+        /// <summary>The outline of an opening (a door, a window, ...) in the world XY plane, centred
+        /// on the origin: its own profile's, else its style's, else a rectangle of the width and
+        /// height.</summary>
+        public static Curve Outline(DbObject opening, double width, double height)
+        {
             Curve outline = ProfileOutline(opening.Get("Profile", TbDbObjectId.Null));
             DbObject style = opening.Referenced("Style");
             if (outline == null && style != null)
                 outline = ProfileOutline(style.Get("Profile", TbDbObjectId.Null));
             if (outline != null)
                 return outline.DuplicateCurve();
-            bool door = opening.IsA("VaDbDoor");
-            double width = door ? DefaultDoorWidth : DefaultOpeningWidth, height = door ? DefaultDoorHeight : DefaultOpeningHeight;
             return new Rectangle3d(Plane.WorldXY, new Interval(-width / 2, width / 2), new Interval(-height / 2, height / 2)).ToNurbsCurve();
         }
 
@@ -165,18 +172,12 @@ namespace Tibo
             return 0.0;
         }
 
-        /// <summary>The outline placed in the opening's plane: its horizontal alignment puts the
-        /// insertion point at its left edge, middle or right edge, its vertical alignment puts its
-        /// bottom or its top at the elevation above the point; it faces the plane's Y axis and lies
-        /// at the given depth along it.</summary>
-        public static Curve PlacedOutline(DbObject opening, double depth)
+        /// <summary>How far an outline in the world XY plane with this box moves to stand on the
+        /// opening's (a door's, a window's, ...) insertion point: its horizontal alignment puts the
+        /// point at its left edge, middle or right edge, its vertical alignment puts its bottom or
+        /// its top at the elevation above the point.</summary>
+        public static void Align(DbObject opening, BoundingBox box, out double dx, out double dy)
         {
-            Plane plane = opening.Get("Plane", Plane.Unset);
-            if (!plane.IsValid)
-                return null;
-            Curve outline = Outline(opening);
-            BoundingBox box = outline.GetBoundingBox(true);
-            double dx;
             switch (opening.Get("HorizontalAlignment", VaDbOpening.HorizontalAlignment.kCenter))
             {
                 case VaDbOpening.HorizontalAlignment.kLeft:
@@ -190,7 +191,19 @@ namespace Tibo
                     break;
             }
             double elevation = opening.Get("Elevation", 0.0);
-            double dy = opening.Get("VerticalAlignment", VaDbOpening.VerticalAlignment.kBottom) == VaDbOpening.VerticalAlignment.kTop ? elevation - box.Max.Y : elevation - box.Min.Y;
+            dy = opening.Get("VerticalAlignment", VaDbOpening.VerticalAlignment.kBottom) == VaDbOpening.VerticalAlignment.kTop ? elevation - box.Max.Y : elevation - box.Min.Y;
+        }
+
+        /// <summary>The outline placed in the opening's plane by its alignments (Align); it faces the
+        /// plane's Y axis and lies at the given depth along it.</summary>
+        public static Curve PlacedOutline(DbObject opening, double depth)
+        {
+            Plane plane = opening.Get("Plane", Plane.Unset);
+            if (!plane.IsValid)
+                return null;
+            Curve outline = Outline(opening);
+            double dx, dy;
+            Align(opening, outline.GetBoundingBox(true), out dx, out dy);
             var face = new Plane(plane.Origin + plane.YAxis * depth, plane.XAxis, plane.ZAxis);
             outline.Transform(Transform.Translation(dx, dy, 0));
             outline.Transform(Transform.PlaneToPlane(Plane.WorldXY, face));

@@ -61,29 +61,11 @@ namespace Tibo
             return new Plane(origin, along, Vector3d.ZAxis);
         }
 
-        /// <summary>The outline of the profile the window takes: its own, else its style's; null
-        /// for the default one.</summary>
-        static Curve ProfileOutline(DbObject window)
-        {
-            foreach (DbObject owner in new[] { window, window.Referenced("Style") })
-            {
-                DbObject profile = owner == null ? null : DbObject.From(owner.Get("Profile", TbDbObjectId.Null));
-                Curve outline = profile == null || profile.Erased ? null : profile.Get<Curve>("Outline");
-                if (outline != null)
-                    return outline;
-            }
-            return null;
-        }
-
         /// <summary>The window's outline in the world XY plane: its profile's (centred on the
         /// origin), else the default rectangle.</summary>
         public static Curve Outline(DbObject window)
         {
-            Curve outline = ProfileOutline(window);
-            if (outline != null)
-                return outline.DuplicateCurve();
-            var rectangle = new Rectangle3d(Rhino.Geometry.Plane.WorldXY, new Interval(-DefaultWidth / 2, DefaultWidth / 2), new Interval(-DefaultHeight / 2, DefaultHeight / 2));
-            return rectangle.ToNurbsCurve();
+            return Openings.Outline(window, DefaultWidth, DefaultHeight);
         }
 
         /// <summary>The thickness of the host, or zero when it has none.</summary>
@@ -138,22 +120,8 @@ namespace Tibo
             var solids = new List<GeometryBase>();
             Plane plane = Plane(window);
             Curve outline = Outline(window);
-            BoundingBox box = outline.GetBoundingBox(true);
             double x, y;
-            switch (window.Get("HorizontalAlignment", VaDbOpening.HorizontalAlignment.kCenter))
-            {
-                case VaDbOpening.HorizontalAlignment.kLeft:
-                    x = -box.Min.X;
-                    break;
-                case VaDbOpening.HorizontalAlignment.kRight:
-                    x = -box.Max.X;
-                    break;
-                default:
-                    x = -(box.Min.X + box.Max.X) / 2;
-                    break;
-            }
-            y = window.Get("VerticalAlignment", VaDbOpening.VerticalAlignment.kBottom) == VaDbOpening.VerticalAlignment.kTop ? -box.Max.Y : -box.Min.Y;
-            y += window.Get("Elevation", 0.0);
+            Openings.Align(window, outline.GetBoundingBox(true), out x, out y);
             double depth = Depth(window);
             double interior, exterior, z;
             Faces(window, depth, out interior, out exterior);
