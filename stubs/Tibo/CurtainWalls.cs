@@ -62,19 +62,13 @@ namespace Tibo
         public static double Thickness(DbObject wall)
         {
             double thickness = 0;
-            DbObject style = wall.Referenced("Style");
-            if (style != null)
+            foreach (DbObject child in DbObject.SubObjects(wall.Referenced("Style"), "VaDbCurtainWallFrame", "VaDbCurtainWallMullion"))
             {
-                foreach (DbObject child in style.Children)
+                foreach (string key in new[] { "VerticalProfile", "HorizontalProfile" })
                 {
-                    if (child.Erased || !(child.IsA("VaDbCurtainWallFrame") || child.IsA("VaDbCurtainWallMullion")))
-                        continue;
-                    foreach (string key in new[] { "VerticalProfile", "HorizontalProfile" })
-                    {
-                        double width, depth;
-                        ProfileSize(child.Get(key, TbDbObjectId.Null), out width, out depth);
-                        thickness = Math.Max(thickness, depth);
-                    }
+                    double width, depth;
+                    ProfileSize(child.Get(key, TbDbObjectId.Null), out width, out depth);
+                    thickness = Math.Max(thickness, depth);
                 }
             }
             return thickness > 0 ? thickness : DefaultThickness;

@@ -145,6 +145,18 @@ namespace Tibo
             return this;
         }
 
+        /// <summary>The live sub-objects of the owner (none for a null owner) that are of one of the
+        /// classes, in order.</summary>
+        public static List<DbObject> SubObjects(DbObject owner, params string[] classNames)
+        {
+            var found = new List<DbObject>();
+            if (owner != null)
+                foreach (DbObject child in owner.m_children)
+                    if (!child.Erased && Array.Exists(classNames, child.IsA))
+                        found.Add(child);
+            return found;
+        }
+
         /// <summary>Makes this object a sub-object of the owner (and no longer of its former owner).</summary>
         public void SetOwner(DbObject owner)
         {

@@ -164,11 +164,8 @@ namespace Tibo
         /// when the frame's depth follows the host (-1).</summary>
         public static double FrameDepth(DbObject opening)
         {
-            DbObject style = opening.Referenced("Style");
-            if (style != null)
-                foreach (DbObject child in style.Children)
-                    if (!child.Erased && (child.IsA("VaDbDoorFrame") || child.IsA("VaDbOpeningFrame") || child.IsA("VaDbWindowFrame")))
-                        return Math.Max(child.Get("Depth", 0.0), 0.0);
+            foreach (DbObject frame in DbObject.SubObjects(opening.Referenced("Style"), "VaDbDoorFrame", "VaDbOpeningFrame", "VaDbWindowFrame"))
+                return Math.Max(frame.Get("Depth", 0.0), 0.0);
             return 0.0;
         }
 

@@ -76,10 +76,7 @@ namespace Tibo
         /// spans from its elevation to the next one's, the last up to any height.</summary>
         public static List<DbObject> LevelsAt(DbObject owner, double elevation)
         {
-            var levels = new List<DbObject>();
-            foreach (DbObject child in owner.Children)
-                if (!child.Erased && child.IsA("VaDbLevel"))
-                    levels.Add(child);
+            List<DbObject> levels = DbObject.SubObjects(owner, "VaDbLevel");
             levels.Sort((a, b) => a.Get("Elevation", 0.0).CompareTo(b.Get("Elevation", 0.0)));
             var found = new List<DbObject>();
             for (int i = 0; i < levels.Count; i++)

@@ -70,14 +70,11 @@ namespace Tibo
         public static double SlabThickness(DbObject stair, bool end)
         {
             double thickness = 0;
-            DbObject style = stair.Referenced("Style");
-            if (style != null)
-                foreach (DbObject child in style.Children)
-                    if (!child.Erased && child.IsA("VaDbStairSlab"))
-                    {
-                        thickness = child.Get("Thickness", 0.0);
-                        break;
-                    }
+            foreach (DbObject slab in DbObject.SubObjects(stair.Referenced("Style"), "VaDbStairSlab"))
+            {
+                thickness = slab.Get("Thickness", 0.0);
+                break;
+            }
             return stair.Positive(end ? "EndSlabThickness" : "StartSlabThickness", thickness > 0 ? thickness : DefaultSlabThickness);
         }
 
@@ -201,11 +198,7 @@ namespace Tibo
         {
             if (style == null)
                 return DefaultParts();
-            var parts = new List<DbObject>();
-            foreach (DbObject child in style.Children)
-                if (!child.Erased && (child.IsA("VaDbRailingRail") || child.IsA("VaDbRailingPost") || child.IsA("VaDbRailingBaluster")))
-                    parts.Add(child);
-            return parts;
+            return DbObject.SubObjects(style, "VaDbRailingRail", "VaDbRailingPost", "VaDbRailingBaluster");
         }
 
         /// <summary>The default style's parts, objects of no database: a rail 0.05 round (a polygon

@@ -16,12 +16,7 @@ namespace Tibo
         /// <summary>The layers of a style, in order.</summary>
         public static List<DbObject> Layers(DbObject style)
         {
-            var layers = new List<DbObject>();
-            if (style != null)
-                foreach (DbObject child in style.Children)
-                    if (!child.Erased && child.IsA("VaDbWallComponent"))
-                        layers.Add(child);
-            return layers;
+            return DbObject.SubObjects(style, "VaDbWallComponent");
         }
 
         /// <summary>The wall's value of a layer property: its own override, else its style's layer's;

@@ -79,16 +79,13 @@ namespace Tibo
         /// depth adjusts to the wall, or none) its host's thickness, else the default.</summary>
         public static double Depth(DbObject window)
         {
-            DbObject style = window.Referenced("Style");
-            if (style != null)
-                foreach (DbObject child in style.Children)
-                    if (!child.Erased && child.IsA("VaDbWindowFrame"))
-                    {
-                        double depth = child.Get("Depth", -1.0);
-                        if (depth > 0)
-                            return depth;
-                        break;
-                    }
+            foreach (DbObject frame in DbObject.SubObjects(window.Referenced("Style"), "VaDbWindowFrame"))
+            {
+                double depth = frame.Get("Depth", -1.0);
+                if (depth > 0)
+                    return depth;
+                break;
+            }
             double thickness = HostThickness(window.Referenced("Host"));
             return thickness > 0 ? thickness : DefaultDepth;
         }
