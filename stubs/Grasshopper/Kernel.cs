@@ -464,18 +464,13 @@ namespace Grasshopper.Kernel
                 case bool b: return new GH_Boolean(b);
                 case string s: return new GH_String(s);
                 case Guid g: return new GH_Guid(g);
-                case Rhino.Geometry.Point3d p: return new GH_Point(p);
                 case Rhino.Geometry.Vector3d v: return new GH_Vector(v);
                 case Rhino.Geometry.Plane pl: return new GH_Plane(pl);
-                case Rhino.Geometry.Line ln: return new GH_Line(ln);
-                case Rhino.Geometry.Circle c: return new GH_Circle(c);
-                case Rhino.Geometry.Arc a: return new GH_Arc(a);
-                case Rhino.Geometry.Box bx: return new GH_Box(bx);
-                case Rhino.Geometry.Rectangle3d r: return new GH_Rectangle(r);
                 case System.Drawing.Color col: return new GH_Colour(col);
                 case Rhino.Geometry.GeometryBase g: return ToGeometricGoo(g);
             }
-            return new GH_ObjectWrapper(data);
+            // Points, lines, circles, arcs, boxes and rectangles take the goo of their geometry.
+            return (IGH_Goo)ToGeometricGoo(data) ?? new GH_ObjectWrapper(data);
         }
 
         public static IGH_GeometricGoo ToGeometricGoo(object data)
