@@ -14,11 +14,9 @@ namespace Tests
     /// <summary>The beam and column components, wired as in a definition.</summary>
     public class BeamColumnTests
     {
-        /// <summary>A rectangular profile made by the Rectangular Profile component: its outline
-        /// in the world XY plane, centred on the origin.</summary>
         static VA_Profile Profile(double width, double depth)
         {
-            return Solve.Single<VA_Profile>(Solve.Component(new GhVaProfileRectangular(), width + "x" + depth, width, depth), 0);
+            return Solve.Profile(width + "x" + depth, width, depth);
         }
 
         static VA_ProfileParam Profiles(params VA_Profile[] profiles)

@@ -33,13 +33,6 @@ namespace Tests
             return Solve.Single<GhVaCurtainWallFrame>(Solve.Component(new GhVaCurtainWallFrameCreate(), "Frame", Profile(0.05, depth), 0.0, Profile(0.05, depth), 0.0), 0);
         }
 
-        static GhVaComponentParam<GhVaComponent> Components(params GhVaComponent[] components)
-        {
-            var param = new GhVaComponentParam<GhVaComponent>();
-            param.SetPersistentData(components);
-            return param;
-        }
-
         static GhVaCurtainWallCellParam Cells(params GhVaCurtainWallCell[] cells)
         {
             var param = new GhVaCurtainWallCellParam();
@@ -49,7 +42,7 @@ namespace Tests
 
         static GhVaCurtainWallStyle Style(string name, params GhVaComponent[] components)
         {
-            return Solve.Single<GhVaCurtainWallStyle>(Solve.Component(new GhVaCurtainWallStyleCreate(), name, Components(components), 0, 2), 0);
+            return Solve.Single<GhVaCurtainWallStyle>(Solve.Component(new GhVaCurtainWallStyleCreate(), name, Solve.Components(components), 0, 2), 0);
         }
 
         static GhVaCurtainWall CurtainWall(Curve path, GhVaCurtainWallOption options)
@@ -276,7 +269,7 @@ namespace Tests
             GhVaCurtainWallMullion mullion = Solve.Single<GhVaCurtainWallMullion>(Solve.Component(new GhVaCurtainWallMullionCreate(), "Mullion"), 0);
             GhVaCurtainWallSupport support = Solve.Single<GhVaCurtainWallSupport>(Solve.Component(new GhVaCurtainWallSupportCreate(), "Support", 0, Profile(0.1, 0.1)), 0);
             GhVaWallComponent layer = Solve.Single<GhVaWallComponent>(Solve.Component(new GhVaWallComponentCreate(), "Layer", 0.1), 0);
-            var style = Solve.Component(new GhVaCurtainWallStyleCreate(), "Glazing", Components(Frame(0.2), mullion, grid, support, layer), 0, 2);
+            var style = Solve.Component(new GhVaCurtainWallStyleCreate(), "Glazing", Solve.Components(Frame(0.2), mullion, grid, support, layer), 0, 2);
             var parts = Solve.Component(new GhVaCurtainWallStyleDecompose(), style.Params.Output[0]);
 
             Assert.Equal(first.Id, Solve.Single<GhVaCurtainWallStyle>(style, 0).Id);

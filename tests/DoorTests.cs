@@ -15,24 +15,12 @@ namespace Tests
     /// <summary>The door components, wired as in a definition.</summary>
     public class DoorTests
     {
-        static T Made<T>(GH_Component component, params object[] inputs)
-        {
-            return Solve.Single<T>(Solve.Component(component, inputs), 0);
-        }
-
-        static GhVaComponentParam<GhVaComponent> Components(params GhVaComponent[] components)
-        {
-            var param = new GhVaComponentParam<GhVaComponent>();
-            param.SetPersistentData(components.ToList());
-            return param;
-        }
-
         [Fact]
         public void FrameIsReadBackAsMadeAndItsDepthFollowsTheWallByDefault()
         {
             var frame = Solve.Component(new GhVaDoorFrameCreate(), "Oak frame", 0.07, 0.12);
             var parts = Solve.Component(new GhVaDoorFrameDecompose(), frame.Params.Output[0]);
-            var byDefault = Solve.Component(new GhVaDoorFrameDecompose(), Made<GhVaDoorFrame>(new GhVaDoorFrameCreate(), null, 0.05));
+            var byDefault = Solve.Component(new GhVaDoorFrameDecompose(), Solve.Made<GhVaDoorFrame>(new GhVaDoorFrameCreate(), null, 0.05));
 
             Assert.Equal(("Oak frame", 0.07, 0.12), (Solve.Single<string>(parts, 0), Solve.Single<double>(parts, 1), Solve.Single<double>(parts, 2)));
             Assert.Equal(("Frame", -1.0), (Solve.Single<string>(byDefault, 0), Solve.Single<double>(byDefault, 2)));
@@ -73,7 +61,7 @@ namespace Tests
         [Fact]
         public void HandleDefaultsToALeverInTheMiddleOfTheEdge()
         {
-            var parts = Solve.Component(new GhVaDoorLeafHandleDecompose(), Made<GhVaDoorLeafHandle>(new GhVaDoorLeafHandleCreate()));
+            var parts = Solve.Component(new GhVaDoorLeafHandleDecompose(), Solve.Made<GhVaDoorLeafHandle>(new GhVaDoorLeafHandleCreate()));
 
             Assert.Equal("Handle", Solve.Single<string>(parts, 0));
             Assert.Equal(new[] { 0, 0, 0, 1 }, Enumerable.Range(1, 4).Select(i => Solve.Single<int>(parts, i)));
@@ -92,10 +80,10 @@ namespace Tests
         [Fact]
         public void LeafIsReadBackWithCopiesOfItsGlassAndHandleOnly()
         {
-            var glass = Made<GhVaDoorLeafGlass>(new GhVaDoorLeafGlassCreate(), "Pane", 0.04, 0.0, 0, 0, 0.05);
-            var handle = Made<GhVaDoorLeafHandle>(new GhVaDoorLeafHandleCreate());
-            var stop = Made<GhVaDoorStop>(new GhVaDoorStopCreate(), "Stop", 0.01, 0.02);
-            var leaf = Solve.Component(new GhVaDoorLeafCreate(), "Glazed", Components(glass, handle, stop), 60.0, 0.045, true, false);
+            var glass = Solve.Made<GhVaDoorLeafGlass>(new GhVaDoorLeafGlassCreate(), "Pane", 0.04, 0.0, 0, 0, 0.05);
+            var handle = Solve.Made<GhVaDoorLeafHandle>(new GhVaDoorLeafHandleCreate());
+            var stop = Solve.Made<GhVaDoorStop>(new GhVaDoorStopCreate(), "Stop", 0.01, 0.02);
+            var leaf = Solve.Component(new GhVaDoorLeafCreate(), "Glazed", Solve.Components(glass, handle, stop), 60.0, 0.045, true, false);
             var parts = Solve.Component(new GhVaDoorLeafDecompose(), leaf.Params.Output[0]);
 
             Assert.Equal("Glazed", Solve.Single<string>(parts, 0));
@@ -110,7 +98,7 @@ namespace Tests
         [Fact]
         public void LeafNeedsNoComponents()
         {
-            var parts = Solve.Component(new GhVaDoorLeafDecompose(), Made<GhVaDoorLeaf>(new GhVaDoorLeafCreate(), null, null, null, 0.04));
+            var parts = Solve.Component(new GhVaDoorLeafDecompose(), Solve.Made<GhVaDoorLeaf>(new GhVaDoorLeafCreate(), null, null, null, 0.04));
 
             Assert.Equal(("Leaf", 100.0, 0.04), (Solve.Single<string>(parts, 0), Solve.Single<double>(parts, 2), Solve.Single<double>(parts, 3)));
             Assert.Empty(Solve.Output(parts, 1));
@@ -119,19 +107,19 @@ namespace Tests
         [Fact]
         public void StyleIsReadBackAsMadeAndReplacesOneOfTheSameName()
         {
-            var frame = Made<GhVaDoorFrame>(new GhVaDoorFrameCreate(), "Frame", 0.05, 0.1);
-            var stop = Made<GhVaDoorStop>(new GhVaDoorStopCreate(), "Stop", 0.01, 0.02);
-            var leaf = Made<GhVaDoorLeaf>(new GhVaDoorLeafCreate(), "Leaf", null, 100.0, 0.04);
-            var handle = Made<GhVaDoorLeafHandle>(new GhVaDoorLeafHandleCreate());
-            VA_Profile profile = OpeningTests.Profile("Door 80x200", 0.8, 2.0);
-            VA_Profile size = OpeningTests.Profile("Door 90x210", 0.9, 2.1);
+            var frame = Solve.Made<GhVaDoorFrame>(new GhVaDoorFrameCreate(), "Frame", 0.05, 0.1);
+            var stop = Solve.Made<GhVaDoorStop>(new GhVaDoorStopCreate(), "Stop", 0.01, 0.02);
+            var leaf = Solve.Made<GhVaDoorLeaf>(new GhVaDoorLeafCreate(), "Leaf", null, 100.0, 0.04);
+            var handle = Solve.Made<GhVaDoorLeafHandle>(new GhVaDoorLeafHandleCreate());
+            VA_Profile profile = Solve.Profile("Door 80x200", 0.8, 2.0);
+            VA_Profile size = Solve.Profile("Door 90x210", 0.9, 2.1);
             var sizes = new VA_ProfileParam();
             sizes.SetPersistentData(profile, size);
             var hostTypes = new Param_Integer();
             hostTypes.SetPersistentData(0, 1);
 
-            GhVaDoorStyle first = Made<GhVaDoorStyle>(new GhVaDoorStyleCreate(), "Entrance", Components(frame), null, profile);
-            GhVaDoorStyle style = Made<GhVaDoorStyle>(new GhVaDoorStyleCreate(), "Entrance", Components(frame, stop, leaf, handle), 1, profile, sizes, null, null, hostTypes, 2);
+            GhVaDoorStyle first = Solve.Made<GhVaDoorStyle>(new GhVaDoorStyleCreate(), "Entrance", Solve.Components(frame), null, profile);
+            GhVaDoorStyle style = Solve.Made<GhVaDoorStyle>(new GhVaDoorStyleCreate(), "Entrance", Solve.Components(frame, stop, leaf, handle), 1, profile, sizes, null, null, hostTypes, 2);
             Assert.Equal(first.Id, style.Id);
 
             var parts = Solve.Component(new GhVaDoorStyleDecompose(), style);
@@ -149,7 +137,7 @@ namespace Tests
         [Fact]
         public void StyleNeedsAProfile()
         {
-            var style = Solve.Component(new GhVaDoorStyleCreate(), "No profile", Components(Made<GhVaDoorStop>(new GhVaDoorStopCreate(), "Stop", 0.01, 0.02)));
+            var style = Solve.Component(new GhVaDoorStyleCreate(), "No profile", Solve.Components(Solve.Made<GhVaDoorStop>(new GhVaDoorStopCreate(), "Stop", 0.01, 0.02)));
             Assert.Equal("Input parameter P failed to collect data", Assert.Single(Solve.Warnings(style)));
             Assert.Empty(Solve.Output(style, 0));
         }
@@ -157,9 +145,9 @@ namespace Tests
         [Fact]
         public void OptionsAreReadBackAsMade()
         {
-            var stop = Made<GhVaDoorStop>(new GhVaDoorStopCreate(), "Stop", 0.01, 0.02);
-            GhVaDoorStyle style = Made<GhVaDoorStyle>(new GhVaDoorStyleCreate(), "Options test", Components(stop), null, OpeningTests.Profile("P", 1, 2));
-            VA_Profile profile = OpeningTests.Profile("Door 70x200", 0.7, 2.0);
+            var stop = Solve.Made<GhVaDoorStop>(new GhVaDoorStopCreate(), "Stop", 0.01, 0.02);
+            GhVaDoorStyle style = Solve.Made<GhVaDoorStyle>(new GhVaDoorStyleCreate(), "Options test", Solve.Components(stop), null, Solve.Profile("P", 1, 2));
+            VA_Profile profile = Solve.Profile("Door 70x200", 0.7, 2.0);
             var options = Solve.Component(new GhVaDoorOptionCreate(), style, profile, 1, 2, 0, 0.05, 1, 0.3, 0.8, 0.12);
             var parts = Solve.Component(new GhVaDoorOptionComponents(), options.Params.Output[0]);
 
@@ -173,7 +161,7 @@ namespace Tests
         [Fact]
         public void OptionsDefaultToTheDefaultStyleCentredAndClosed()
         {
-            var parts = Solve.Component(new GhVaDoorOptionComponents(), Made<GhVaDoorOption>(new GhVaDoorOptionCreate()));
+            var parts = Solve.Component(new GhVaDoorOptionComponents(), Solve.Made<GhVaDoorOption>(new GhVaDoorOptionCreate()));
 
             Assert.True(Solve.Single<GhVaDoorStyle>(parts, 0).Id.IsNull);
             Assert.True(Solve.Single<VA_Profile>(parts, 1).Id.IsNull);
@@ -209,7 +197,7 @@ namespace Tests
         [Fact]
         public void DoorIsInsertedInItsWallAtThePointAndReadBack()
         {
-            GhVaWall wall = Made<GhVaWall>(new GhVaWallCreate(), new LineCurve(new Point3d(0, 0, 0), new Point3d(6, 0, 0)), new GhVaWallOption());
+            GhVaWall wall = Solve.Made<GhVaWall>(new GhVaWallCreate(), new LineCurve(new Point3d(0, 0, 0), new Point3d(6, 0, 0)), new GhVaWallOption());
             var options = Solve.Component(new GhVaDoorOptionCreate(), null, null, 0, 1, 1, 0.0, 1, 0.3, 0.6, 0.05);
             var door = Solve.Component(new GhVaDoorCreate(), wall, new Point3d(2, 0.5, 0), options.Params.Output[0]);
             var parts = Solve.Component(new GhVaDoorComponents(), door.Params.Output[0]);
@@ -227,11 +215,11 @@ namespace Tests
         [Fact]
         public void DoorTakesItsStylesProfileAndFrameDepth()
         {
-            GhVaWall wall = Made<GhVaWall>(new GhVaWallCreate(), new LineCurve(new Point3d(0, 0, 0), new Point3d(6, 0, 0)), new GhVaWallOption());
-            var frame = Made<GhVaDoorFrame>(new GhVaDoorFrameCreate(), "Frame", 0.05, 0.08);
-            GhVaDoorStyle style = Made<GhVaDoorStyle>(new GhVaDoorStyleCreate(), "Wide", Components(frame), null, OpeningTests.Profile("Door 120x240", 1.2, 2.4));
+            GhVaWall wall = Solve.Made<GhVaWall>(new GhVaWallCreate(), new LineCurve(new Point3d(0, 0, 0), new Point3d(6, 0, 0)), new GhVaWallOption());
+            var frame = Solve.Made<GhVaDoorFrame>(new GhVaDoorFrameCreate(), "Frame", 0.05, 0.08);
+            GhVaDoorStyle style = Solve.Made<GhVaDoorStyle>(new GhVaDoorStyleCreate(), "Wide", Solve.Components(frame), null, Solve.Profile("Door 120x240", 1.2, 2.4));
             var options = Solve.Component(new GhVaDoorOptionCreate_OBSOLETE(), style, null, 1, 0, 0, 0.0, 0, 0.0, 2.5, 0.5);
-            GhVaDoor door = Made<GhVaDoor>(new GhVaDoorCreate(), wall, new Point3d(2, -1, 0), options.Params.Output[0]);
+            GhVaDoor door = Solve.Made<GhVaDoor>(new GhVaDoorCreate(), wall, new Point3d(2, -1, 0), options.Params.Output[0]);
 
             Solve.AssertBox(new BoundingBox(2, 0.02, 0.1, 3.2, 0.1, 2.5), door.ClippingBox);
         }
@@ -255,7 +243,7 @@ namespace Tests
             var missing = Solve.Component(new GhVaDoorCreate());
             Assert.Contains("Input parameter P failed to collect data", Solve.Warnings(missing));
 
-            GhVaWall wall = Made<GhVaWall>(new GhVaWallCreate(), new LineCurve(Point3d.Origin, new Point3d(3, 0, 0)), new GhVaWallOption());
+            GhVaWall wall = Solve.Made<GhVaWall>(new GhVaWallCreate(), new LineCurve(Point3d.Origin, new Point3d(3, 0, 0)), new GhVaWallOption());
             wall.DbObject.Erased = true;
             var erased = Solve.Component(new GhVaDoorCreate(), wall, new Point3d(1, 0, 0));
             Assert.Empty(Solve.Output(erased, 0));

@@ -15,7 +15,7 @@ namespace Tests
         /// <summary>A wall of the default style (0.2 thick, 3 high) along X from 0 to 5.</summary>
         static GhVaWall Wall()
         {
-            return Solve.Single<GhVaWall>(Solve.Component(new GhVaWallCreate(), new LineCurve(new Point3d(0, 0, 0), new Point3d(5, 0, 0)), new GhVaWallOption()), 0);
+            return Solve.Wall(new LineCurve(new Point3d(0, 0, 0), new Point3d(5, 0, 0)), new GhVaWallOption());
         }
 
         static Brep Box(double x0, double x1)

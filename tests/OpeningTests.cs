@@ -4,7 +4,6 @@ using Grasshopper.Kernel.Parameters;
 using Grasshopper.Kernel.Types;
 using Rhino.Geometry;
 using VisualARQ.Grasshopper.Components;
-using VisualARQ.Grasshopper.Parameters;
 using VisualARQ.Grasshopper.Types;
 using Xunit;
 
@@ -13,28 +12,9 @@ namespace Tests
     /// <summary>The opening components, wired as in a definition.</summary>
     public class OpeningTests
     {
-        /// <summary>A rectangular profile made by the Rectangular Profile component: its outline
-        /// in the world XY plane, centred on the origin.</summary>
-        public static VA_Profile Profile(string name, double width, double height)
-        {
-            return Solve.Single<VA_Profile>(Solve.Component(new GhVaProfileRectangular(), name, width, height), 0);
-        }
-
-        static T Made<T>(GH_Component component, params object[] inputs)
-        {
-            return Solve.Single<T>(Solve.Component(component, inputs), 0);
-        }
-
-        static GhVaComponentParam<GhVaComponent> Components(params GhVaComponent[] components)
-        {
-            var param = new GhVaComponentParam<GhVaComponent>();
-            param.SetPersistentData(components.ToList());
-            return param;
-        }
-
         static GhVaWall Wall(Point3d start, Point3d end)
         {
-            return Made<GhVaWall>(new GhVaWallCreate(), new LineCurve(start, end), new GhVaWallOption());
+            return Solve.Wall(new LineCurve(start, end), new GhVaWallOption());
         }
 
         [Fact]
@@ -57,14 +37,14 @@ namespace Tests
         [Fact]
         public void StyleIsReadBackWithItsFramesOnlyAndReplacesOneOfTheSameName()
         {
-            var frame = Made<GhVaOpeningFrame>(new GhVaOpeningFrameCreate(), "Lining", 0.03, 0.15);
-            var doorFrame = Made<GhVaDoorFrame>(new GhVaDoorFrameCreate(), "Door frame", 0.05);
-            VA_Profile profile = Profile("Hole 100x100", 1.0, 1.0);
+            var frame = Solve.Made<GhVaOpeningFrame>(new GhVaOpeningFrameCreate(), "Lining", 0.03, 0.15);
+            var doorFrame = Solve.Made<GhVaDoorFrame>(new GhVaDoorFrameCreate(), "Door frame", 0.05);
+            VA_Profile profile = Solve.Profile("Hole 100x100", 1.0, 1.0);
             var hostTypes = new Param_Integer();
             hostTypes.SetPersistentData(0, 3);
 
-            GhVaOpeningStyle first = Made<GhVaOpeningStyle>(new GhVaOpeningStyleCreate(), "Service hole", Components(frame), profile);
-            GhVaOpeningStyle style = Made<GhVaOpeningStyle>(new GhVaOpeningStyleCreate(), "Service hole", Components(frame, doorFrame), profile, null, hostTypes, 1);
+            GhVaOpeningStyle first = Solve.Made<GhVaOpeningStyle>(new GhVaOpeningStyleCreate(), "Service hole", Solve.Components(frame), profile);
+            GhVaOpeningStyle style = Solve.Made<GhVaOpeningStyle>(new GhVaOpeningStyleCreate(), "Service hole", Solve.Components(frame, doorFrame), profile, null, hostTypes, 1);
             Assert.Equal(first.Id, style.Id);
 
             var parts = Solve.Component(new GhVaOpeningStyleDecompose(), style);
@@ -80,8 +60,8 @@ namespace Tests
         [Fact]
         public void OptionsAreReadBackAsMade()
         {
-            GhVaOpeningStyle style = Made<GhVaOpeningStyle>(new GhVaOpeningStyleCreate(), "Options test", Components(Made<GhVaOpeningFrame>(new GhVaOpeningFrameCreate(), "F", 0.02, 0.1)), Profile("P", 1, 1));
-            VA_Profile profile = Profile("Hole 60x40", 0.6, 0.4);
+            GhVaOpeningStyle style = Solve.Made<GhVaOpeningStyle>(new GhVaOpeningStyleCreate(), "Options test", Solve.Components(Solve.Made<GhVaOpeningFrame>(new GhVaOpeningFrameCreate(), "F", 0.02, 0.1)), Solve.Profile("P", 1, 1));
+            VA_Profile profile = Solve.Profile("Hole 60x40", 0.6, 0.4);
             var options = Solve.Component(new GhVaOpeningOptionCreate(), style, profile, 1, 2, 0, 0.03, 1.2);
             var parts = Solve.Component(new GhVaOpeningOptionComponents(), options.Params.Output[0]);
 
@@ -100,7 +80,7 @@ namespace Tests
 
             foreach (GH_Component component in new GH_Component[] { create, new GhVaOpeningOptionCreate_OBSOLETE() })
             {
-                var parts = Solve.Component(new GhVaOpeningOptionComponents(), Made<GhVaOpeningOption>(component));
+                var parts = Solve.Component(new GhVaOpeningOptionComponents(), Solve.Made<GhVaOpeningOption>(component));
                 Assert.True(Solve.Single<GhVaOpeningStyle>(parts, 0).Id.IsNull);
                 Assert.True(Solve.Single<VA_Profile>(parts, 1).Id.IsNull);
                 Assert.Equal(new[] { 0, 1, 1 }, new[] { 2, 3, 4 }.Select(i => Solve.Single<int>(parts, i)));
@@ -136,8 +116,8 @@ namespace Tests
         public void OpeningIsPlacedByItsAlignmentsAndOffset()
         {
             GhVaWall wall = Wall(new Point3d(0, 0, 0), new Point3d(6, 0, 0));
-            var options = Solve.Component(new GhVaOpeningOptionCreate(), null, Profile("Hole 60x40", 0.6, 0.4), 1, 2, 0, -0.05, 2.0);
-            GhVaOpening opening = Made<GhVaOpening>(new GhVaOpeningCreate(), wall, new Point3d(3, 0, 0), options.Params.Output[0]);
+            var options = Solve.Component(new GhVaOpeningOptionCreate(), null, Solve.Profile("Hole 60x40", 0.6, 0.4), 1, 2, 0, -0.05, 2.0);
+            GhVaOpening opening = Solve.Made<GhVaOpening>(new GhVaOpeningCreate(), wall, new Point3d(3, 0, 0), options.Params.Output[0]);
 
             Solve.AssertBox(new BoundingBox(2.4, -0.15, 1.6, 3, 0.05, 2.0), opening.ClippingBox);
         }

@@ -12,11 +12,9 @@ namespace Tests
     /// <summary>The railing components, wired as in a definition.</summary>
     public class RailingTests
     {
-        /// <summary>A rectangular profile made by the Rectangular Profile component: its outline
-        /// in the world XY plane, centred on the origin.</summary>
         static VA_Profile Profile(double x, double y)
         {
-            return Solve.Single<VA_Profile>(Solve.Component(new GhVaProfileRectangular(), "Profile", x, y), 0);
+            return Solve.Profile("Profile", x, y);
         }
 
         /// <summary>The box of the solids' corners: the boxes Rhino3dm gives a solid with a round or
@@ -32,9 +30,7 @@ namespace Tests
 
         static GhVaRailingStyle Style(string name, params GhVaComponent[] components)
         {
-            var componentParam = new VisualARQ.Grasshopper.Parameters.GhVaComponentParam<GhVaComponent>();
-            componentParam.SetPersistentData(components);
-            return Solve.Single<GhVaRailingStyle>(Solve.Component(new GhVaRailingStyleCreate(), name, componentParam), 0);
+            return Solve.Single<GhVaRailingStyle>(Solve.Component(new GhVaRailingStyleCreate(), name, Solve.Components(components)), 0);
         }
 
         static GhVaRailing Railing(Curve path, GhVaRailingOption options)

@@ -21,10 +21,8 @@ namespace Tests
 
         static GhVaSlabStyle SlabStyle(string name, params double[] thicknesses)
         {
-            var layers = thicknesses.Select(t => Solve.Single<GhVaSlabLayer>(Solve.Component(new GhVaSlabLayerCreate(), "Layer", t), 0)).ToList();
-            var layerParam = new VisualARQ.Grasshopper.Parameters.GhVaComponentParam<GhVaComponent>();
-            layerParam.SetPersistentData(layers);
-            return Solve.Single<GhVaSlabStyle>(Solve.Component(new GhVaSlabStyleCreate(), name, layerParam), 0);
+            var layers = thicknesses.Select(t => Solve.Single<GhVaSlabLayer>(Solve.Component(new GhVaSlabLayerCreate(), "Layer", t), 0)).ToArray();
+            return Solve.Single<GhVaSlabStyle>(Solve.Component(new GhVaSlabStyleCreate(), name, Solve.Components(layers)), 0);
         }
 
         static GhVaSlab Slab(Curve boundary, GhVaSlabOption options)

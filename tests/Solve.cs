@@ -2,6 +2,10 @@ using System.Collections.Generic;
 using System.Linq;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
+using Rhino.Geometry;
+using VisualARQ.Grasshopper.Components;
+using VisualARQ.Grasshopper.Parameters;
+using VisualARQ.Grasshopper.Types;
 
 namespace Tests
 {
@@ -57,6 +61,32 @@ namespace Tests
             T value = default(T);
             Xunit.Assert.True(GH_DataAccess.Cast(Xunit.Assert.Single(Output(component, index)), ref value));
             return value;
+        }
+
+        /// <summary>The single item of the first output of the component solved with the inputs.</summary>
+        public static T Made<T>(GH_Component component, params object[] inputs)
+        {
+            return Single<T>(Component(component, inputs), 0);
+        }
+
+        /// <summary>A parameter that holds the components (layers, frames, parts, ...) of a style.</summary>
+        public static GhVaComponentParam<GhVaComponent> Components(params GhVaComponent[] components)
+        {
+            var param = new GhVaComponentParam<GhVaComponent>();
+            param.SetPersistentData(components);
+            return param;
+        }
+
+        /// <summary>A rectangular profile made by the Rectangular Profile component: its outline
+        /// in the world XY plane, centred on the origin.</summary>
+        public static VA_Profile Profile(string name, double width, double height)
+        {
+            return Made<VA_Profile>(new GhVaProfileRectangular(), name, width, height);
+        }
+
+        public static GhVaWall Wall(Curve path, GhVaWallOption options)
+        {
+            return Made<GhVaWall>(new GhVaWallCreate(), path, options);
         }
 
         public static void AssertBox(Rhino.Geometry.BoundingBox expected, Rhino.Geometry.BoundingBox actual)

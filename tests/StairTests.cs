@@ -18,9 +18,7 @@ namespace Tests
 
         static GhVaStairStyle Style(string name, params GhVaComponent[] components)
         {
-            var componentParam = new VisualARQ.Grasshopper.Parameters.GhVaComponentParam<GhVaComponent>();
-            componentParam.SetPersistentData(components);
-            return Solve.Single<GhVaStairStyle>(Solve.Component(new GhVaStairStyleCreate(), name, componentParam, true, 1.5, true, 0.04, 0.03, false, 0.02), 0);
+            return Solve.Single<GhVaStairStyle>(Solve.Component(new GhVaStairStyleCreate(), name, Solve.Components(components), true, 1.5, true, 0.04, 0.03, false, 0.02), 0);
         }
 
         [Fact]

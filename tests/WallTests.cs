@@ -14,15 +14,8 @@ namespace Tests
     {
         static GhVaWallStyle Style(string name, params double[] thicknesses)
         {
-            var layers = thicknesses.Select(t => Solve.Single<GhVaWallComponent>(Solve.Component(new GhVaWallComponentCreate(), "Layer", t), 0)).ToList();
-            var layerParam = new VisualARQ.Grasshopper.Parameters.GhVaComponentParam<GhVaComponent>();
-            layerParam.SetPersistentData(layers);
-            return Solve.Single<GhVaWallStyle>(Solve.Component(new GhVaWallStyleCreate(), name, layerParam, 2.7, 1, 2), 0);
-        }
-
-        static GhVaWall Wall(Curve path, GhVaWallOption options)
-        {
-            return Solve.Single<GhVaWall>(Solve.Component(new GhVaWallCreate(), path, options), 0);
+            var layers = thicknesses.Select(t => Solve.Single<GhVaWallComponent>(Solve.Component(new GhVaWallComponentCreate(), "Layer", t), 0)).ToArray();
+            return Solve.Single<GhVaWallStyle>(Solve.Component(new GhVaWallStyleCreate(), name, Solve.Components(layers), 2.7, 1, 2), 0);
         }
 
         [Fact]
@@ -94,8 +87,8 @@ namespace Tests
         public void AlignmentPutsTheWallOnOneSideOfItsPath()
         {
             var path = new LineCurve(new Point3d(0, 0, 0), new Point3d(4, 0, 0));
-            GhVaWall left = Wall(path, new GhVaWallOption(TbDbObjectId.Null, VaDbWall.Alignment.kLeft, 0.0, 2.0));
-            GhVaWall right = Wall(path, new GhVaWallOption(TbDbObjectId.Null, VaDbWall.Alignment.kRight, 0.5, 2.0));
+            GhVaWall left = Solve.Wall(path, new GhVaWallOption(TbDbObjectId.Null, VaDbWall.Alignment.kLeft, 0.0, 2.0));
+            GhVaWall right = Solve.Wall(path, new GhVaWallOption(TbDbObjectId.Null, VaDbWall.Alignment.kRight, 0.5, 2.0));
 
             Solve.AssertBox(new BoundingBox(0, -Tibo.Walls.DefaultThickness, 0, 4, 0, 2), left.ClippingBox);
             Solve.AssertBox(new BoundingBox(0, 0.5, 0, 4, 0.5 + Tibo.Walls.DefaultThickness, 2), right.ClippingBox);
@@ -112,7 +105,7 @@ namespace Tests
         [Fact]
         public void ExtendTakesTheTopToTheGeometryAbove()
         {
-            GhVaWall wall = Wall(new LineCurve(new Point3d(0, 0, 0), new Point3d(4, 0, 0)), new GhVaWallOption());
+            GhVaWall wall = Solve.Wall(new LineCurve(new Point3d(0, 0, 0), new Point3d(4, 0, 0)), new GhVaWallOption());
             var slab = new Box(Plane.WorldXY, new Interval(-1, 5), new Interval(-1, 1), new Interval(4.5, 4.8)).ToBrep();
 
             GhVaWall top = Solve.Single<GhVaWall>(Solve.Component(new GhVaWallExtend(), wall, 0, new GH_Brep(slab)), 0);
@@ -138,7 +131,7 @@ namespace Tests
         public void LayerPropertiesAreOverriddenOnACopyAndReadBack()
         {
             GhVaWallStyle style = Style("Three layers", 0.1, 0.2, 0.05);
-            GhVaWall wall = Wall(new LineCurve(Point3d.Origin, new Point3d(2, 0, 0)), new GhVaWallOption(style.Id, VaDbWall.Alignment.kCenter, 0, 0));
+            GhVaWall wall = Solve.Wall(new LineCurve(Point3d.Origin, new Point3d(2, 0, 0)), new GhVaWallOption(style.Id, VaDbWall.Alignment.kCenter, 0, 0));
             var indices = new Grasshopper.Kernel.Parameters.Param_Integer();
             indices.SetPersistentData(2, 0);
             var thickness = new Grasshopper.Kernel.Parameters.Param_GenericObject();
@@ -155,7 +148,7 @@ namespace Tests
         [Fact]
         public void SplitMakesTwoWallsAtTheClosestPointOfThePath()
         {
-            GhVaWall wall = Wall(new LineCurve(Point3d.Origin, new Point3d(10, 0, 0)), new GhVaWallOption());
+            GhVaWall wall = Solve.Wall(new LineCurve(Point3d.Origin, new Point3d(10, 0, 0)), new GhVaWallOption());
             var halves = Solve.Output(Solve.Component(new GhVaWallSplit_OBSOLETE(), wall, new Point3d(4, 3, 0)), 0).Cast<GhVaWall>().ToList();
 
             Assert.Equal(2, halves.Count);

@@ -13,34 +13,27 @@ namespace Tests
     /// <summary>The window components, wired as in a definition.</summary>
     public class WindowTests
     {
-        static T Make<T>(GH_Component component, params object[] inputs)
-        {
-            return Solve.Single<T>(Solve.Component(component, inputs), 0);
-        }
-
-        /// <summary>A rectangular profile made by the Rectangular Profile component: its outline
-        /// in the world XY plane, centred on the origin.</summary>
         static VA_Profile Profile(double width, double height)
         {
-            return Solve.Single<VA_Profile>(Solve.Component(new GhVaProfileRectangular(), "Rectangle " + width + " x " + height, width, height), 0);
+            return Solve.Profile("Rectangle " + width + " x " + height, width, height);
         }
 
         static GhVaWall Wall(GhVaWallStyle style)
         {
             var options = new GhVaWallOption(style == null ? TbDbObjectId.Null : style.Id, VaDbWall.Alignment.kCenter, 0.0, 0.0);
-            return Make<GhVaWall>(new GhVaWallCreate(), new LineCurve(new Point3d(0, 0, 0), new Point3d(6, 0, 0)), options);
+            return Solve.Wall(new LineCurve(new Point3d(0, 0, 0), new Point3d(6, 0, 0)), options);
         }
 
         /// <summary>A style whose only component is a frame of the depth (-1: adjusts to the wall).</summary>
         static GhVaWindowStyle FramedStyle(string name, double depth, VA_Profile profile)
         {
-            var frame = Make<GhVaWindowFrame>(new GhVaWindowFrameCreate(), "Frame", 0.05, depth);
-            return Make<GhVaWindowStyle>(new GhVaWindowStyleCreate(), name, new List<GhVaComponent> { frame }, 0, profile);
+            var frame = Solve.Made<GhVaWindowFrame>(new GhVaWindowFrameCreate(), "Frame", 0.05, depth);
+            return Solve.Made<GhVaWindowStyle>(new GhVaWindowStyleCreate(), name, new List<GhVaComponent> { frame }, 0, profile);
         }
 
         static GhVaWindow Window(GhVaWall wall, Point3d position, GhVaWindowOption options)
         {
-            return Make<GhVaWindow>(new GhVaWindowCreate(), wall, position, options);
+            return Solve.Made<GhVaWindow>(new GhVaWindowCreate(), wall, position, options);
         }
 
         [Fact]
@@ -55,7 +48,7 @@ namespace Tests
         [Fact]
         public void FrameDepthAdjustsToTheWallByDefaultAndItsWidthMustBePositive()
         {
-            var frame = Make<GhVaWindowFrame>(new GhVaWindowFrameCreate(), null, 0.05);
+            var frame = Solve.Made<GhVaWindowFrame>(new GhVaWindowFrameCreate(), null, 0.05);
             Assert.Equal(("Frame", -1.0), (frame.Name, frame.Value("Depth", 0.0)));
 
             var missing = Solve.Component(new GhVaWindowFrameCreate());
@@ -90,9 +83,9 @@ namespace Tests
         [Fact]
         public void LeafIsReadBackWithCopiesOfItsGlassAndHandle()
         {
-            var glass = Make<GhVaWindowLeafGlass>(new GhVaWindowLeafGlassCreate(), "Glass", 0.04, 0.0, 0, 0, 0.06);
-            var handle = Make<GhVaWindowLeafHandle>(new GhVaWindowLeafHandleCreate(), "Lever");
-            var stop = Make<GhVaWindowStop>(new GhVaWindowStopCreate(), "Stop", 0.02, 0.03);
+            var glass = Solve.Made<GhVaWindowLeafGlass>(new GhVaWindowLeafGlassCreate(), "Glass", 0.04, 0.0, 0, 0, 0.06);
+            var handle = Solve.Made<GhVaWindowLeafHandle>(new GhVaWindowLeafHandleCreate(), "Lever");
+            var stop = Solve.Made<GhVaWindowStop>(new GhVaWindowStopCreate(), "Stop", 0.02, 0.03);
             var leaf = Solve.Component(new GhVaWindowLeafCreate(), "Sash", new List<GhVaComponent> { glass, handle, stop }, 50.0, 0.06, true, false);
             var parts = Solve.Component(new GhVaWindowLeafDecompose(), leaf.Params.Output[0]);
 
@@ -131,13 +124,13 @@ namespace Tests
         {
             VA_Profile profile = Profile(0.9, 1.4), small = Profile(0.6, 0.9);
             GhVaWindowStyle first = FramedStyle("Casement", -1.0, profile);
-            var frame = Make<GhVaWindowFrame>(new GhVaWindowFrameCreate(), "Frame", 0.05, 0.1);
-            var stop = Make<GhVaWindowStop>(new GhVaWindowStopCreate(), "Stop", 0.02, 0.03);
-            var leaf = Make<GhVaWindowLeaf>(new GhVaWindowLeafCreate(), "Leaf", null, 100.0, 0.06);
-            var sill = Make<GhVaSill>(new GhVaWindowSillCreate(), "Sill", 0.03);
-            var glass = Make<GhVaWindowLeafGlass>(new GhVaWindowLeafGlassCreate(), "Loose glass", 0.04, 0.0, 0, 0, 0.06);
+            var frame = Solve.Made<GhVaWindowFrame>(new GhVaWindowFrameCreate(), "Frame", 0.05, 0.1);
+            var stop = Solve.Made<GhVaWindowStop>(new GhVaWindowStopCreate(), "Stop", 0.02, 0.03);
+            var leaf = Solve.Made<GhVaWindowLeaf>(new GhVaWindowLeafCreate(), "Leaf", null, 100.0, 0.06);
+            var sill = Solve.Made<GhVaSill>(new GhVaWindowSillCreate(), "Sill", 0.03);
+            var glass = Solve.Made<GhVaWindowLeafGlass>(new GhVaWindowLeafGlassCreate(), "Loose glass", 0.04, 0.0, 0, 0, 0.06);
             var components = new List<GhVaComponent> { frame, stop, leaf, sill, glass };
-            GhVaWindowStyle style = Make<GhVaWindowStyle>(new GhVaWindowStyleCreate(), "Casement", components, 1, profile, new List<VA_Profile> { profile, small }, null, null, new List<int> { 0, 1 }, 2);
+            GhVaWindowStyle style = Solve.Made<GhVaWindowStyle>(new GhVaWindowStyleCreate(), "Casement", components, 1, profile, new List<VA_Profile> { profile, small }, null, null, new List<int> { 0, 1 }, 2);
             Assert.Equal(first.Id, style.Id);
 
             var parts = Solve.Component(new GhVaWindowStyleDecompose(), style);
@@ -156,7 +149,7 @@ namespace Tests
         [Fact]
         public void StyleNeedsAProfile()
         {
-            var frame = Make<GhVaWindowFrame>(new GhVaWindowFrameCreate(), "Frame", 0.05);
+            var frame = Solve.Made<GhVaWindowFrame>(new GhVaWindowFrameCreate(), "Frame", 0.05);
             var style = Solve.Component(new GhVaWindowStyleCreate(), "No profile", new List<GhVaComponent> { frame });
             Assert.Contains("Input parameter P failed to collect data", Solve.Warnings(style));
             Assert.Empty(Solve.Output(style, 0));
