@@ -302,9 +302,7 @@ namespace Tibo
             Plane plane = column.Get("Plane", Plane.WorldXY);
             Polyline outline = PlacedOutline(column, DefaultColumnWidth, DefaultColumnWidth);
             outline.Transform(Transform.PlaneToPlane(Plane.WorldXY, plane));
-            Brep solid = Shapes.ExtrudeProfile(new PolylineCurve(outline), plane.ZAxis * Height(column));
-            if (solid != null)
-                solids.Add(solid);
+            Shapes.AddSolid(solids, new PolylineCurve(outline), plane.ZAxis * Height(column));
             return solids;
         }
 

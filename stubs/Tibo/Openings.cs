@@ -215,9 +215,7 @@ namespace Tibo
             Depth(opening, out back, out front);
             Curve outline = PlacedOutline(opening, back);
             Plane plane = opening.Get("Plane", Plane.Unset);
-            Brep solid = outline == null ? null : Shapes.ExtrudeProfile(outline, plane.YAxis * (front - back));
-            if (solid != null)
-                solids.Add(solid);
+            Shapes.AddSolid(solids, outline, plane.YAxis * (front - back));
             return solids;
         }
 

@@ -258,6 +258,15 @@ namespace Tibo
             Extrusion extrusion = Extrusion.Create(profile, height, true);
             return extrusion == null ? null : extrusion.ToBrep(true);
         }
+
+        /// <summary>Adds to the solids the profile swept by the direction (ExtrudeProfile), when
+        /// that can be made.</summary>
+        public static void AddSolid(List<GeometryBase> solids, Curve profile, Vector3d direction)
+        {
+            Brep solid = ExtrudeProfile(profile, direction);
+            if (solid != null)
+                solids.Add(solid);
+        }
     }
 
     /// <summary>The properties of kernel objects, by name: the names of the plug-in's property list

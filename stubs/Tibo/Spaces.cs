@@ -34,11 +34,7 @@ namespace Tibo
         {
             var solids = new List<GeometryBase>();
             foreach (Curve boundary in space.Get("BaseCurves", new List<Curve>()))
-            {
-                Brep solid = Shapes.ExtrudeProfile(boundary, new Vector3d(0, 0, Height(space)));
-                if (solid != null)
-                    solids.Add(solid);
-            }
+                Shapes.AddSolid(solids, boundary, new Vector3d(0, 0, Height(space)));
             return solids;
         }
 

@@ -381,7 +381,7 @@ namespace Tibo
                         if (!direction.Unitize() || !across.IsValid || across.IsZero)
                             continue;
                         Vector3d up = Vector3d.CrossProduct(direction, across);
-                        AddSolid(solids, Place(outline, new Plane(rail[i - 1] + Vector3d.ZAxis * center, across, up)), rail[i] - rail[i - 1]);
+                        Shapes.AddSolid(solids, Place(outline, new Plane(rail[i - 1] + Vector3d.ZAxis * center, across, up)), rail[i] - rail[i - 1]);
                     }
                 }
                 else
@@ -410,18 +410,11 @@ namespace Tibo
                         Vector3d across = Shapes.LeftNormal(direction);
                         if (!direction.Unitize() || top <= bottom)
                             continue;
-                        AddSolid(solids, Place(outline, new Plane(at[0] + Vector3d.ZAxis * bottom, across, direction)), Vector3d.ZAxis * (top - bottom));
+                        Shapes.AddSolid(solids, Place(outline, new Plane(at[0] + Vector3d.ZAxis * bottom, across, direction)), Vector3d.ZAxis * (top - bottom));
                     }
                 }
             }
             return solids;
-        }
-
-        static void AddSolid(List<GeometryBase> solids, Curve profile, Vector3d direction)
-        {
-            Brep solid = Shapes.ExtrudeProfile(profile, direction);
-            if (solid != null)
-                solids.Add(solid);
         }
 
         [PropertyOf("VaDbRailing")]

@@ -137,9 +137,7 @@ namespace Tibo
             z += window.Get("AlignmentOffset", 0.0);
             outline.Transform(Transform.Translation(x, y, z));
             outline.Transform(Transform.PlaneToPlane(Rhino.Geometry.Plane.WorldXY, plane));
-            Brep solid = Shapes.ExtrudeProfile(outline, plane.ZAxis * depth);
-            if (solid != null)
-                solids.Add(solid);
+            Shapes.AddSolid(solids, outline, plane.ZAxis * depth);
             return solids;
         }
 
