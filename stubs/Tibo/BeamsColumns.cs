@@ -107,13 +107,6 @@ namespace Tibo
 
         // --- profiles ---
 
-        /// <summary>The product's style, or null when it has the default one.</summary>
-        public static DbObject Style(DbObject product)
-        {
-            DbObject style = DbObject.From(product.Get("Style", TbDbObjectId.Null));
-            return style == null || style.Erased ? null : style;
-        }
-
         static DbObject LiveProfile(TbDbObjectId id)
         {
             DbObject profile = DbObject.From(id);
@@ -125,7 +118,7 @@ namespace Tibo
         public static DbObject Profile(DbObject product)
         {
             DbObject profile = LiveProfile(product.Get("Profile", TbDbObjectId.Null));
-            DbObject style = Style(product);
+            DbObject style = product.Referenced("Style");
             if (profile != null || style == null)
                 return profile;
             profile = LiveProfile(style.Get("Profile", TbDbObjectId.Null));
@@ -160,15 +153,6 @@ namespace Tibo
             outline.Transform(Transform.Translation(offset.X - x, offset.Y - y, 0));
             outline.Transform(Transform.Rotation(product.Get(product.IsA("VaDbBeam") ? "ProfileRoll" : "Rotation", 0.0), Point3d.Origin));
             return outline;
-        }
-
-        /// <summary>The area inside a closed outline in the XY plane.</summary>
-        public static double Area(Polyline outline)
-        {
-            double area = 0;
-            for (int i = 0; i + 1 < outline.Count; i++)
-                area += outline[i].X * outline[i + 1].Y - outline[i + 1].X * outline[i].Y;
-            return Math.Abs(area) / 2;
         }
 
         // --- beams ---
@@ -295,7 +279,7 @@ namespace Tibo
             switch (name)
             {
                 case "length": return length;
-                case "volume": return length * Area(Outline(beam, DefaultBeamWidth, DefaultBeamDepth));
+                case "volume": return length * Shapes.Area(Outline(beam, DefaultBeamWidth, DefaultBeamDepth), Plane.WorldXY);
             }
             return null;
         }
@@ -305,12 +289,8 @@ namespace Tibo
         /// <summary>The column's own height when it has one, else its style's, else the default.</summary>
         public static double Height(DbObject column)
         {
-            double height = column.Get("Height", 0.0);
-            if (height > 0)
-                return height;
-            DbObject style = Style(column);
-            height = style == null ? 0.0 : style.Get("Height", 0.0);
-            return height > 0 ? height : DefaultColumnHeight;
+            DbObject style = column.Referenced("Style");
+            return column.Positive("Height", style == null ? DefaultColumnHeight : style.Positive("Height", DefaultColumnHeight));
         }
 
         [ShapeOf("VaDbColumn")]
@@ -322,9 +302,7 @@ namespace Tibo
             Plane plane = column.Get("Plane", Plane.WorldXY);
             Polyline outline = PlacedOutline(column, DefaultColumnWidth, DefaultColumnWidth);
             outline.Transform(Transform.PlaneToPlane(Plane.WorldXY, plane));
-            Brep solid = Shapes.ExtrudeProfile(new PolylineCurve(outline), plane.ZAxis * Height(column));
-            if (solid != null)
-                solids.Add(solid);
+            Shapes.AddSolid(solids, new PolylineCurve(outline), plane.ZAxis * Height(column));
             return solids;
         }
 
@@ -334,7 +312,7 @@ namespace Tibo
             switch (name)
             {
                 case "height": return Height(column);
-                case "volume": return Height(column) * Area(Outline(column, DefaultColumnWidth, DefaultColumnWidth));
+                case "volume": return Height(column) * Shapes.Area(Outline(column, DefaultColumnWidth, DefaultColumnWidth), Plane.WorldXY);
             }
             return null;
         }

@@ -22,18 +22,10 @@ namespace Tibo
         /// <summary>The thickness of a single panel infill when none is given.</summary>
         public const double DefaultPanelThickness = 0.02;
 
-        /// <summary>The curtain wall's style, or null when it has the default one.</summary>
-        public static DbObject Style(DbObject wall)
-        {
-            DbObject style = DbObject.From(wall.Get("Style", TbDbObjectId.Null));
-            return style == null || style.Erased ? null : style;
-        }
-
         /// <summary>The curtain wall's own height when it has one, else the default.</summary>
         public static double Height(DbObject wall)
         {
-            double height = wall.Get("Height", 0.0);
-            return height > 0 ? height : DefaultHeight;
+            return wall.Positive("Height", DefaultHeight);
         }
 
         /// <summary>The width (along X) and depth (along Y) of a profile's outline; the default
@@ -70,19 +62,13 @@ namespace Tibo
         public static double Thickness(DbObject wall)
         {
             double thickness = 0;
-            DbObject style = Style(wall);
-            if (style != null)
+            foreach (DbObject child in DbObject.SubObjects(wall.Referenced("Style"), "VaDbCurtainWallFrame", "VaDbCurtainWallMullion"))
             {
-                foreach (DbObject child in style.Children)
+                foreach (string key in new[] { "VerticalProfile", "HorizontalProfile" })
                 {
-                    if (child.Erased || !(child.IsA("VaDbCurtainWallFrame") || child.IsA("VaDbCurtainWallMullion")))
-                        continue;
-                    foreach (string key in new[] { "VerticalProfile", "HorizontalProfile" })
-                    {
-                        double width, depth;
-                        ProfileSize(child.Get(key, TbDbObjectId.Null), out width, out depth);
-                        thickness = Math.Max(thickness, depth);
-                    }
+                    double width, depth;
+                    ProfileSize(child.Get(key, TbDbObjectId.Null), out width, out depth);
+                    thickness = Math.Max(thickness, depth);
                 }
             }
             return thickness > 0 ? thickness : DefaultThickness;
@@ -92,21 +78,7 @@ namespace Tibo
         /// it): the path is its left face, its axis or its right face, moved by the offset.</summary>
         public static void Faces(DbObject wall, out double left, out double right)
         {
-            double thickness = Thickness(wall);
-            switch (wall.Get("Alignment", VaDbCurtainWall.Alignment.kCenter))
-            {
-                case VaDbCurtainWall.Alignment.kLeft:
-                    left = 0;
-                    break;
-                case VaDbCurtainWall.Alignment.kRight:
-                    left = thickness;
-                    break;
-                default:
-                    left = thickness / 2;
-                    break;
-            }
-            left += wall.Get("AlignmentOffset", 0.0);
-            right = left - thickness;
+            Shapes.Faces((int)wall.Get("Alignment", VaDbCurtainWall.Alignment.kCenter), Thickness(wall), wall.Get("AlignmentOffset", 0.0), out left, out right);
         }
 
         // --- grid assemblies ---
@@ -148,16 +120,9 @@ namespace Tibo
         [ShapeOf("VaDbCurtainWall")]
         static List<GeometryBase> Shape(DbObject wall)
         {
-            var solids = new List<GeometryBase>();
-            Curve path = wall.Get<Curve>("PathCurve");
-            if (path == null)
-                return solids;
             double left, right;
             Faces(wall, out left, out right);
-            Brep solid = Shapes.SweepPath(path, left, right, wall.Get("Elevation", 0.0), Height(wall));
-            if (solid != null)
-                solids.Add(solid);
-            return solids;
+            return Shapes.SweptPath(wall, left, right, Height(wall));
         }
 
         [PropertyOf("VaDbCurtainWall")]

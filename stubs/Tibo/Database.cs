@@ -122,12 +122,39 @@ namespace Tibo
 
         public bool Has(string key) { return m_values.ContainsKey(key); }
 
+        /// <summary>The number stored under the key when it is above zero, else the fallback.</summary>
+        public double Positive(string key, double fallback)
+        {
+            double value = Get(key, 0.0);
+            return value > 0 ? value : fallback;
+        }
+
+        /// <summary>The live object whose id is stored under the key (a style, a host, ...); null
+        /// when there is none or it is erased.</summary>
+        public DbObject Referenced(string key)
+        {
+            DbObject obj = From(Get(key, TbDbObjectId.Null));
+            return obj == null || obj.Erased ? null : obj;
+        }
+
         public DbObject Set(string key, object value)
         {
             m_values[key] = value;
             if (Database != null)
                 Database.Raise(this, ObjectChange.Modified);
             return this;
+        }
+
+        /// <summary>The live sub-objects of the owner (none for a null owner) that are of one of the
+        /// classes, in order.</summary>
+        public static List<DbObject> SubObjects(DbObject owner, params string[] classNames)
+        {
+            var found = new List<DbObject>();
+            if (owner != null)
+                foreach (DbObject child in owner.m_children)
+                    if (!child.Erased && Array.Exists(classNames, child.IsA))
+                        found.Add(child);
+            return found;
         }
 
         /// <summary>Makes this object a sub-object of the owner (and no longer of its former owner).</summary>

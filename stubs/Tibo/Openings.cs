@@ -95,20 +95,6 @@ namespace Tibo
             }
         }
 
-        /// <summary>The opening's host, or null when it has none.</summary>
-        public static DbObject Host(DbObject opening)
-        {
-            DbObject host = DbObject.From(opening.Get("Host", TbDbObjectId.Null));
-            return host == null || host.Erased ? null : host;
-        }
-
-        /// <summary>The opening's style, or null when it has the default one.</summary>
-        public static DbObject Style(DbObject opening)
-        {
-            DbObject style = DbObject.From(opening.Get("Style", TbDbObjectId.Null));
-            return style == null || style.Erased ? null : style;
-        }
-
         /// <summary>The outline of the profile of this id, in the world XY plane; null when the id is
         /// no profile (a null id, or the default block that stands for the style's own).</summary>
         public static Curve ProfileOutline(TbDbObjectId profileId)
@@ -121,14 +107,21 @@ namespace Tibo
         /// profile's, else its style's, else a default rectangle of its class.</summary>
         public static Curve Outline(DbObject opening)
         {
+            bool door = opening.IsA("VaDbDoor");
+            return Outline(opening, door ? DefaultDoorWidth : DefaultOpeningWidth, door ? DefaultDoorHeight : DefaultOpeningHeight);
+        }
+
+        /// <summary>The outline of an opening (a door, a window, ...) in the world XY plane, centred
+        /// on the origin: its own profile's, else its style's, else a rectangle of the width and
+        /// height.</summary>
+        public static Curve Outline(DbObject opening, double width, double height)
+        {
             Curve outline = ProfileOutline(opening.Get("Profile", TbDbObjectId.Null));
-            DbObject style = Style(opening);
+            DbObject style = opening.Referenced("Style");
             if (outline == null && style != null)
                 outline = ProfileOutline(style.Get("Profile", TbDbObjectId.Null));
             if (outline != null)
                 return outline.DuplicateCurve();
-            bool door = opening.IsA("VaDbDoor");
-            double width = door ? DefaultDoorWidth : DefaultOpeningWidth, height = door ? DefaultDoorHeight : DefaultOpeningHeight;
             return new Rectangle3d(Plane.WorldXY, new Interval(-width / 2, width / 2), new Interval(-height / 2, height / 2)).ToNurbsCurve();
         }
 
@@ -136,7 +129,7 @@ namespace Tibo
         /// front.</summary>
         public static void Depth(DbObject opening, out double back, out double front)
         {
-            DbObject host = Host(opening);
+            DbObject host = opening.Referenced("Host");
             double left, right;
             if (host != null && host.IsA("VaDbWall"))
             {
@@ -171,26 +164,17 @@ namespace Tibo
         /// when the frame's depth follows the host (-1).</summary>
         public static double FrameDepth(DbObject opening)
         {
-            DbObject style = Style(opening);
-            if (style != null)
-                foreach (DbObject child in style.Children)
-                    if (!child.Erased && (child.IsA("VaDbDoorFrame") || child.IsA("VaDbOpeningFrame") || child.IsA("VaDbWindowFrame")))
-                        return Math.Max(child.Get("Depth", 0.0), 0.0);
+            foreach (DbObject frame in DbObject.SubObjects(opening.Referenced("Style"), "VaDbDoorFrame", "VaDbOpeningFrame", "VaDbWindowFrame"))
+                return Math.Max(frame.Get("Depth", 0.0), 0.0);
             return 0.0;
         }
 
-        /// <summary>The outline placed in the opening's plane: its horizontal alignment puts the
-        /// insertion point at its left edge, middle or right edge, its vertical alignment puts its
-        /// bottom or its top at the elevation above the point; it faces the plane's Y axis and lies
-        /// at the given depth along it.</summary>
-        public static Curve PlacedOutline(DbObject opening, double depth)
+        /// <summary>How far an outline in the world XY plane with this box moves to stand on the
+        /// opening's (a door's, a window's, ...) insertion point: its horizontal alignment puts the
+        /// point at its left edge, middle or right edge, its vertical alignment puts its bottom or
+        /// its top at the elevation above the point.</summary>
+        public static void Align(DbObject opening, BoundingBox box, out double dx, out double dy)
         {
-            Plane plane = opening.Get("Plane", Plane.Unset);
-            if (!plane.IsValid)
-                return null;
-            Curve outline = Outline(opening);
-            BoundingBox box = outline.GetBoundingBox(true);
-            double dx;
             switch (opening.Get("HorizontalAlignment", VaDbOpening.HorizontalAlignment.kCenter))
             {
                 case VaDbOpening.HorizontalAlignment.kLeft:
@@ -204,7 +188,19 @@ namespace Tibo
                     break;
             }
             double elevation = opening.Get("Elevation", 0.0);
-            double dy = opening.Get("VerticalAlignment", VaDbOpening.VerticalAlignment.kBottom) == VaDbOpening.VerticalAlignment.kTop ? elevation - box.Max.Y : elevation - box.Min.Y;
+            dy = opening.Get("VerticalAlignment", VaDbOpening.VerticalAlignment.kBottom) == VaDbOpening.VerticalAlignment.kTop ? elevation - box.Max.Y : elevation - box.Min.Y;
+        }
+
+        /// <summary>The outline placed in the opening's plane by its alignments (Align); it faces the
+        /// plane's Y axis and lies at the given depth along it.</summary>
+        public static Curve PlacedOutline(DbObject opening, double depth)
+        {
+            Plane plane = opening.Get("Plane", Plane.Unset);
+            if (!plane.IsValid)
+                return null;
+            Curve outline = Outline(opening);
+            double dx, dy;
+            Align(opening, outline.GetBoundingBox(true), out dx, out dy);
             var face = new Plane(plane.Origin + plane.YAxis * depth, plane.XAxis, plane.ZAxis);
             outline.Transform(Transform.Translation(dx, dy, 0));
             outline.Transform(Transform.PlaneToPlane(Plane.WorldXY, face));
@@ -219,9 +215,7 @@ namespace Tibo
             Depth(opening, out back, out front);
             Curve outline = PlacedOutline(opening, back);
             Plane plane = opening.Get("Plane", Plane.Unset);
-            Brep solid = outline == null ? null : Shapes.ExtrudeProfile(outline, plane.YAxis * (front - back));
-            if (solid != null)
-                solids.Add(solid);
+            Shapes.AddSolid(solids, outline, plane.YAxis * (front - back));
             return solids;
         }
 
@@ -233,18 +227,9 @@ namespace Tibo
             {
                 case "width": return box.Max.X - box.Min.X;
                 case "height": return box.Max.Y - box.Min.Y;
-                case "area": return Math.Abs(Area(Shapes.Polyline(Outline(opening))));
+                case "area": return Shapes.Area(Shapes.Polyline(Outline(opening)), Plane.WorldXY);
             }
             return null;
-        }
-
-        /// <summary>The signed area a closed polyline encloses in the world XY plane.</summary>
-        static double Area(Polyline polyline)
-        {
-            double area = 0;
-            for (int i = 0; i + 1 < polyline.Count; i++)
-                area += polyline[i].X * polyline[i + 1].Y - polyline[i + 1].X * polyline[i].Y;
-            return area / 2;
         }
     }
 }

@@ -97,6 +97,31 @@ namespace Tibo
             return Polyline(curve).Length;
         }
 
+        /// <summary>The area a closed polyline encloses, measured on its points' coordinates in the
+        /// plane.</summary>
+        public static double Area(Polyline polyline, Plane plane)
+        {
+            double twice = 0;
+            for (int i = 0; i + 1 < polyline.Count; i++)
+            {
+                double u0, v0, u1, v1;
+                plane.ClosestParameter(polyline[i], out u0, out v0);
+                plane.ClosestParameter(polyline[i + 1], out u1, out v1);
+                twice += u0 * v1 - u1 * v0;
+            }
+            return Math.Abs(twice) / 2;
+        }
+
+        /// <summary>The area a closed planar curve encloses, measured on its polyline in its plane;
+        /// zero for any other curve.</summary>
+        public static double Area(Curve curve)
+        {
+            Plane plane;
+            if (curve == null || !curve.IsClosed || !curve.TryGetPlane(out plane))
+                return 0;
+            return Area(Polyline(curve), plane);
+        }
+
         /// <summary>The parameter of the curve's point closest to the point: the nearest of 256
         /// samples, refined by halving steps.</summary>
         public static double ClosestParameter(Curve curve, Point3d point)
@@ -157,11 +182,34 @@ namespace Tibo
             return offset;
         }
 
-        static Vector3d LeftNormal(Vector3d direction)
+        /// <summary>The unit vector square to the direction in plan, to its left.</summary>
+        public static Vector3d LeftNormal(Vector3d direction)
         {
             var normal = new Vector3d(-direction.Y, direction.X, 0);
             normal.Unitize();
             return normal;
+        }
+
+        /// <summary>How far the faces of an object as thick as given lie to the left of its path
+        /// (looking along it): the path is its left face (alignment 0), its axis or its right face
+        /// (2), moved to the left by the offset.</summary>
+        public static void Faces(int alignment, double thickness, double offset, out double left, out double right)
+        {
+            left = alignment == 0 ? 0 : alignment == 2 ? thickness : thickness / 2;
+            left += offset;
+            right = left - thickness;
+        }
+
+        /// <summary>The object's path ("PathCurve") swept between two offsets (distances to its
+        /// left), from its elevation up by the height: one solid, or none.</summary>
+        public static List<GeometryBase> SweptPath(DbObject obj, double left, double right, double height)
+        {
+            var solids = new List<GeometryBase>();
+            Curve path = obj.Get<Curve>("PathCurve");
+            Brep solid = path == null ? null : SweepPath(path, left, right, obj.Get("Elevation", 0.0), height);
+            if (solid != null)
+                solids.Add(solid);
+            return solids;
         }
 
         /// <summary>The solid between two offsets of a path (distances to its left), from the path's
@@ -209,6 +257,15 @@ namespace Tibo
             double height = plane.ZAxis * direction < 0 ? -direction.Length : direction.Length;
             Extrusion extrusion = Extrusion.Create(profile, height, true);
             return extrusion == null ? null : extrusion.ToBrep(true);
+        }
+
+        /// <summary>Adds to the solids the profile swept by the direction (ExtrudeProfile), when
+        /// that can be made.</summary>
+        public static void AddSolid(List<GeometryBase> solids, Curve profile, Vector3d direction)
+        {
+            Brep solid = ExtrudeProfile(profile, direction);
+            if (solid != null)
+                solids.Add(solid);
         }
     }
 

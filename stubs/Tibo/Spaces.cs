@@ -2,7 +2,6 @@
 // is its base (a point, a closed planar curve or a planar surface) swept up by its height; its area
 // and perimeter are those of its boundary. A space with no height of its own takes the default,
 // 3. A level spans from its elevation (above its building's) to the next level's.
-using System;
 using System.Collections.Generic;
 using Rhino.Geometry;
 
@@ -14,8 +13,7 @@ namespace Tibo
 
         public static double Height(DbObject space)
         {
-            double height = space.Get("Height", 0.0);
-            return height > 0 ? height : DefaultHeight;
+            return space.Positive("Height", DefaultHeight);
         }
 
         /// <summary>The boundary curves of a base: the curve itself, or the surface's outer edges.</summary>
@@ -31,34 +29,12 @@ namespace Tibo
             return curves;
         }
 
-        /// <summary>The area enclosed by a closed planar curve, measured on its polyline in its plane.</summary>
-        public static double Area(Curve boundary)
-        {
-            Plane plane;
-            if (boundary == null || !boundary.IsClosed || !boundary.TryGetPlane(out plane))
-                return 0;
-            Polyline polyline = Shapes.Polyline(boundary);
-            double twice = 0;
-            for (int i = 0; i + 1 < polyline.Count; i++)
-            {
-                double u0, v0, u1, v1;
-                plane.ClosestParameter(polyline[i], out u0, out v0);
-                plane.ClosestParameter(polyline[i + 1], out u1, out v1);
-                twice += u0 * v1 - u1 * v0;
-            }
-            return Math.Abs(twice) / 2;
-        }
-
         [ShapeOf("VaDbSpace")]
         static List<GeometryBase> Shape(DbObject space)
         {
             var solids = new List<GeometryBase>();
             foreach (Curve boundary in space.Get("BaseCurves", new List<Curve>()))
-            {
-                Brep solid = Shapes.ExtrudeProfile(boundary, new Vector3d(0, 0, Height(space)));
-                if (solid != null)
-                    solids.Add(solid);
-            }
+                Shapes.AddSolid(solids, boundary, new Vector3d(0, 0, Height(space)));
             return solids;
         }
 
@@ -69,7 +45,7 @@ namespace Tibo
             double area = 0, perimeter = 0;
             foreach (Curve curve in boundary)
             {
-                area += Area(curve);
+                area += Shapes.Area(curve);
                 perimeter += Shapes.Length(curve);
             }
             switch (name)
@@ -96,10 +72,7 @@ namespace Tibo
         /// spans from its elevation to the next one's, the last up to any height.</summary>
         public static List<DbObject> LevelsAt(DbObject owner, double elevation)
         {
-            var levels = new List<DbObject>();
-            foreach (DbObject child in owner.Children)
-                if (!child.Erased && child.IsA("VaDbLevel"))
-                    levels.Add(child);
+            List<DbObject> levels = DbObject.SubObjects(owner, "VaDbLevel");
             levels.Sort((a, b) => a.Get("Elevation", 0.0).CompareTo(b.Get("Elevation", 0.0)));
             var found = new List<DbObject>();
             for (int i = 0; i < levels.Count; i++)

@@ -46,22 +46,9 @@ namespace Tibo
             return ErrorStatus.eOk;
         }
 
-        /// <summary>The stair's style, or null when it has the default one.</summary>
-        public static DbObject Style(DbObject stair)
-        {
-            DbObject style = DbObject.From(stair.Get("Style", TbDbObjectId.Null));
-            return style == null || style.Erased ? null : style;
-        }
+        public static double Height(DbObject stair) { return stair.Positive("Height", DefaultHeight); }
 
-        static double Own(DbObject stair, string key, double fallback)
-        {
-            double value = stair.Get(key, 0.0);
-            return value > 0 ? value : fallback;
-        }
-
-        public static double Height(DbObject stair) { return Own(stair, "Height", DefaultHeight); }
-
-        public static double Width(DbObject stair) { return Own(stair, "Width", DefaultWidth); }
+        public static double Width(DbObject stair) { return stair.Positive("Width", DefaultWidth); }
 
         public static int StepCount(DbObject stair)
         {
@@ -73,7 +60,7 @@ namespace Tibo
         public static double Tread(DbObject stair)
         {
             Curve path = stair.Get<Curve>("PathCurve");
-            return Own(stair, "Tread", path == null ? 0.0 : Shapes.Polyline(path).Length / StepCount(stair));
+            return stair.Positive("Tread", path == null ? 0.0 : Shapes.Polyline(path).Length / StepCount(stair));
         }
 
         public static double Riser(DbObject stair) { return Height(stair) / StepCount(stair); }
@@ -83,35 +70,19 @@ namespace Tibo
         public static double SlabThickness(DbObject stair, bool end)
         {
             double thickness = 0;
-            DbObject style = Style(stair);
-            if (style != null)
-                foreach (DbObject child in style.Children)
-                    if (!child.Erased && child.IsA("VaDbStairSlab"))
-                    {
-                        thickness = child.Get("Thickness", 0.0);
-                        break;
-                    }
-            return Own(stair, end ? "EndSlabThickness" : "StartSlabThickness", thickness > 0 ? thickness : DefaultSlabThickness);
+            foreach (DbObject slab in DbObject.SubObjects(stair.Referenced("Style"), "VaDbStairSlab"))
+            {
+                thickness = slab.Get("Thickness", 0.0);
+                break;
+            }
+            return stair.Positive(end ? "EndSlabThickness" : "StartSlabThickness", thickness > 0 ? thickness : DefaultSlabThickness);
         }
 
         /// <summary>How far the stair's sides lie to the left of its path (looking along it): the
         /// path is its left side, its axis or its right side.</summary>
         public static void Sides(DbObject stair, out double left, out double right)
         {
-            double width = Width(stair);
-            switch (stair.Get("Alignment", VaDbStair.Alignment.kCenter))
-            {
-                case VaDbStair.Alignment.kLeft:
-                    left = 0;
-                    break;
-                case VaDbStair.Alignment.kRight:
-                    left = width;
-                    break;
-                default:
-                    left = width / 2;
-                    break;
-            }
-            right = left - width;
+            Shapes.Faces((int)stair.Get("Alignment", VaDbStair.Alignment.kCenter), Width(stair), 0, out left, out right);
         }
 
         [ShapeOf("VaDbStair")]
@@ -216,16 +187,9 @@ namespace Tibo
             return ErrorStatus.eOk;
         }
 
-        public static DbObject Style(DbObject railing)
-        {
-            DbObject style = DbObject.From(railing.Get("Style", TbDbObjectId.Null));
-            return style == null || style.Erased ? null : style;
-        }
-
         public static double Height(DbObject railing)
         {
-            double height = railing.Get("Height", 0.0);
-            return height > 0 ? height : DefaultHeight;
+            return railing.Positive("Height", DefaultHeight);
         }
 
         /// <summary>The rails, posts and balusters of a style, in order; the default style's when
@@ -234,11 +198,7 @@ namespace Tibo
         {
             if (style == null)
                 return DefaultParts();
-            var parts = new List<DbObject>();
-            foreach (DbObject child in style.Children)
-                if (!child.Erased && (child.IsA("VaDbRailingRail") || child.IsA("VaDbRailingPost") || child.IsA("VaDbRailingBaluster")))
-                    parts.Add(child);
-            return parts;
+            return DbObject.SubObjects(style, "VaDbRailingRail", "VaDbRailingPost", "VaDbRailingBaluster");
         }
 
         /// <summary>The default style's parts, objects of no database: a rail 0.05 round (a polygon
@@ -321,13 +281,6 @@ namespace Tibo
             return placed;
         }
 
-        static Vector3d Across(Vector3d direction)
-        {
-            var across = new Vector3d(-direction.Y, direction.X, 0);
-            across.Unitize();
-            return across;
-        }
-
         /// <summary>How far the part's axis lies to the left of the railing's path: the railing's
         /// axis (its exterior side is its left) moved by the part's alignment and offset in the
         /// railing's width, the width of its widest part.</summary>
@@ -402,7 +355,7 @@ namespace Tibo
             if (path == null)
                 return solids;
             Polyline polyline = Shapes.Polyline(path);
-            List<DbObject> parts = Parts(Style(railing));
+            List<DbObject> parts = Parts(railing.Referenced("Style"));
             double height = Height(railing), width = 0;
             foreach (DbObject part in parts)
                 width = Math.Max(width, Width(part));
@@ -424,11 +377,11 @@ namespace Tibo
                     for (int i = 1; i < rail.Count; i++)
                     {
                         Vector3d direction = rail[i] - rail[i - 1];
-                        Vector3d across = Across(direction);
+                        Vector3d across = Shapes.LeftNormal(direction);
                         if (!direction.Unitize() || !across.IsValid || across.IsZero)
                             continue;
                         Vector3d up = Vector3d.CrossProduct(direction, across);
-                        AddSolid(solids, Place(outline, new Plane(rail[i - 1] + Vector3d.ZAxis * center, across, up)), rail[i] - rail[i - 1]);
+                        Shapes.AddSolid(solids, Place(outline, new Plane(rail[i - 1] + Vector3d.ZAxis * center, across, up)), rail[i] - rail[i - 1]);
                     }
                 }
                 else
@@ -454,21 +407,14 @@ namespace Tibo
                         Polyline at = Along(line, station, station + 1e-6 * Math.Max(1.0, length));
                         Vector3d direction = at[at.Count - 1] - at[0];
                         direction.Z = 0;
-                        Vector3d across = Across(direction);
+                        Vector3d across = Shapes.LeftNormal(direction);
                         if (!direction.Unitize() || top <= bottom)
                             continue;
-                        AddSolid(solids, Place(outline, new Plane(at[0] + Vector3d.ZAxis * bottom, across, direction)), Vector3d.ZAxis * (top - bottom));
+                        Shapes.AddSolid(solids, Place(outline, new Plane(at[0] + Vector3d.ZAxis * bottom, across, direction)), Vector3d.ZAxis * (top - bottom));
                     }
                 }
             }
             return solids;
-        }
-
-        static void AddSolid(List<GeometryBase> solids, Curve profile, Vector3d direction)
-        {
-            Brep solid = Shapes.ExtrudeProfile(profile, direction);
-            if (solid != null)
-                solids.Add(solid);
         }
 
         [PropertyOf("VaDbRailing")]

@@ -13,29 +13,17 @@ namespace Tibo
         public const double DefaultThickness = 0.2;
         public const double DefaultHeight = 3.0;
 
-        /// <summary>The wall's style, or null when it has the default one.</summary>
-        public static DbObject Style(DbObject wall)
-        {
-            DbObject style = DbObject.From(wall.Get("Style", TbDbObjectId.Null));
-            return style == null || style.Erased ? null : style;
-        }
-
         /// <summary>The layers of a style, in order.</summary>
         public static List<DbObject> Layers(DbObject style)
         {
-            var layers = new List<DbObject>();
-            if (style != null)
-                foreach (DbObject child in style.Children)
-                    if (!child.Erased && child.IsA("VaDbWallComponent"))
-                        layers.Add(child);
-            return layers;
+            return DbObject.SubObjects(style, "VaDbWallComponent");
         }
 
         /// <summary>The wall's value of a layer property: its own override, else its style's layer's;
         /// one value a layer (the default style has one layer).</summary>
         public static List<double> LayerValues(DbObject wall, string property)
         {
-            List<DbObject> layers = Layers(Style(wall));
+            List<DbObject> layers = Layers(wall.Referenced("Style"));
             var values = new List<double>();
             if (layers.Count == 0)
                 values.Add(property == "Thickness" ? DefaultThickness : 0.0);
@@ -60,33 +48,15 @@ namespace Tibo
         /// <summary>The wall's own height when it has one, else its style's, else the default.</summary>
         public static double Height(DbObject wall)
         {
-            double height = wall.Get("Height", 0.0);
-            if (height > 0)
-                return height;
-            DbObject style = Style(wall);
-            height = style == null ? 0.0 : style.Get("Height", 0.0);
-            return height > 0 ? height : DefaultHeight;
+            DbObject style = wall.Referenced("Style");
+            return wall.Positive("Height", style == null ? DefaultHeight : style.Positive("Height", DefaultHeight));
         }
 
         /// <summary>How far the wall's faces lie to the left of its path (looking along it): the path
         /// is the wall's left face, its axis or its right face, moved by the alignment offset.</summary>
         public static void Faces(DbObject wall, out double left, out double right)
         {
-            double thickness = Thickness(wall);
-            switch (wall.Get("Alignment", VaDbWall.Alignment.kCenter))
-            {
-                case VaDbWall.Alignment.kLeft:
-                    left = 0;
-                    break;
-                case VaDbWall.Alignment.kRight:
-                    left = thickness;
-                    break;
-                default:
-                    left = thickness / 2;
-                    break;
-            }
-            left += wall.Get("AlignmentOffset", 0.0);
-            right = left - thickness;
+            Shapes.Faces((int)wall.Get("Alignment", VaDbWall.Alignment.kCenter), Thickness(wall), wall.Get("AlignmentOffset", 0.0), out left, out right);
         }
 
         [ShapeOf("VaDbWall")]
@@ -100,15 +70,9 @@ namespace Tibo
                     solids.Add(brep.DuplicateBrep());
                 return solids;
             }
-            Curve path = wall.Get<Curve>("PathCurve");
-            if (path == null)
-                return solids;
             double left, right;
             Faces(wall, out left, out right);
-            Brep solid = Shapes.SweepPath(path, left, right, wall.Get("Elevation", 0.0), Height(wall));
-            if (solid != null)
-                solids.Add(solid);
-            return solids;
+            return Shapes.SweptPath(wall, left, right, Height(wall));
         }
 
         [PropertyOf("VaDbWall")]

@@ -36,27 +36,13 @@ namespace Tibo
             return ErrorStatus.eOk;
         }
 
-        /// <summary>The window's host, or null when it has none.</summary>
-        public static DbObject Host(DbObject window)
-        {
-            DbObject host = DbObject.From(window.Get("Host", TbDbObjectId.Null));
-            return host == null || host.Erased ? null : host;
-        }
-
-        /// <summary>The window's style, or null when it has the default one.</summary>
-        public static DbObject Style(DbObject window)
-        {
-            DbObject style = DbObject.From(window.Get("Style", TbDbObjectId.Null));
-            return style == null || style.Erased ? null : style;
-        }
-
         /// <summary>The window's plane: at its point (moved onto its host's path, at the point's
         /// height), along the path, up.</summary>
         public static Plane Plane(DbObject window)
         {
             Point3d origin = window.Get("Position", Point3d.Origin);
             Vector3d along = Vector3d.XAxis;
-            DbObject host = Host(window);
+            DbObject host = window.Referenced("Host");
             Curve path = host == null ? null : host.Get<Curve>("PathCurve");
             if (path != null)
             {
@@ -75,29 +61,11 @@ namespace Tibo
             return new Plane(origin, along, Vector3d.ZAxis);
         }
 
-        /// <summary>The outline of the profile the window takes: its own, else its style's; null
-        /// for the default one.</summary>
-        static Curve ProfileOutline(DbObject window)
-        {
-            foreach (DbObject owner in new[] { window, Style(window) })
-            {
-                DbObject profile = owner == null ? null : DbObject.From(owner.Get("Profile", TbDbObjectId.Null));
-                Curve outline = profile == null || profile.Erased ? null : profile.Get<Curve>("Outline");
-                if (outline != null)
-                    return outline;
-            }
-            return null;
-        }
-
         /// <summary>The window's outline in the world XY plane: its profile's (centred on the
         /// origin), else the default rectangle.</summary>
         public static Curve Outline(DbObject window)
         {
-            Curve outline = ProfileOutline(window);
-            if (outline != null)
-                return outline.DuplicateCurve();
-            var rectangle = new Rectangle3d(Rhino.Geometry.Plane.WorldXY, new Interval(-DefaultWidth / 2, DefaultWidth / 2), new Interval(-DefaultHeight / 2, DefaultHeight / 2));
-            return rectangle.ToNurbsCurve();
+            return Openings.Outline(window, DefaultWidth, DefaultHeight);
         }
 
         /// <summary>The thickness of the host, or zero when it has none.</summary>
@@ -111,17 +79,14 @@ namespace Tibo
         /// depth adjusts to the wall, or none) its host's thickness, else the default.</summary>
         public static double Depth(DbObject window)
         {
-            DbObject style = Style(window);
-            if (style != null)
-                foreach (DbObject child in style.Children)
-                    if (!child.Erased && child.IsA("VaDbWindowFrame"))
-                    {
-                        double depth = child.Get("Depth", -1.0);
-                        if (depth > 0)
-                            return depth;
-                        break;
-                    }
-            double thickness = HostThickness(Host(window));
+            foreach (DbObject frame in DbObject.SubObjects(window.Referenced("Style"), "VaDbWindowFrame"))
+            {
+                double depth = frame.Get("Depth", -1.0);
+                if (depth > 0)
+                    return depth;
+                break;
+            }
+            double thickness = HostThickness(window.Referenced("Host"));
             return thickness > 0 ? thickness : DefaultDepth;
         }
 
@@ -130,7 +95,7 @@ namespace Tibo
         /// own depth.</summary>
         static void Faces(DbObject window, double depth, out double interior, out double exterior)
         {
-            DbObject host = Host(window);
+            DbObject host = window.Referenced("Host");
             if (host != null && host.IsA("VaDbWall"))
             {
                 double left, right;
@@ -152,22 +117,8 @@ namespace Tibo
             var solids = new List<GeometryBase>();
             Plane plane = Plane(window);
             Curve outline = Outline(window);
-            BoundingBox box = outline.GetBoundingBox(true);
             double x, y;
-            switch (window.Get("HorizontalAlignment", VaDbOpening.HorizontalAlignment.kCenter))
-            {
-                case VaDbOpening.HorizontalAlignment.kLeft:
-                    x = -box.Min.X;
-                    break;
-                case VaDbOpening.HorizontalAlignment.kRight:
-                    x = -box.Max.X;
-                    break;
-                default:
-                    x = -(box.Min.X + box.Max.X) / 2;
-                    break;
-            }
-            y = window.Get("VerticalAlignment", VaDbOpening.VerticalAlignment.kBottom) == VaDbOpening.VerticalAlignment.kTop ? -box.Max.Y : -box.Min.Y;
-            y += window.Get("Elevation", 0.0);
+            Openings.Align(window, outline.GetBoundingBox(true), out x, out y);
             double depth = Depth(window);
             double interior, exterior, z;
             Faces(window, depth, out interior, out exterior);
@@ -186,9 +137,7 @@ namespace Tibo
             z += window.Get("AlignmentOffset", 0.0);
             outline.Transform(Transform.Translation(x, y, z));
             outline.Transform(Transform.PlaneToPlane(Rhino.Geometry.Plane.WorldXY, plane));
-            Brep solid = Shapes.ExtrudeProfile(outline, plane.ZAxis * depth);
-            if (solid != null)
-                solids.Add(solid);
+            Shapes.AddSolid(solids, outline, plane.ZAxis * depth);
             return solids;
         }
 
