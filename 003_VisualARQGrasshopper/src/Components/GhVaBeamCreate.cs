@@ -57,12 +57,8 @@ namespace VisualARQ.Grasshopper.Components
             TbGeCurve3d* path = Module1.ge_cast(curve);
             Tibo.ErrorStatus status = Module1.ConfigureBeam((VaDbBeam*)beam.Pointer, styleId, path, option);
             Module1.kill(path, 1U);
-            if (status != Tibo.ErrorStatus.eOk)
-            {
-                beam.Erased = true;
-                AddVisualARQError(status);
+            if (ErasedOnError(beam, status))
                 return;
-            }
             SetDataProductList(DA, 0, new System.Collections.Generic.List<GhVaProduct> { CreateVARQProduct(beam.Id) });
         }
 

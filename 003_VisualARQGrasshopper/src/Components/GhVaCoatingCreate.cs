@@ -55,12 +55,8 @@ namespace VisualARQ.Grasshopper.Components
                 return;
             Tibo.DbObject coating = Tibo.Database.Active.Add("VaDbCoating", null, name);
             Tibo.ErrorStatus status = Tibo.Kernel.SetPositive(coating.Pointer, "Thickness", thickness);
-            if (status != Tibo.ErrorStatus.eOk)
-            {
-                coating.Erased = true;
-                AddVisualARQError(status);
+            if (ErasedOnError(coating, status))
                 return;
-            }
             DA.SetData(0, new GhVaCoating(coating.Id));
         }
 

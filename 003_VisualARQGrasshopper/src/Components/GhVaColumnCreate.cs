@@ -52,12 +52,8 @@ namespace VisualARQ.Grasshopper.Components
 			option.styleId(&styleId);
 			Tibo.DbObject column = Tibo.Database.Active.Add("VaDbColumn");
 			Tibo.ErrorStatus status = Module1.ConfigureColumn((VaDbColumn*)column.Pointer, styleId, plane, option);
-			if (status != Tibo.ErrorStatus.eOk)
-			{
-				column.Erased = true;
-				AddVisualARQError(status);
+			if (ErasedOnError(column, status))
 				return;
-			}
 			SetDataProduct(DA, 0, column.Id);
 		}
 		#endregion

@@ -115,12 +115,8 @@ namespace VisualARQ.Grasshopper.Components
         /// </summary>
         public void SetDataCell(IGH_DataAccess DA, Tibo.DbObject cell, Tibo.ErrorStatus status)
         {
-            if (status != Tibo.ErrorStatus.eOk)
-            {
-                cell.Erased = true;
-                AddVisualARQError(status);
+            if (ErasedOnError(cell, status))
                 return;
-            }
             DA.SetData(0, new Types.GhVaCurtainWallCell(cell.Id));
         }
         #endregion

@@ -60,12 +60,8 @@ namespace VisualARQ.Grasshopper.Components
                 status = Tibo.Kernel.SetCurve(wall.Pointer, "PathCurve", path);
                 Module1.kill(path, 1U);
             }
-            if (status != Tibo.ErrorStatus.eOk)
-            {
-                wall.Erased = true;
-                AddVisualARQError(status);
+            if (ErasedOnError(wall, status))
                 return;
-            }
             wall.Set("Alignment", option.alignment()).Set("AlignmentOffset", option.alignmentOffset());
             if (option.height() > 0.0)
                 wall.Set("Height", option.height());

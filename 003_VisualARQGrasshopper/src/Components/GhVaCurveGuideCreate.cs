@@ -55,12 +55,8 @@ namespace VisualARQ.Grasshopper.Components
             option.styleId(&styleId);
             Tibo.DbObject guide = Tibo.Database.Active.Add("VaDbCurveGuide");
             Tibo.ErrorStatus status = Module1.dzd((VaDbProduct*)guide.Pointer, styleId);
-            if (status != Tibo.ErrorStatus.eOk)
-            {
-                guide.Erased = true;
-                AddVisualARQError(status);
+            if (ErasedOnError(guide, status))
                 return;
-            }
             guide.Set("PathCurve", curve.DuplicateCurve()).Set("Label", option.label()).Set("BottomElevation", option.bottomElevation()).Set("TopElevation", option.topElevation());
             SetDataProduct(DA, 0, guide.Id);
         }

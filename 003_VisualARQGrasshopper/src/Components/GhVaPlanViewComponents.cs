@@ -121,12 +121,8 @@ namespace VisualARQ.Grasshopper.Components
             option.styleId(&styleId);
             Tibo.DbObject view = Tibo.Database.Active.Add("VaDbPlanView");
             Tibo.ErrorStatus status = Module1.dzd((VaDbProduct*)view.Pointer, styleId);
-            if (status != Tibo.ErrorStatus.eOk)
-            {
-                view.Erased = true;
-                AddVisualARQError(status);
+            if (ErasedOnError(view, status))
                 return;
-            }
             view.Set("InsertPoint", point).Set("BoundaryCurve", boundary.DuplicateCurve()).Set("Level", level.Id);
             view.Set("Title", option.title()).Set("Depth", option.depth()).Set("Scale", option.scale()).Set("AutoUpdate", option.autoUpdate()).Set("ShowBoundary", option.showBoundary()).Set("PlanType", option.planType());
             SetDataProduct(DA, 0, view.Id);

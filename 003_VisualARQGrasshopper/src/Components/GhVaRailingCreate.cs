@@ -68,12 +68,8 @@ namespace VisualARQ.Grasshopper.Components
       if (status == Tibo.ErrorStatus.eOk)
         status = Tibo.Railings.Configure(railing, option.alignment(), option.alignmentOffset(), option.height());
       Module1.kill(path, 1U);
-      if (status != Tibo.ErrorStatus.eOk)
-      {
-        railing.Erased = true;
-        AddVisualARQError(status);
+      if (ErasedOnError(railing, status))
         return;
-      }
       SetDataProduct(DA, 0, railing.Id);
     }
 

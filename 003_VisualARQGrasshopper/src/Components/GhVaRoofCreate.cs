@@ -80,12 +80,8 @@ namespace VisualARQ.Grasshopper.Components
             Tibo.ErrorStatus status = Module1.dzd((VaDbProduct*)roof.Pointer, styleId);
             if (status == Tibo.ErrorStatus.eOk)
                 status = Tibo.Slabs.SetBoundary(roof, Module1.ConvertToGeometryBase(geometry));
-            if (status != Tibo.ErrorStatus.eOk)
-            {
-                roof.Erased = true;
-                AddVisualARQError(status);
+            if (ErasedOnError(roof, status))
                 return;
-            }
             roof.Set("Type", option.type()).Set("EdgeType", option.edgeCut()).Set("Slopes", new List<double>(option.slopes()))
                 .Set("Direction", option.direction()).Set("TopHeight", option.topHeight()).Set("Alignment", option.alignment());
             SetDataProduct(DA, 0, roof.Id);

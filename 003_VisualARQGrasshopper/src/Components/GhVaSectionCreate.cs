@@ -65,12 +65,8 @@ namespace VisualARQ.Grasshopper.Components
 			option.styleId( &styleId );
 			Tibo.DbObject section = Tibo.Database.Active.Add( "VaDbSection" );
 			Tibo.ErrorStatus status = Module1.dzd( ( VaDbProduct* ) section.Pointer, styleId );
-			if ( status != Tibo.ErrorStatus.eOk )
-			{
-				section.Erased = true;
-				AddVisualARQError( status );
+			if ( ErasedOnError( section, status ) )
 				return;
-			}
 			section.Set( "PathCurve", curve.DuplicateCurve() ).Set( "Depth", option.depth() ).Set( "ReferenceText", option.refText() );
 			SetDataProduct( DA, 0, section.Id );
 		}

@@ -58,12 +58,8 @@ namespace VisualARQ.Grasshopper.Components
 			Tibo.ErrorStatus status = Module1.dzd((VaDbProduct*)slab.Pointer, styleId);
 			if (status == Tibo.ErrorStatus.eOk)
 				status = Tibo.Slabs.SetBoundary(slab, Module1.ConvertToGeometryBase(geometry));
-			if (status != Tibo.ErrorStatus.eOk)
-			{
-				slab.Erased = true;
-				AddVisualARQError(status);
+			if (ErasedOnError(slab, status))
 				return;
-			}
 			slab.Set("Alignment", option.alignment()).Set("LayerThickness", new List<double>(option.thickness() ?? new List<double>()))
 				.Set("EdgeType", option.edgeCut());
 			SetDataProduct(DA, 0, slab.Id);
@@ -116,12 +112,8 @@ namespace VisualARQ.Grasshopper.Components
 				return;
 			Tibo.DbObject layer = Tibo.Database.Active.Add("VaDbSlabLayer", null, name);
 			Tibo.ErrorStatus status = Tibo.Kernel.SetPositive(layer.Pointer, "Thickness", thickness);
-			if (status != Tibo.ErrorStatus.eOk)
-			{
-				layer.Erased = true;
-				AddVisualARQError(status);
+			if (ErasedOnError(layer, status))
 				return;
-			}
 			layer.Set("Core", core);
 			DA.SetData(0, new GhVaSlabLayer(layer.Id));
 		}
@@ -410,12 +402,8 @@ namespace VisualARQ.Grasshopper.Components
 				return;
 			Tibo.DbObject result = slab.DbObject.Clone(null);
 			Tibo.ErrorStatus status = Tibo.Slabs.SubtractClearance(result, stair.DbObject, height);
-			if (status != Tibo.ErrorStatus.eOk)
-			{
-				result.Erased = true;
-				AddVisualARQError(status);
+			if (ErasedOnError(result, status))
 				return;
-			}
 			SetDataProduct(DA, 0, result.Id);
 		}
 

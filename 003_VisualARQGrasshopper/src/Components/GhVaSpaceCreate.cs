@@ -87,12 +87,8 @@ namespace VisualARQ.Grasshopper.Components
             TbDbObjectId styleId;
             options.styleId(&styleId);
             Tibo.ErrorStatus status = Module1.dzd((VaDbProduct*)obj.Pointer, styleId);
-            if (status != Tibo.ErrorStatus.eOk)
-            {
-                obj.Erased = true;
-                AddVisualARQError(status);
+            if (ErasedOnError(obj, status))
                 return;
-            }
             obj.Set("Height", options.height());
             SetDataProduct(DA, 0, obj.Id);
         }

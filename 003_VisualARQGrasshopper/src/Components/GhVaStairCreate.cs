@@ -62,12 +62,8 @@ namespace VisualARQ.Grasshopper.Components
         status = Tibo.Stairs.Configure(stair, option.alignment(), option.height(), option.width(), option.treadCount(), option.tread(),
           option.startSlabThickness(), option.endSlabThickness());
       Module1.kill(path, 1U);
-      if (status != Tibo.ErrorStatus.eOk)
-      {
-        stair.Erased = true;
-        AddVisualARQError(status);
+      if (ErasedOnError(stair, status))
         return;
-      }
       SetDataProduct(DA, 0, stair.Id);
     }
 

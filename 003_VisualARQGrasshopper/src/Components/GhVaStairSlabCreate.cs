@@ -56,12 +56,8 @@ namespace VisualARQ.Grasshopper.Components
                 return;
             Tibo.DbObject slab = Tibo.Database.Active.Add("VaDbStairSlab", null, name);
             Tibo.ErrorStatus status = Tibo.Kernel.SetPositive(slab.Pointer, "Thickness", thickness);
-            if (status != Tibo.ErrorStatus.eOk)
-            {
-                slab.Erased = true;
-                AddVisualARQError(status);
+            if (ErasedOnError(slab, status))
                 return;
-            }
             DA.SetData(0, new GhVaStairSlab(slab.Id));
         }
 

@@ -68,12 +68,8 @@ namespace VisualARQ.Grasshopper.Components
             option.styleId(&styleId);
             Tibo.DbObject annotation = Tibo.Database.Active.Add("VaDbUserAnnotation");
             Tibo.ErrorStatus status = Module1.dzd((VaDbProduct*)annotation.Pointer, styleId);
-            if (status != Tibo.ErrorStatus.eOk)
-            {
-                annotation.Erased = true;
-                AddVisualARQError(status);
+            if (ErasedOnError(annotation, status))
                 return;
-            }
             annotation.Set("Plane", plane).Set("Rotation", option.rotation()).Set("Scale", option.scale());
             SetDataProduct(DA, 0, annotation.Id);
         }

@@ -70,12 +70,8 @@ namespace VisualARQ.Grasshopper.Components
             return;
         Tibo.DbObject layer = Tibo.Database.Active.Add("VaDbWallComponent", null, name);
         Tibo.ErrorStatus status = Tibo.Kernel.SetPositive(layer.Pointer, "Thickness", thickness);
-        if (status != Tibo.ErrorStatus.eOk)
-        {
-            layer.Erased = true;
-            AddVisualARQError(status);
+        if (ErasedOnError(layer, status))
             return;
-        }
         layer.Set("Core", core).Set("WrappingEnds", wrappingEnds).Set("WrappingOpenings", wrappingOpenings)
             .Set("TopOffset", topOffset).Set("BottomOffset", bottomOffset).Set("Function", function);
         DA.SetData(0, new GhVaWallComponent(layer.Id));

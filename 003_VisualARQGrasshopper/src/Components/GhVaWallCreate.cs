@@ -69,12 +69,8 @@ namespace VisualARQ.Grasshopper.Components
         TbGeCurve3d* path = Module1.ge_cast(curve);
         Tibo.ErrorStatus status = Module1.ConfigureWall((VaDbWall*)wall.Pointer, styleId, path, 0.0, option);
         Module1.kill(path, 1U);
-        if (status != Tibo.ErrorStatus.eOk)
-        {
-            wall.Erased = true;
-            AddVisualARQError(status);
+        if (ErasedOnError(wall, status))
             return;
-        }
         SetDataProduct(DA, 0, wall.Id);
     }
 

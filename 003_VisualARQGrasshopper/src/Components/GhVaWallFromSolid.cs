@@ -54,12 +54,8 @@ namespace VisualARQ.Grasshopper.Components
                 return;
             Tibo.DbObject wall = Tibo.Database.Active.Add("VaDbWall");
             Tibo.ErrorStatus status = Module1.dzd((VaDbProduct*)wall.Pointer, style.Id);
-            if (status != Tibo.ErrorStatus.eOk)
-            {
-                wall.Erased = true;
-                AddVisualARQError(status);
+            if (ErasedOnError(wall, status))
                 return;
-            }
             wall.Set("PathCurve", curve.DuplicateCurve()).Set("Solids", breps.ConvertAll(brep => brep.DuplicateBrep()));
             SetDataProduct(DA, 0, wall.Id);
         }

@@ -30,12 +30,8 @@ namespace VisualARQ.Grasshopper.Components
         geometry.Add(operand == null ? null : Module1.ConvertToGeometryBase(operand));
       Tibo.DbObject result = product.DbObject.Clone(null);
       Tibo.ErrorStatus status = Tibo.Booleans.Apply(result, geometry, operation);
-      if (status != Tibo.ErrorStatus.eOk)
-      {
-        result.Erased = true;
-        component.AddVisualARQError(status);
+      if (component.ErasedOnError(result, status))
         return;
-      }
       component.SetDataProduct(DA, 0, result.Id);
     }
   }

@@ -68,6 +68,19 @@ namespace VisualARQ.Grasshopper.Components
         }
 
         /// <summary>
+        /// True when the status is an error: the object made for the step is then erased and the
+        /// error reported.
+        /// </summary>
+        protected bool ErasedOnError(Tibo.DbObject obj, Tibo.ErrorStatus status)
+        {
+            if (status == Tibo.ErrorStatus.eOk)
+                return false;
+            obj.Erased = true;
+            AddVisualARQError(status);
+            return true;
+        }
+
+        /// <summary>
         /// Places a product of the class on the plane with the style, turned about the plane's
         /// normal and scaled as given, and gives it on the first output.
         /// </summary>
@@ -75,12 +88,8 @@ namespace VisualARQ.Grasshopper.Components
         {
             Tibo.DbObject product = Tibo.Database.Active.Add(className);
             Tibo.ErrorStatus status = Module1.dzd((VaDbProduct*)product.Pointer, styleId);
-            if (status != Tibo.ErrorStatus.eOk)
-            {
-                product.Erased = true;
-                AddVisualARQError(status);
+            if (ErasedOnError(product, status))
                 return;
-            }
             product.Set("Plane", plane).Set("Rotation", rotation).Set("Scale", scale);
             SetDataProduct(DA, 0, product.Id);
         }
