@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 
 using Grasshopper.Kernel;
-using Grasshopper.Kernel.Types;
 
 using Rhino.Geometry;
 
@@ -72,16 +71,9 @@ namespace VisualARQ.Grasshopper.Components
     {
       GhVaColumn column = null;
       int direction = 0;
-      var geometry = new System.Collections.Generic.List<IGH_GeometricGoo>();
-      if (!GetDataProduct(DA, 0, ref column) || !DA.GetData(1, ref direction) || !DA.GetDataList(2, geometry))
+      BoundingBox box;
+      if (!GetDataProduct(DA, 0, ref column) || !GetDataExtent(DA, ref direction, out box))
         return;
-      BoundingBox box = BoundingBox.Empty;
-      foreach (IGH_GeometricGoo goo in geometry)
-      {
-        GeometryBase shape = goo == null ? null : Module1.ConvertToGeometryBase(goo);
-        if (shape != null)
-          box.Union(shape.GetBoundingBox(true));
-      }
       Plane plane = column.Plane();
       if (!box.IsValid || !plane.IsValid)
       {

@@ -1,6 +1,4 @@
 using VisualARQ.Grasshopper.Types;
-using Grasshopper.Kernel.Types;
-using Rhino.Geometry;
 using System;
 using System.Drawing;
 using Grasshopper.Kernel;
@@ -58,38 +56,8 @@ namespace VisualARQ.Grasshopper.Components
         protected override void SolveInstance(IGH_DataAccess DA)
         {
             GhVaCurtainWall wall = null;
-            int direction = 0;
-            var geometry = new System.Collections.Generic.List<IGH_GeometricGoo>();
-            if (!GetDataProduct(DA, 0, ref wall) || !DA.GetData(1, ref direction) || !DA.GetDataList(2, geometry))
-                return;
-            BoundingBox box = BoundingBox.Empty;
-            foreach (IGH_GeometricGoo goo in geometry)
-            {
-                GeometryBase shape = goo == null ? null : Module1.ConvertToGeometryBase(goo);
-                if (shape != null)
-                    box.Union(shape.GetBoundingBox(true));
-            }
-            Curve path = wall.PathCurve();
-            if (!box.IsValid || path == null)
-            {
-                AddRuntimeMessage(GH_RuntimeMessageLevel.Warning, "Nothing to extend the curtain wall to.");
-                return;
-            }
-            Tibo.DbObject extended = wall.DbObject.Clone(null);
-            double baseZ = path.PointAtStart.Z + extended.Get("Elevation", 0.0);
-            double topZ = baseZ + Tibo.CurtainWalls.Height(extended);
-            if (direction == 0)
-                topZ = box.Min.Z;
-            else
-                baseZ = box.Max.Z;
-            if (topZ - baseZ <= 0)
-            {
-                extended.Erased = true;
-                AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "The curtain wall would have no height.");
-                return;
-            }
-            extended.Set("Elevation", baseZ - path.PointAtStart.Z).Set("Height", topZ - baseZ);
-            SetDataProduct(DA, 0, extended.Id);
+            if (GetDataProduct(DA, 0, ref wall))
+                ExtendWall(DA, wall, wall.PathCurve(), Tibo.CurtainWalls.Height, "curtain wall");
         }
 
         protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallExtend");
