@@ -50,11 +50,7 @@ namespace VisualARQ.Grasshopper.Components
         /// </summary>
         protected override unsafe void SolveInstance(IGH_DataAccess DA)
         {
-            string name = null;
-            double[] sizes;
-            if (!DA.GetData(0, ref name) || !GetDataSizes(DA, 1, out sizes))
-                return;
-            SetDataNewProfile(DA, 0, Module1.fbn(), name, sizes);
+            SolveNewProfile(DA, Module1.fbn());
         }
 
         protected override System.Drawing.Bitmap Icon

@@ -55,11 +55,7 @@ namespace VisualARQ.Grasshopper.Components
         /// </summary>
         protected override unsafe void SolveInstance(IGH_DataAccess DA)
         {
-            string name = null;
-            double[] sizes;
-            if (!DA.GetData(0, ref name) || !GetDataSizes(DA, 1, out sizes))
-                return;
-            SetDataNewProfile(DA, 0, Module1.dvj(), name, sizes);
+            SolveNewProfile(DA, Module1.dvj());
         }
 
         protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaProfileRectangularHollow");

@@ -57,11 +57,7 @@ namespace VisualARQ.Grasshopper.Components
     /// </summary>
     protected override unsafe void SolveInstance(IGH_DataAccess DA)
     {
-      string name = null;
-      double[] sizes;
-      if (!DA.GetData(0, ref name) || !GetDataSizes(DA, 1, out sizes))
-        return;
-      SetDataNewProfile(DA, 0, Module1.fbk(), name, sizes);
+      SolveNewProfile(DA, Module1.fbk());
     }
 
     protected override System.Drawing.Bitmap Icon

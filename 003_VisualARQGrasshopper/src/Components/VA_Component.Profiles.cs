@@ -36,5 +36,18 @@ namespace VisualARQ.Grasshopper.Components
             }
             SetDataProfile(DA, pos, profile.Id);
         }
+
+        /// <summary>
+        /// The solve the profile components share: the name at input 0 and the sizes from input 1
+        /// on make a profile of the kernel class, given at output 0.
+        /// </summary>
+        public unsafe void SolveNewProfile(IGH_DataAccess DA, TbRxClass* pProfileClass)
+        {
+            string name = null;
+            double[] sizes;
+            if (!DA.GetData(0, ref name) || !GetDataSizes(DA, 1, out sizes))
+                return;
+            SetDataNewProfile(DA, 0, pProfileClass, name, sizes);
+        }
     }
 }
