@@ -56,23 +56,11 @@ namespace VisualARQ.Grasshopper.Components
             var sizes = new System.Collections.Generic.List<VA_Profile>();
             if (!DA.GetData(0, ref name) || !DA.GetData(1, ref profile) || !DA.GetDataList(2, sizes))
                 return;
-            Tibo.Database database = Tibo.Database.Active;
             TbDbObjectId tableId;
-            Module1.vadbGetBeamStyleTableId(&tableId, database.Pointer, true);
-            Tibo.DbObject table = Tibo.DbObject.From(tableId);
-            Tibo.DbObject style = Tibo.Database.FindEntry(table, name);
-            bool made = style == null;
-            if (made)
-                style = database.Add("VaDbBeamStyle", table, name);
-            Tibo.ErrorStatus status = Module1.StyleSetProfiles((VaDbComponent*)style.Pointer, profile.Id, sizes);
-            if (status != Tibo.ErrorStatus.eOk)
-            {
-                if (made)
-                    style.Erased = true;
-                AddVisualARQError(status);
-                return;
-            }
-            SetDataStyle(DA, 0, new GhVaBeamStyle(style.Id));
+            Module1.vadbGetBeamStyleTableId(&tableId, Tibo.Database.Active.Pointer, true);
+            Tibo.DbObject style = ProfileStyle(tableId, "VaDbBeamStyle", name, profile, sizes);
+            if (style != null)
+                SetDataStyle(DA, 0, new GhVaBeamStyle(style.Id));
         }
 
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaBeamStyleCreate");

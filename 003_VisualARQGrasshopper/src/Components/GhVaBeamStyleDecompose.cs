@@ -47,14 +47,7 @@ namespace VisualARQ.Grasshopper.Components
             GhVaBeamStyle style = null;
             if (!GetDataStyle(DA, 0, ref style) || !style.IsObjectLoaded)
                 return;
-            VaDbComponent* pStyle = (VaDbComponent*)style.DbObject.Pointer;
-            TbDbObjectIdArray sizes;
-            SetDataString(DA, 0, style.Name);
-            SetDataComponentList(DA, 1, pStyle);
-            SetDataProfile(DA, 2, style.DbObject.Get("Profile", TbDbObjectId.Null));
-            Module1.StyleGetProfileSizes(pStyle, &sizes);
-            SetDataProfileList(DA, 3, &sizes);
-            Module1.deleteArrayBuffer(sizes.data);
+            SetProfileStyleOutputs(DA, style);
         }
 
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaBeamStyleDecompose");

@@ -75,22 +75,11 @@ namespace VisualARQ.Grasshopper.Components
                 !DA.GetData(5, ref modelBlock) || !DA.GetData(6, ref planBlock))
                 return;
             DA.GetDataList(1, components);
-            Tibo.Database database = Tibo.Database.Active;
             TbDbObjectId tableId;
-            Module1.vadbGetColumnStyleTableId(&tableId, database.Pointer, true);
-            Tibo.DbObject table = Tibo.DbObject.From(tableId);
-            Tibo.DbObject style = Tibo.Database.FindEntry(table, name);
-            bool made = style == null;
-            if (made)
-                style = database.Add("VaDbColumnStyle", table, name);
-            Tibo.ErrorStatus status = Module1.StyleSetProfiles((VaDbComponent*)style.Pointer, profile.Id, sizes);
-            if (status != Tibo.ErrorStatus.eOk)
-            {
-                if (made)
-                    style.Erased = true;
-                AddVisualARQError(status);
+            Module1.vadbGetColumnStyleTableId(&tableId, Tibo.Database.Active.Pointer, true);
+            Tibo.DbObject style = ProfileStyle(tableId, "VaDbColumnStyle", name, profile, sizes);
+            if (style == null)
                 return;
-            }
             foreach (Tibo.DbObject old in style.Children.ToArray())
                 old.Erased = true;
             style.Children.Clear();

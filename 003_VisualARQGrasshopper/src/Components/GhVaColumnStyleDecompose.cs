@@ -53,14 +53,7 @@ namespace VisualARQ.Grasshopper.Components
             GhVaColumnStyle style = null;
             if (!GetDataStyle(DA, 0, ref style) || !style.IsObjectLoaded)
                 return;
-            VaDbComponent* pStyle = (VaDbComponent*)style.DbObject.Pointer;
-            TbDbObjectIdArray sizes;
-            SetDataString(DA, 0, style.Name);
-            SetDataComponentList(DA, 1, pStyle);
-            SetDataProfile(DA, 2, style.DbObject.Get("Profile", TbDbObjectId.Null));
-            Module1.StyleGetProfileSizes(pStyle, &sizes);
-            SetDataProfileList(DA, 3, &sizes);
-            Module1.deleteArrayBuffer(sizes.data);
+            SetProfileStyleOutputs(DA, style);
             SetDataNumber(DA, 4, style.DbObject.Get("Height", 0.0));
             DA.SetData(5, new TB_Block(style.DbObject.Get("ModelBlock", TbDbObjectId.Null)));
             DA.SetData(6, new TB_Block(style.DbObject.Get("PlanBlock", TbDbObjectId.Null)));

@@ -1,5 +1,7 @@
+using System.Collections.Generic;
 using Grasshopper.Kernel;
 using Tibo;
+using VisualARQ.Grasshopper.Types;
 
 namespace VisualARQ.Grasshopper.Components
 {
@@ -48,6 +50,43 @@ namespace VisualARQ.Grasshopper.Components
             if (!DA.GetData(0, ref name) || !GetDataSizes(DA, 1, out sizes))
                 return;
             SetDataNewProfile(DA, 0, pProfileClass, name, sizes);
+        }
+
+        /// <summary>
+        /// The style of this name in the table (made when there is none) with the profile and sizes;
+        /// null, with the error reported and a style made here erased, when they are refused.
+        /// </summary>
+        public unsafe DbObject ProfileStyle(TbDbObjectId tableId, string className, string name, VA_Profile profile, List<VA_Profile> sizes)
+        {
+            DbObject table = DbObject.From(tableId);
+            DbObject style = Database.FindEntry(table, name);
+            bool made = style == null;
+            if (made)
+                style = Database.Active.Add(className, table, name);
+            ErrorStatus status = Module1.StyleSetProfiles((VaDbComponent*)style.Pointer, profile.Id, sizes);
+            if (status != ErrorStatus.eOk)
+            {
+                if (made)
+                    style.Erased = true;
+                AddVisualARQError(status);
+                return null;
+            }
+            return style;
+        }
+
+        /// <summary>
+        /// Gives a style's name, components, profile and profile sizes, outputs 0 to 3.
+        /// </summary>
+        public unsafe void SetProfileStyleOutputs(IGH_DataAccess DA, GhVaStyle style)
+        {
+            VaDbComponent* pStyle = (VaDbComponent*)style.DbObject.Pointer;
+            TbDbObjectIdArray sizes;
+            SetDataString(DA, 0, style.Name);
+            SetDataComponentList(DA, 1, pStyle);
+            SetDataProfile(DA, 2, style.DbObject.Get("Profile", TbDbObjectId.Null));
+            Module1.StyleGetProfileSizes(pStyle, &sizes);
+            SetDataProfileList(DA, 3, &sizes);
+            Module1.deleteArrayBuffer(sizes.data);
         }
     }
 }
