@@ -62,19 +62,9 @@ namespace VisualARQ.Grasshopper.Components
         /// </summary>
         protected override void SolveInstance(IGH_DataAccess DA)
         {
-            string name = null;
-            VA_Profile verticalProfile = new VA_Profile(Module1.DefaultBlock), horizontalProfile = new VA_Profile(Module1.DefaultBlock);
-            double verticalRotation = 0, horizontalRotation = 0;
-            if (!DA.GetData(0, ref name))
-                return;
-            DA.GetData(1, ref verticalProfile);
-            DA.GetData(2, ref verticalRotation);
-            DA.GetData(3, ref horizontalProfile);
-            DA.GetData(4, ref horizontalRotation);
-            Tibo.DbObject frame = Tibo.Database.Active.Add("VaDbCurtainWallFrame", null, name);
-            frame.Set("VerticalProfile", verticalProfile.Id).Set("VerticalRotation", verticalRotation)
-                .Set("HorizontalProfile", horizontalProfile.Id).Set("HorizontalRotation", horizontalRotation);
-            DA.SetData(0, new GhVaCurtainWallFrame(frame.Id));
+            Tibo.DbObject frame = AddProfilePair(DA, "VaDbCurtainWallFrame");
+            if (frame != null)
+                DA.SetData(0, new GhVaCurtainWallFrame(frame.Id));
         }
 
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallFrame");

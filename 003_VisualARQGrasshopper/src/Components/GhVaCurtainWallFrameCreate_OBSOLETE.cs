@@ -50,27 +50,9 @@ namespace VisualARQ.Grasshopper.Components
         /// </summary>
         protected override void SolveInstance(IGH_DataAccess DA)
         {
-            string name = null;
-            double verticalDepth = 0, verticalWidth = 0, horizontalDepth = 0, horizontalWidth = 0;
-            if (!DA.GetData(0, ref name) || !DA.GetData(1, ref verticalDepth) || !DA.GetData(2, ref verticalWidth) ||
-                !DA.GetData(3, ref horizontalDepth) || !DA.GetData(4, ref horizontalWidth))
-                return;
-            Tibo.Database database = Tibo.Database.Active;
-            Tibo.DbObject verticalProfile = Tibo.CurtainWalls.RectangularProfile(database, name + " vertical", verticalWidth, verticalDepth);
-            Tibo.DbObject horizontalProfile = Tibo.CurtainWalls.RectangularProfile(database, name + " horizontal", horizontalWidth, horizontalDepth);
-            if (verticalProfile == null || horizontalProfile == null)
-            {
-                if (verticalProfile != null)
-                    verticalProfile.Erased = true;
-                if (horizontalProfile != null)
-                    horizontalProfile.Erased = true;
-                AddVisualARQError(Tibo.ErrorStatus.eInvalidInput);
-                return;
-            }
-            Tibo.DbObject frame = database.Add("VaDbCurtainWallFrame", null, name);
-            frame.Set("VerticalProfile", verticalProfile.Id).Set("VerticalRotation", 0.0)
-                .Set("HorizontalProfile", horizontalProfile.Id).Set("HorizontalRotation", 0.0);
-            DA.SetData(0, new GhVaCurtainWallFrame(frame.Id));
+            Tibo.DbObject frame = AddRectangularProfilePair(DA, "VaDbCurtainWallFrame");
+            if (frame != null)
+                DA.SetData(0, new GhVaCurtainWallFrame(frame.Id));
         }
 
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallFrame");

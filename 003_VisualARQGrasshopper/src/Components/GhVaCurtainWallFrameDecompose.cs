@@ -56,11 +56,7 @@ namespace VisualARQ.Grasshopper.Components
             GhVaCurtainWallFrame frame = null;
             if (!GetDataComponent(DA, 0, ref frame))
                 return;
-            SetDataString(DA, 0, frame.Name);
-            SetDataProfile(DA, 1, frame.Value("VerticalProfile", TbDbObjectId.Null));
-            SetDataNumber(DA, 2, frame.Value("VerticalRotation", 0.0));
-            SetDataProfile(DA, 3, frame.Value("HorizontalProfile", TbDbObjectId.Null));
-            SetDataNumber(DA, 4, frame.Value("HorizontalRotation", 0.0));
+            SetProfilePairOutputs(DA, frame);
         }
 
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallFrameDecompose");

@@ -44,14 +44,7 @@ namespace VisualARQ.Grasshopper.Components
             GhVaCurtainWallFrame frame = null;
             if (!GetDataComponent(DA, 0, ref frame))
                 return;
-            double verticalWidth, verticalDepth, horizontalWidth, horizontalDepth;
-            Tibo.CurtainWalls.ProfileSize(frame.Value("VerticalProfile", TbDbObjectId.Null), out verticalWidth, out verticalDepth);
-            Tibo.CurtainWalls.ProfileSize(frame.Value("HorizontalProfile", TbDbObjectId.Null), out horizontalWidth, out horizontalDepth);
-            SetDataString(DA, 0, frame.Name);
-            SetDataNumber(DA, 1, verticalDepth);
-            SetDataNumber(DA, 2, verticalWidth);
-            SetDataNumber(DA, 3, horizontalDepth);
-            SetDataNumber(DA, 4, horizontalWidth);
+            SetProfilePairSizeOutputs(DA, frame);
         }
 
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallFrameDecompose_OBSOLETE");

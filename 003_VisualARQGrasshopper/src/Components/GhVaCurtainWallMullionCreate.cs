@@ -80,27 +80,9 @@ namespace VisualARQ.Grasshopper.Components
         /// </summary>
         protected override void SolveInstance(IGH_DataAccess DA)
         {
-            string name = null;
-            double verticalDepth = 0, verticalWidth = 0, horizontalDepth = 0, horizontalWidth = 0;
-            if (!DA.GetData(0, ref name) || !DA.GetData(1, ref verticalDepth) || !DA.GetData(2, ref verticalWidth) ||
-                !DA.GetData(3, ref horizontalDepth) || !DA.GetData(4, ref horizontalWidth))
-                return;
-            Tibo.Database database = Tibo.Database.Active;
-            Tibo.DbObject verticalProfile = Tibo.CurtainWalls.RectangularProfile(database, name + " vertical", verticalWidth, verticalDepth);
-            Tibo.DbObject horizontalProfile = Tibo.CurtainWalls.RectangularProfile(database, name + " horizontal", horizontalWidth, horizontalDepth);
-            if (verticalProfile == null || horizontalProfile == null)
-            {
-                if (verticalProfile != null)
-                    verticalProfile.Erased = true;
-                if (horizontalProfile != null)
-                    horizontalProfile.Erased = true;
-                AddVisualARQError(Tibo.ErrorStatus.eInvalidInput);
-                return;
-            }
-            Tibo.DbObject mullion = database.Add("VaDbCurtainWallMullion", null, name);
-            mullion.Set("VerticalProfile", verticalProfile.Id).Set("VerticalRotation", 0.0)
-                .Set("HorizontalProfile", horizontalProfile.Id).Set("HorizontalRotation", 0.0);
-            DA.SetData(0, new GhVaCurtainWallMullion(mullion.Id));
+            Tibo.DbObject mullion = AddRectangularProfilePair(DA, "VaDbCurtainWallMullion");
+            if (mullion != null)
+                DA.SetData(0, new GhVaCurtainWallMullion(mullion.Id));
         }
         #endregion
 
@@ -174,19 +156,9 @@ namespace VisualARQ.Grasshopper.Components
         /// </summary>
         protected override void SolveInstance(IGH_DataAccess DA)
         {
-            string name = null;
-            VA_Profile verticalProfile = new VA_Profile(Module1.DefaultBlock), horizontalProfile = new VA_Profile(Module1.DefaultBlock);
-            double verticalRotation = 0, horizontalRotation = 0;
-            if (!DA.GetData(0, ref name))
-                return;
-            DA.GetData(1, ref verticalProfile);
-            DA.GetData(2, ref verticalRotation);
-            DA.GetData(3, ref horizontalProfile);
-            DA.GetData(4, ref horizontalRotation);
-            Tibo.DbObject mullion = Tibo.Database.Active.Add("VaDbCurtainWallMullion", null, name);
-            mullion.Set("VerticalProfile", verticalProfile.Id).Set("VerticalRotation", verticalRotation)
-                .Set("HorizontalProfile", horizontalProfile.Id).Set("HorizontalRotation", horizontalRotation);
-            DA.SetData(0, new GhVaCurtainWallMullion(mullion.Id));
+            Tibo.DbObject mullion = AddProfilePair(DA, "VaDbCurtainWallMullion");
+            if (mullion != null)
+                DA.SetData(0, new GhVaCurtainWallMullion(mullion.Id));
         }
         #endregion
 
@@ -248,14 +220,7 @@ namespace VisualARQ.Grasshopper.Components
             GhVaCurtainWallMullion mullion = null;
             if (!GetDataComponent(DA, 0, ref mullion))
                 return;
-            double verticalWidth, verticalDepth, horizontalWidth, horizontalDepth;
-            Tibo.CurtainWalls.ProfileSize(mullion.Value("VerticalProfile", TbDbObjectId.Null), out verticalWidth, out verticalDepth);
-            Tibo.CurtainWalls.ProfileSize(mullion.Value("HorizontalProfile", TbDbObjectId.Null), out horizontalWidth, out horizontalDepth);
-            SetDataString(DA, 0, mullion.Name);
-            SetDataNumber(DA, 1, verticalDepth);
-            SetDataNumber(DA, 2, verticalWidth);
-            SetDataNumber(DA, 3, horizontalDepth);
-            SetDataNumber(DA, 4, horizontalWidth);
+            SetProfilePairSizeOutputs(DA, mullion);
         }
         #endregion
 
@@ -318,11 +283,7 @@ namespace VisualARQ.Grasshopper.Components
             GhVaCurtainWallMullion mullion = null;
             if (!GetDataComponent(DA, 0, ref mullion))
                 return;
-            SetDataString(DA, 0, mullion.Name);
-            SetDataProfile(DA, 1, mullion.Value("VerticalProfile", TbDbObjectId.Null));
-            SetDataNumber(DA, 2, mullion.Value("VerticalRotation", 0.0));
-            SetDataProfile(DA, 3, mullion.Value("HorizontalProfile", TbDbObjectId.Null));
-            SetDataNumber(DA, 4, mullion.Value("HorizontalRotation", 0.0));
+            SetProfilePairOutputs(DA, mullion);
         }
         #endregion
 

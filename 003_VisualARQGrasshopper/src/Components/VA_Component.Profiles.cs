@@ -88,5 +88,82 @@ namespace VisualARQ.Grasshopper.Components
             SetDataProfileList(DA, 3, &sizes);
             Module1.deleteArrayBuffer(sizes.data);
         }
+
+        /// <summary>
+        /// A curtain wall frame or mullion of the class with the name (input 0) and a profile and
+        /// rotation per direction (inputs 1 to 4); null when there is no name.
+        /// </summary>
+        public DbObject AddProfilePair(IGH_DataAccess DA, string className)
+        {
+            string name = null;
+            VA_Profile verticalProfile = new VA_Profile(Module1.DefaultBlock), horizontalProfile = new VA_Profile(Module1.DefaultBlock);
+            double verticalRotation = 0, horizontalRotation = 0;
+            if (!DA.GetData(0, ref name))
+                return null;
+            DA.GetData(1, ref verticalProfile);
+            DA.GetData(2, ref verticalRotation);
+            DA.GetData(3, ref horizontalProfile);
+            DA.GetData(4, ref horizontalRotation);
+            DbObject pair = Database.Active.Add(className, null, name);
+            pair.Set("VerticalProfile", verticalProfile.Id).Set("VerticalRotation", verticalRotation)
+                .Set("HorizontalProfile", horizontalProfile.Id).Set("HorizontalRotation", horizontalRotation);
+            return pair;
+        }
+
+        /// <summary>
+        /// The same with rectangular profiles of the vertical and horizontal depth and width (inputs
+        /// 1 to 4); null also, with the error reported, when a size is zero or less.
+        /// </summary>
+        public DbObject AddRectangularProfilePair(IGH_DataAccess DA, string className)
+        {
+            string name = null;
+            double verticalDepth = 0, verticalWidth = 0, horizontalDepth = 0, horizontalWidth = 0;
+            if (!DA.GetData(0, ref name) || !DA.GetData(1, ref verticalDepth) || !DA.GetData(2, ref verticalWidth) ||
+                !DA.GetData(3, ref horizontalDepth) || !DA.GetData(4, ref horizontalWidth))
+                return null;
+            Database database = Database.Active;
+            DbObject verticalProfile = Tibo.CurtainWalls.RectangularProfile(database, name + " vertical", verticalWidth, verticalDepth);
+            DbObject horizontalProfile = Tibo.CurtainWalls.RectangularProfile(database, name + " horizontal", horizontalWidth, horizontalDepth);
+            if (verticalProfile == null || horizontalProfile == null)
+            {
+                if (verticalProfile != null)
+                    verticalProfile.Erased = true;
+                if (horizontalProfile != null)
+                    horizontalProfile.Erased = true;
+                AddVisualARQError(ErrorStatus.eInvalidInput);
+                return null;
+            }
+            DbObject pair = database.Add(className, null, name);
+            pair.Set("VerticalProfile", verticalProfile.Id).Set("VerticalRotation", 0.0)
+                .Set("HorizontalProfile", horizontalProfile.Id).Set("HorizontalRotation", 0.0);
+            return pair;
+        }
+
+        /// <summary>
+        /// Gives a frame's or mullion's name and its profile and rotation per direction, outputs 0 to 4.
+        /// </summary>
+        public void SetProfilePairOutputs(IGH_DataAccess DA, GhVaComponent pair)
+        {
+            SetDataString(DA, 0, pair.Name);
+            SetDataProfile(DA, 1, pair.Value("VerticalProfile", TbDbObjectId.Null));
+            SetDataNumber(DA, 2, pair.Value("VerticalRotation", 0.0));
+            SetDataProfile(DA, 3, pair.Value("HorizontalProfile", TbDbObjectId.Null));
+            SetDataNumber(DA, 4, pair.Value("HorizontalRotation", 0.0));
+        }
+
+        /// <summary>
+        /// Gives its name and the vertical and horizontal depth and width of its profiles, outputs 0 to 4.
+        /// </summary>
+        public void SetProfilePairSizeOutputs(IGH_DataAccess DA, GhVaComponent pair)
+        {
+            double verticalWidth, verticalDepth, horizontalWidth, horizontalDepth;
+            Tibo.CurtainWalls.ProfileSize(pair.Value("VerticalProfile", TbDbObjectId.Null), out verticalWidth, out verticalDepth);
+            Tibo.CurtainWalls.ProfileSize(pair.Value("HorizontalProfile", TbDbObjectId.Null), out horizontalWidth, out horizontalDepth);
+            SetDataString(DA, 0, pair.Name);
+            SetDataNumber(DA, 1, verticalDepth);
+            SetDataNumber(DA, 2, verticalWidth);
+            SetDataNumber(DA, 3, horizontalDepth);
+            SetDataNumber(DA, 4, horizontalWidth);
+        }
     }
 }
