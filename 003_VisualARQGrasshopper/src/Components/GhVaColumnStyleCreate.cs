@@ -84,13 +84,7 @@ namespace VisualARQ.Grasshopper.Components
                 old.Erased = true;
             style.Children.Clear();
             style.Set("Height", height).Set("ModelBlock", modelBlock.Id).Set("PlanBlock", planBlock.Id);
-            var result = new GhVaColumnStyle(style.Id);
-            if (!result.AddComponents(components.Where(component => component is GhVaCoating).ToList()))
-            {
-                AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "A coating could not be added to the style.");
-                return;
-            }
-            SetDataStyle(DA, 0, result);
+            SetDataStyleWith(DA, new GhVaColumnStyle(style.Id), components.Where(component => component is GhVaCoating).ToList(), "coating");
         }
 
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaColumnStyleCreate");

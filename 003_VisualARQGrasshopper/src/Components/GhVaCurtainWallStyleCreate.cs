@@ -72,25 +72,12 @@ namespace VisualARQ.Grasshopper.Components
             int panelType = 1, panelAlignment = 1;
             if (!DA.GetData(0, ref name) || !DA.GetDataList(1, components) || !DA.GetData(2, ref panelType) || !DA.GetData(3, ref panelAlignment))
                 return;
-            Tibo.Database database = Tibo.Database.Active;
             TbDbObjectId tableId;
-            Module1.vadbGetCurtainWallStyleTableId(&tableId, database.Pointer);
-            Tibo.DbObject table = Tibo.DbObject.From(tableId);
-            Tibo.DbObject style = Tibo.Database.FindEntry(table, name);
-            if (style == null)
-                style = database.Add("VaDbCurtainWallStyle", table, name);
-            foreach (Tibo.DbObject old in style.Children.ToArray())
-                old.Erased = true;
-            style.Children.Clear();
+            Module1.vadbGetCurtainWallStyleTableId(&tableId, Tibo.Database.Active.Pointer);
+            Tibo.DbObject style = ReplaceStyle(tableId, "VaDbCurtainWallStyle", name, true);
             style.Set("PanelType", Module1.intToPanelStyle(panelType)).Set("PanelAlignment", Module1.intToPanelAlignment(panelAlignment));
-            var result = new GhVaCurtainWallStyle(style.Id);
-            if (!result.AddComponents(components.FindAll(component => component is GhVaCurtainWallFrame || component is GhVaCurtainWallMullion ||
-                component is GhVaCurtainWallCell || component is GhVaCurtainWallSupport)))
-            {
-                AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "A component could not be added to the style.");
-                return;
-            }
-            SetDataStyle(DA, 0, result);
+            SetDataStyleWith(DA, new GhVaCurtainWallStyle(style.Id), components.FindAll(component => component is GhVaCurtainWallFrame || component is GhVaCurtainWallMullion ||
+                component is GhVaCurtainWallCell || component is GhVaCurtainWallSupport), "component");
         }
 
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallStyleCreate");

@@ -54,23 +54,10 @@ namespace VisualARQ.Grasshopper.Components
       var components = new System.Collections.Generic.List<GhVaComponent>();
       if (!DA.GetData(0, ref name) || !DA.GetDataList(1, components))
         return;
-      Tibo.Database database = Tibo.Database.Active;
       TbDbObjectId tableId;
-      Module1.vadbGetRailingStyleTableId(&tableId, database.Pointer);
-      Tibo.DbObject table = Tibo.DbObject.From(tableId);
-      Tibo.DbObject style = Tibo.Database.FindEntry(table, name);
-      if (style == null)
-        style = database.Add("VaDbRailingStyle", table, name);
-      foreach (Tibo.DbObject old in style.Children.ToArray())
-        old.Erased = true;
-      style.Children.Clear();
-      var result = new GhVaRailingStyle(style.Id);
-      if (!result.AddComponents(components.Where(component => component is GhVaRailingRail || component is GhVaRailingPost || component is GhVaRailingBaluster).ToList()))
-      {
-        AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "A component could not be added to the style.");
-        return;
-      }
-      SetDataStyle(DA, 0, result);
+      Module1.vadbGetRailingStyleTableId(&tableId, Tibo.Database.Active.Pointer);
+      Tibo.DbObject style = ReplaceStyle(tableId, "VaDbRailingStyle", name, true);
+      SetDataStyleWith(DA, new GhVaRailingStyle(style.Id), components.Where(component => component is GhVaRailingRail || component is GhVaRailingPost || component is GhVaRailingBaluster).ToList(), "component");
     }
 
     protected override System.Drawing.Bitmap Icon

@@ -116,24 +116,11 @@ namespace VisualARQ.Grasshopper.Components
 			if ( !DA.GetData( 0, ref name ) || !DA.GetData( 2, ref type ) || !DA.GetData( 3, ref size ) || !DA.GetData( 4, ref offset ) || !DA.GetData( 5, ref filled ) || !DA.GetData( 6, ref mirrored ) )
 				return;
 			DA.GetDataList( 1, components );
-			Tibo.Database database = Tibo.Database.Active;
 			TbDbObjectId tableId;
-			Module1.vadbGetSectionStyleTableId( &tableId, database.Pointer );
-			Tibo.DbObject table = Tibo.DbObject.From( tableId );
-			Tibo.DbObject style = Tibo.Database.FindEntry( table, name );
-			if ( style == null )
-				style = database.Add( "VaDbSectionStyle", table, name );
-			foreach ( Tibo.DbObject old in style.Children.ToArray() )
-				old.Erased = true;
-			style.Children.Clear();
+			Module1.vadbGetSectionStyleTableId( &tableId, Tibo.Database.Active.Pointer );
+			Tibo.DbObject style = ReplaceStyle( tableId, "VaDbSectionStyle", name, true );
 			style.Set( "MarkType", type ).Set( "MarkSize", size ).Set( "MarkOffset", offset ).Set( "MarkFilled", filled ).Set( "MarkMirrored", mirrored );
-			GhVaSectionStyle result = new GhVaSectionStyle( style.Id );
-			if ( !result.AddComponents( components ) )
-			{
-				AddRuntimeMessage( GH_RuntimeMessageLevel.Error, "A component could not be added to the style." );
-				return;
-			}
-			SetDataStyle( DA, 0, result );
+			SetDataStyleWith( DA, new GhVaSectionStyle( style.Id ), components, "component" );
 		}
 
 		protected override void RegisterOutputParams( GH_OutputParamManager pManager )

@@ -50,23 +50,10 @@ namespace VisualARQ.Grasshopper.Components
             var layers = new System.Collections.Generic.List<GhVaComponent>();
             if (!DA.GetData(0, ref name) || !DA.GetDataList(1, layers))
                 return;
-            Tibo.Database database = Tibo.Database.Active;
             TbDbObjectId tableId;
-            Module1.vadbGetSlabStyleTableId(&tableId, database.Pointer, true);
-            Tibo.DbObject table = Tibo.DbObject.From(tableId);
-            Tibo.DbObject style = Tibo.Database.FindEntry(table, name);
-            if (style == null)
-                style = database.Add("VaDbSlabStyle", table, name);
-            foreach (Tibo.DbObject old in style.Children.ToArray())
-                old.Erased = true;
-            style.Children.Clear();
-            var result = new GhVaSlabStyle(style.Id);
-            if (!result.AddComponents(layers.Where(layer => layer is GhVaSlabLayer).ToList()))
-            {
-                AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "A layer could not be added to the style.");
-                return;
-            }
-            SetDataStyle(DA, 0, result);
+            Module1.vadbGetSlabStyleTableId(&tableId, Tibo.Database.Active.Pointer, true);
+            Tibo.DbObject style = ReplaceStyle(tableId, "VaDbSlabStyle", name, true);
+            SetDataStyleWith(DA, new GhVaSlabStyle(style.Id), layers.Where(layer => layer is GhVaSlabLayer).ToList(), "layer");
         }
 
         protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaSlabStyleCreate");

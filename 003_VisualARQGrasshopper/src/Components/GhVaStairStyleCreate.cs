@@ -63,25 +63,12 @@ namespace VisualARQ.Grasshopper.Components
                 !DA.GetData(4, ref drawTread) || !DA.GetData(5, ref treadThickness) || !DA.GetData(6, ref treadNosing) ||
                 !DA.GetData(7, ref drawRiser) || !DA.GetData(8, ref riserThickness))
                 return;
-            Tibo.Database database = Tibo.Database.Active;
             TbDbObjectId tableId;
-            Module1.vadbGetStairStyleTableId(&tableId, database.Pointer, true);
-            Tibo.DbObject table = Tibo.DbObject.From(tableId);
-            Tibo.DbObject style = Tibo.Database.FindEntry(table, name);
-            if (style == null)
-                style = database.Add("VaDbStairStyle", table, name);
-            foreach (Tibo.DbObject old in style.Children.ToArray())
-                old.Erased = true;
-            style.Children.Clear();
+            Module1.vadbGetStairStyleTableId(&tableId, Tibo.Database.Active.Pointer, true);
+            Tibo.DbObject style = ReplaceStyle(tableId, "VaDbStairStyle", name, true);
             style.Set("Balanced", balanced).Set("Radius", radius).Set("DrawTread", drawTread).Set("TreadThickness", treadThickness)
                 .Set("TreadNosing", treadNosing).Set("DrawRiser", drawRiser).Set("RiserThickness", riserThickness);
-            var result = new GhVaStairStyle(style.Id);
-            if (!result.AddComponents(components.Where(component => component is GhVaStairSlab).ToList()))
-            {
-                AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "A slab could not be added to the style.");
-                return;
-            }
-            SetDataStyle(DA, 0, result);
+            SetDataStyleWith(DA, new GhVaStairStyle(style.Id), components.Where(component => component is GhVaStairSlab).ToList(), "slab");
         }
 
         protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaStairStyleCreate");

@@ -58,24 +58,11 @@ namespace VisualARQ.Grasshopper.Components
             if (!DA.GetData(0, ref name) || !DA.GetDataList(2, blocks))
                 return;
             DA.GetDataList(1, components);
-            Tibo.Database database = Tibo.Database.Active;
             TbDbObjectId tableId;
-            Module1.vadbGetUserAnnotationStyleTableId(&tableId, database.Pointer);
-            Tibo.DbObject table = Tibo.DbObject.From(tableId);
-            Tibo.DbObject style = Tibo.Database.FindEntry(table, name);
-            if (style == null)
-                style = database.Add("VaDbUserAnnotationStyle", table, name);
-            foreach (Tibo.DbObject old in style.Children.ToArray())
-                old.Erased = true;
-            style.Children.Clear();
+            Module1.vadbGetUserAnnotationStyleTableId(&tableId, Tibo.Database.Active.Pointer);
+            Tibo.DbObject style = ReplaceStyle(tableId, "VaDbUserAnnotationStyle", name, true);
             style.Set("PlanBlocks", blocks.Select(block => block.Id).ToArray());
-            var result = new GhVaUserAnnotationStyle(style.Id);
-            if (!result.AddComponents(components))
-            {
-                AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "A component could not be added to the style.");
-                return;
-            }
-            SetDataStyle(DA, 0, result);
+            SetDataStyleWith(DA, new GhVaUserAnnotationStyle(style.Id), components, "component");
         }
 
         protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaUserAnnotationStyleCreate");

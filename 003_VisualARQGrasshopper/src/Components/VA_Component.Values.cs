@@ -24,18 +24,33 @@ namespace VisualARQ.Grasshopper.Components
         }
 
         /// <summary>
-        /// The style of this name in the style table, made when there is none, with no values and no
-        /// sub-components: a style made again under the same name replaces the old one.
+        /// The style of this name in the style table, made when there is none, with no values (unless
+        /// kept) and no sub-components: a style made again under the same name replaces the old one.
         /// </summary>
-        protected static Tibo.DbObject ReplaceStyle(TbDbObjectId tableId, string className, string name)
+        protected static Tibo.DbObject ReplaceStyle(TbDbObjectId tableId, string className, string name, bool keepValues = false)
         {
             Tibo.DbObject table = Tibo.DbObject.From(tableId);
             Tibo.DbObject style = Tibo.Database.FindEntry(table, name) ?? table.Database.Add(className, table, name);
-            style.Values.Clear();
+            if (!keepValues)
+                style.Values.Clear();
             foreach (Tibo.DbObject old in style.Children.ToArray())
                 old.Erased = true;
             style.Children.Clear();
             return style;
+        }
+
+        /// <summary>
+        /// Gives the style at output 0 once copies of the components are added to it; an error names
+        /// the kind of component instead when one could not be added.
+        /// </summary>
+        protected void SetDataStyleWith(IGH_DataAccess DA, GhVaStyle style, List<GhVaComponent> components, string kind)
+        {
+            if (!style.AddComponents(components))
+            {
+                AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "A " + kind + " could not be added to the style.");
+                return;
+            }
+            SetDataStyle(DA, 0, style);
         }
 
         /// <summary>
