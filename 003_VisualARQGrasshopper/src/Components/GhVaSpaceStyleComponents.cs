@@ -102,17 +102,9 @@ namespace VisualARQ.Grasshopper.Components
         /// Makes the style of this name in the document's space style table (a style of the same name
         /// is replaced), keeping each input under its name.
         /// </summary>
-        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        protected override void SolveInstance(IGH_DataAccess DA)
         {
-          string name = null;
-          if (!DA.GetData(0, ref name))
-    return;
-          TbDbObjectId tableId;
-          Module1.vadbGetSpaceStyleTableId(&tableId, Tibo.Database.Active.Pointer);
-          Tibo.DbObject style = ReplaceStyle(tableId, "VaDbSpaceStyle", name);
-          if (!StoreInputs(DA, 1, style))
-    return;
-          SetDataStyle(DA, 0, new GhVaSpaceStyle(style.Id));
+          SolveSpaceStyle(DA);
         }
 
     protected override Bitmap Icon => Module1.GetResourceBitmap("VA_GhVaSpaceStyleCreate");
@@ -158,17 +150,9 @@ namespace VisualARQ.Grasshopper.Components
         /// Makes the style of this name in the document's space style table (a style of the same name
         /// is replaced), keeping each input under its name.
         /// </summary>
-        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        protected override void SolveInstance(IGH_DataAccess DA)
         {
-          string name = null;
-          if (!DA.GetData(0, ref name))
-    return;
-          TbDbObjectId tableId;
-          Module1.vadbGetSpaceStyleTableId(&tableId, Tibo.Database.Active.Pointer);
-          Tibo.DbObject style = ReplaceStyle(tableId, "VaDbSpaceStyle", name);
-          if (!StoreInputs(DA, 1, style))
-    return;
-          SetDataStyle(DA, 0, new GhVaSpaceStyle(style.Id));
+          SolveSpaceStyle(DA);
         }
 
     protected override Bitmap Icon => Module1.GetResourceBitmap("VA_GhVaSpaceStyleCreate");

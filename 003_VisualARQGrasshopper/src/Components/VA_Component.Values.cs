@@ -83,6 +83,21 @@ namespace VisualARQ.Grasshopper.Components
         }
 
         /// <summary>
+        /// The space style of the name at input 0, made again with each other input kept, at output 0.
+        /// </summary>
+        protected unsafe void SolveSpaceStyle(IGH_DataAccess DA)
+        {
+            string name = null;
+            if (!DA.GetData(0, ref name))
+                return;
+            TbDbObjectId tableId;
+            Module1.vadbGetSpaceStyleTableId(&tableId, Tibo.Database.Active.Pointer);
+            Tibo.DbObject style = ReplaceStyle(tableId, "VaDbSpaceStyle", name);
+            if (StoreInputs(DA, 1, style))
+                SetDataStyle(DA, 0, new GhVaSpaceStyle(style.Id));
+        }
+
+        /// <summary>
         /// True when the status is an error: the object made for the step is then erased and the
         /// error reported.
         /// </summary>
