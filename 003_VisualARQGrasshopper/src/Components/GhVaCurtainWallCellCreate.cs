@@ -119,6 +119,30 @@ namespace VisualARQ.Grasshopper.Components
                 return;
             DA.SetData(0, new Types.GhVaCurtainWallCell(cell.Id));
         }
+
+        /// <summary>
+        /// The solve the horizontal and vertical cells share: a cell of the name and width set up as a
+        /// grid of the direction, with the type (input 2) and copies of the cells (input 3).
+        /// </summary>
+        public unsafe void SolveGridCell(IGH_DataAccess DA, bool horizontal)
+        {
+            string name = null;
+            double width = 0;
+            int type = 0;
+            var cells = new System.Collections.Generic.List<Types.GhVaComponent>();
+            if (!GetDataName(DA, ref name, ref width) || !DA.GetData(2, ref type) || !DA.GetDataList(3, cells))
+                return;
+            Tibo.ErrorStatus status;
+            Tibo.DbObject cell = CreateCell(name, width, out status);
+            var pGrid = (VaDbGridAssembly*)cell.Pointer;
+            if (status == Tibo.ErrorStatus.eOk)
+                status = horizontal ? Module1.setupHorizontalGridAssembly(pGrid) : Module1.setupVerticalGridAssembly(pGrid);
+            if (status == Tibo.ErrorStatus.eOk)
+                status = Tibo.Kernel.Set(cell.Pointer, "Type", type);
+            if (status == Tibo.ErrorStatus.eOk && !new Types.GhVaCurtainWallCell(cell.Id).AddComponents(cells))
+                status = Tibo.ErrorStatus.eNullPtr;
+            SetDataCell(DA, cell, status);
+        }
         #endregion
 
         #endregion

@@ -63,6 +63,20 @@ namespace VisualARQ.Grasshopper.Components
         }
 
         /// <summary>
+        /// The solve the horizontal and vertical cell deconstructors share: the cell's name, width,
+        /// type and cells.
+        /// </summary>
+        public unsafe void SolveGridCell(IGH_DataAccess DA)
+        {
+            GhVaCurtainWallCell cell = null;
+            if (!GetDataComponent(DA, 0, ref cell) || !cell.IsObjectLoaded)
+                return;
+            SetDataName(DA, cell);
+            DA.SetData(2, cell.Value("Type", 0));
+            SetDataComponentList(DA, 3, (VaDbComponent*)cell.DbObject.Pointer);
+        }
+
+        /// <summary>
         /// The value the cell's infill (the grid of its second direction) holds under the name,
         /// else the fallback.
         /// </summary>

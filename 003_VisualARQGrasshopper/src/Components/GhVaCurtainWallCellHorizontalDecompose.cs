@@ -50,12 +50,7 @@ namespace VisualARQ.Grasshopper.Components
         #region Icon
         protected override unsafe void SolveInstance(IGH_DataAccess DA)
         {
-            GhVaCurtainWallCell cell = null;
-            if (!GetDataComponent(DA, 0, ref cell) || !cell.IsObjectLoaded)
-                return;
-            SetDataName(DA, cell);
-            DA.SetData(2, cell.Value("Type", 0));
-            SetDataComponentList(DA, 3, (VaDbComponent*)cell.DbObject.Pointer);
+            SolveGridCell(DA);
         }
 
         protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallCellHorizontalDecompose");

@@ -42,21 +42,7 @@ namespace VisualARQ.Grasshopper.Components
         /// </summary>
         protected override unsafe void SolveInstance(IGH_DataAccess DA)
         {
-            string name = null;
-            double width = 0;
-            int type = 0;
-            var cells = new System.Collections.Generic.List<GhVaComponent>();
-            if (!GetDataName(DA, ref name, ref width) || !DA.GetData(2, ref type) || !DA.GetDataList(3, cells))
-                return;
-            Tibo.ErrorStatus status;
-            Tibo.DbObject cell = CreateCell(name, width, out status);
-            if (status == Tibo.ErrorStatus.eOk)
-                status = Module1.setupVerticalGridAssembly((VaDbGridAssembly*)cell.Pointer);
-            if (status == Tibo.ErrorStatus.eOk)
-                status = Tibo.Kernel.Set(cell.Pointer, "Type", type);
-            if (status == Tibo.ErrorStatus.eOk && !new GhVaCurtainWallCell(cell.Id).AddComponents(cells))
-                status = Tibo.ErrorStatus.eNullPtr;
-            SetDataCell(DA, cell, status);
+            SolveGridCell(DA, false);
         }
 
         protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaCurtainWallCellVertical");
