@@ -72,18 +72,9 @@ namespace VisualARQ.Grasshopper.Components
     /// </summary>
     protected override void SolveInstance(IGH_DataAccess DA)
     {
-      string name = null;
-      VA_Profile profile = null;
-      if (!DA.GetData(0, ref name) || !DA.GetData(1, ref profile))
-        return;
-      Tibo.DbObject baluster;
-      Tibo.ErrorStatus status = Tibo.Railings.AddPart(Tibo.Database.Active, "VaDbRailingBaluster", name, profile.Id, out baluster);
-      if (status != Tibo.ErrorStatus.eOk)
-      {
-        AddVisualARQError(status);
-        return;
-      }
-      DA.SetData(0, new GhVaRailingBaluster(baluster.Id));
+      Tibo.DbObject baluster = AddRailingPart(DA, "VaDbRailingBaluster");
+      if (baluster != null)
+        DA.SetData(0, new GhVaRailingBaluster(baluster.Id));
     }
 
     protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GhVaRailingBaluster"); } }

@@ -48,18 +48,9 @@ namespace VisualARQ.Grasshopper.Components
     /// </summary>
     protected override void SolveInstance(IGH_DataAccess DA)
     {
-      string name = null;
-      VA_Profile profile = null;
-      if (!DA.GetData(0, ref name) || !DA.GetData(1, ref profile))
-        return;
-      Tibo.DbObject post;
-      Tibo.ErrorStatus status = Tibo.Railings.AddPart(Tibo.Database.Active, "VaDbRailingPost", name, profile.Id, out post);
-      if (status != Tibo.ErrorStatus.eOk)
-      {
-        AddVisualARQError(status);
-        return;
-      }
-      DA.SetData(0, new GhVaRailingPost(post.Id));
+      Tibo.DbObject post = AddRailingPart(DA, "VaDbRailingPost");
+      if (post != null)
+        DA.SetData(0, new GhVaRailingPost(post.Id));
     }
 
     protected override System.Drawing.Bitmap Icon

@@ -49,18 +49,9 @@ namespace VisualARQ.Grasshopper.Components
     /// </summary>
     protected override void SolveInstance(IGH_DataAccess DA)
     {
-      string name = null;
-      VA_Profile profile = null;
-      if (!DA.GetData(0, ref name) || !DA.GetData(1, ref profile))
-        return;
-      Tibo.DbObject rail;
-      Tibo.ErrorStatus status = Tibo.Railings.AddPart(Tibo.Database.Active, "VaDbRailingRail", name, profile.Id, out rail);
-      if (status != Tibo.ErrorStatus.eOk)
-      {
-        AddVisualARQError(status);
-        return;
-      }
-      DA.SetData(0, new GhVaRailingRail(rail.Id));
+      Tibo.DbObject rail = AddRailingPart(DA, "VaDbRailingRail");
+      if (rail != null)
+        DA.SetData(0, new GhVaRailingRail(rail.Id));
     }
 
     protected override System.Drawing.Bitmap Icon

@@ -90,6 +90,26 @@ namespace VisualARQ.Grasshopper.Components
         }
 
         /// <summary>
+        /// A railing part of the class with the name (input 0) and the profile (input 1); null when
+        /// an input has no value, or with the error reported when the profile is refused.
+        /// </summary>
+        public DbObject AddRailingPart(IGH_DataAccess DA, string className)
+        {
+            string name = null;
+            VA_Profile profile = null;
+            if (!DA.GetData(0, ref name) || !DA.GetData(1, ref profile))
+                return null;
+            DbObject part;
+            ErrorStatus status = Tibo.Railings.AddPart(Database.Active, className, name, profile.Id, out part);
+            if (status != ErrorStatus.eOk)
+            {
+                AddVisualARQError(status);
+                return null;
+            }
+            return part;
+        }
+
+        /// <summary>
         /// A curtain wall frame or mullion of the class with the name (input 0) and a profile and
         /// rotation per direction (inputs 1 to 4); null when there is no name.
         /// </summary>
