@@ -33,15 +33,6 @@ namespace VisualARQ.Grasshopper.Types
     public partial class GhVaBeam
     {
         /// <summary>
-        /// A copy of the beam's path curve.
-        /// </summary>
-        public Curve PathCurve()
-        {
-            Curve path = Value<Curve>("PathCurve");
-            return path == null ? null : path.DuplicateCurve();
-        }
-
-        /// <summary>
         /// The options the beam was made with.
         /// </summary>
         public GhVaBeamOption Option()

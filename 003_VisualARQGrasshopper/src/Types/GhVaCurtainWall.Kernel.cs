@@ -1,5 +1,3 @@
-using Rhino.Geometry;
-
 namespace VisualARQ.Grasshopper.Types
 {
     /// <summary>
@@ -32,15 +30,6 @@ namespace VisualARQ.Grasshopper.Types
 
     public partial class GhVaCurtainWall
     {
-        /// <summary>
-        /// A copy of the curtain wall's path curve.
-        /// </summary>
-        public Curve PathCurve()
-        {
-            Curve path = Value<Curve>("PathCurve");
-            return path == null ? null : path.DuplicateCurve();
-        }
-
         /// <summary>
         /// The options the curtain wall was made with: its style, alignment, offset and own height
         /// (zero when it has none).

@@ -1,18 +1,7 @@
-using Rhino.Geometry;
-
 namespace VisualARQ.Grasshopper.Types
 {
     public partial class GhVaCurveGuide
     {
-        /// <summary>
-        /// A copy of the guide's planar curve.
-        /// </summary>
-        public Curve PathCurve()
-        {
-            Curve path = Value<Curve>("PathCurve");
-            return path == null ? null : path.DuplicateCurve();
-        }
-
         /// <summary>
         /// The options the guide was made with: its style, label and elevations.
         /// </summary>

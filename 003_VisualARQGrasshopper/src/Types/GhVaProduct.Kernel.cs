@@ -34,5 +34,15 @@ namespace VisualARQ.Grasshopper.Types
         {
             return Value("Style", TbDbObjectId.Null);
         }
+
+        /// <summary>
+        /// A copy of the product's path curve (a wall's, beam's, railing's, or a section's or guide's
+        /// planar curve); null when it has none.
+        /// </summary>
+        public Curve PathCurve()
+        {
+            Curve path = Value<Curve>("PathCurve");
+            return path == null ? null : path.DuplicateCurve();
+        }
     }
 }

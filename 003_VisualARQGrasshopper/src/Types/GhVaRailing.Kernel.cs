@@ -1,18 +1,7 @@
-using Rhino.Geometry;
-
 namespace VisualARQ.Grasshopper.Types
 {
     public partial class GhVaRailing
     {
-        /// <summary>
-        /// A copy of the railing's path curve.
-        /// </summary>
-        public Curve PathCurve()
-        {
-            Curve path = Value<Curve>("PathCurve");
-            return path == null ? null : path.DuplicateCurve();
-        }
-
         /// <summary>
         /// The options the railing was made with: its style, alignment, offset and own height (zero
         /// when it takes the kernel's).

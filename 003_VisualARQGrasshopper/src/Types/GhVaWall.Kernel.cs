@@ -1,18 +1,7 @@
-using Rhino.Geometry;
-
 namespace VisualARQ.Grasshopper.Types
 {
     public partial class GhVaWall
     {
-        /// <summary>
-        /// A copy of the wall's path curve.
-        /// </summary>
-        public Curve PathCurve()
-        {
-            Curve path = Value<Curve>("PathCurve");
-            return path == null ? null : path.DuplicateCurve();
-        }
-
         /// <summary>
         /// The options the wall was made with: its style, alignment, offset and own height (zero
         /// when it takes its style's).
