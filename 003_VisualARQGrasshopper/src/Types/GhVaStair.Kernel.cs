@@ -9,8 +9,7 @@ namespace VisualARQ.Grasshopper.Types
         /// </summary>
         public Curve ShapeCurve()
         {
-            Curve path = Value<Curve>("PathCurve");
-            return path == null ? null : path.DuplicateCurve();
+            return PathCurve();
         }
 
         /// <summary>
