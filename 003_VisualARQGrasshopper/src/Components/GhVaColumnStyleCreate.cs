@@ -75,33 +75,16 @@ namespace VisualARQ.Grasshopper.Components
                 !DA.GetData(5, ref modelBlock) || !DA.GetData(6, ref planBlock))
                 return;
             DA.GetDataList(1, components);
-            Tibo.Database database = Tibo.Database.Active;
             TbDbObjectId tableId;
-            Module1.vadbGetColumnStyleTableId(&tableId, database.Pointer, true);
-            Tibo.DbObject table = Tibo.DbObject.From(tableId);
-            Tibo.DbObject style = Tibo.Database.FindEntry(table, name);
-            bool made = style == null;
-            if (made)
-                style = database.Add("VaDbColumnStyle", table, name);
-            Tibo.ErrorStatus status = Module1.StyleSetProfiles((VaDbComponent*)style.Pointer, profile.Id, sizes);
-            if (status != Tibo.ErrorStatus.eOk)
-            {
-                if (made)
-                    style.Erased = true;
-                AddVisualARQError(status);
+            Module1.vadbGetColumnStyleTableId(&tableId, Tibo.Database.Active.Pointer, true);
+            Tibo.DbObject style = ProfileStyle(tableId, "VaDbColumnStyle", name, profile, sizes);
+            if (style == null)
                 return;
-            }
             foreach (Tibo.DbObject old in style.Children.ToArray())
                 old.Erased = true;
             style.Children.Clear();
             style.Set("Height", height).Set("ModelBlock", modelBlock.Id).Set("PlanBlock", planBlock.Id);
-            var result = new GhVaColumnStyle(style.Id);
-            if (!result.AddComponents(components.Where(component => component is GhVaCoating).ToList()))
-            {
-                AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "A coating could not be added to the style.");
-                return;
-            }
-            SetDataStyle(DA, 0, result);
+            SetDataStyleWith(DA, new GhVaColumnStyle(style.Id), components.Where(component => component is GhVaCoating).ToList(), "coating");
         }
 
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaColumnStyleCreate");

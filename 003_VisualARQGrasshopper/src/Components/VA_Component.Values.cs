@@ -24,18 +24,33 @@ namespace VisualARQ.Grasshopper.Components
         }
 
         /// <summary>
-        /// The style of this name in the style table, made when there is none, with no values and no
-        /// sub-components: a style made again under the same name replaces the old one.
+        /// The style of this name in the style table, made when there is none, with no values (unless
+        /// kept) and no sub-components: a style made again under the same name replaces the old one.
         /// </summary>
-        protected static Tibo.DbObject ReplaceStyle(TbDbObjectId tableId, string className, string name)
+        protected static Tibo.DbObject ReplaceStyle(TbDbObjectId tableId, string className, string name, bool keepValues = false)
         {
             Tibo.DbObject table = Tibo.DbObject.From(tableId);
             Tibo.DbObject style = Tibo.Database.FindEntry(table, name) ?? table.Database.Add(className, table, name);
-            style.Values.Clear();
+            if (!keepValues)
+                style.Values.Clear();
             foreach (Tibo.DbObject old in style.Children.ToArray())
                 old.Erased = true;
             style.Children.Clear();
             return style;
+        }
+
+        /// <summary>
+        /// Gives the style at output 0 once copies of the components are added to it; an error names
+        /// the kind of component instead when one could not be added.
+        /// </summary>
+        protected void SetDataStyleWith(IGH_DataAccess DA, GhVaStyle style, List<GhVaComponent> components, string kind)
+        {
+            if (!style.AddComponents(components))
+            {
+                AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "A " + kind + " could not be added to the style.");
+                return;
+            }
+            SetDataStyle(DA, 0, style);
         }
 
         /// <summary>
@@ -68,6 +83,34 @@ namespace VisualARQ.Grasshopper.Components
         }
 
         /// <summary>
+        /// The space style of the name at input 0, made again with each other input kept, at output 0.
+        /// </summary>
+        protected unsafe void SolveSpaceStyle(IGH_DataAccess DA)
+        {
+            string name = null;
+            if (!DA.GetData(0, ref name))
+                return;
+            TbDbObjectId tableId;
+            Module1.vadbGetSpaceStyleTableId(&tableId, Tibo.Database.Active.Pointer);
+            Tibo.DbObject style = ReplaceStyle(tableId, "VaDbSpaceStyle", name);
+            if (StoreInputs(DA, 1, style))
+                SetDataStyle(DA, 0, new GhVaSpaceStyle(style.Id));
+        }
+
+        /// <summary>
+        /// True when the status is an error: the object made for the step is then erased and the
+        /// error reported.
+        /// </summary>
+        protected bool ErasedOnError(Tibo.DbObject obj, Tibo.ErrorStatus status)
+        {
+            if (status == Tibo.ErrorStatus.eOk)
+                return false;
+            obj.Erased = true;
+            AddVisualARQError(status);
+            return true;
+        }
+
+        /// <summary>
         /// Places a product of the class on the plane with the style, turned about the plane's
         /// normal and scaled as given, and gives it on the first output.
         /// </summary>
@@ -75,12 +118,8 @@ namespace VisualARQ.Grasshopper.Components
         {
             Tibo.DbObject product = Tibo.Database.Active.Add(className);
             Tibo.ErrorStatus status = Module1.dzd((VaDbProduct*)product.Pointer, styleId);
-            if (status != Tibo.ErrorStatus.eOk)
-            {
-                product.Erased = true;
-                AddVisualARQError(status);
+            if (ErasedOnError(product, status))
                 return;
-            }
             product.Set("Plane", plane).Set("Rotation", rotation).Set("Scale", scale);
             SetDataProduct(DA, 0, product.Id);
         }
