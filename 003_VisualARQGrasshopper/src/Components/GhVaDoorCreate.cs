@@ -51,7 +51,7 @@ namespace VisualARQ.Grasshopper.Components
 			if (!GetDataProduct(DA, 0, ref host) || !DA.GetData(1, ref point) || !DA.GetData(2, ref option))
 				return;
 			Tibo.DbObject door = Tibo.Database.Active.Add("VaDbDoor");
-			if (!KeepOrErase(door, Module1.ConfigureDoor((VaDbProduct*)door.Pointer, host.Id, point, option)))
+			if (ErasedOnError(door, Module1.ConfigureDoor((VaDbProduct*)door.Pointer, host.Id, point, option)))
 				return;
 			SetDataProduct(DA, 0, door.Id);
 		}

@@ -73,7 +73,7 @@ namespace VisualARQ.Grasshopper.Components
         return;
       DA.GetDataList(1, components);
       Tibo.DbObject leaf = Tibo.Database.Active.Add("VaDbDoorLeaf", null, name);
-      if (!KeepOrErase(leaf, Tibo.Kernel.SetPositive(leaf.Pointer, "Thickness", thickness)))
+      if (ErasedOnError(leaf, Tibo.Kernel.SetPositive(leaf.Pointer, "Thickness", thickness)))
         return;
       leaf.Set("Width", width).Set("Invert", invert).Set("Fixed", isFixed);
       var result = new GhVaDoorLeaf(leaf.Id);

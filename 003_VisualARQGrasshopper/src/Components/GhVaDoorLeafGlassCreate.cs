@@ -70,7 +70,7 @@ namespace VisualARQ.Grasshopper.Components
         !DA.GetData(4, ref vertical) || !DA.GetData(5, ref frameWidth))
         return;
       Tibo.DbObject glass = Tibo.Database.Active.Add("VaDbDoorLeafGlass", null, name);
-      if (!KeepOrErase(glass, Tibo.Kernel.SetPositive(glass.Pointer, "Thickness", thickness)))
+      if (ErasedOnError(glass, Tibo.Kernel.SetPositive(glass.Pointer, "Thickness", thickness)))
         return;
       glass.Set("Width", width).Set("Horizontal", horizontal).Set("Vertical", vertical).Set("FrameWidth", frameWidth);
       DA.SetData(0, new GhVaDoorLeafGlass(glass.Id));

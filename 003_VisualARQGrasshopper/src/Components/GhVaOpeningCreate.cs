@@ -49,7 +49,7 @@ namespace VisualARQ.Grasshopper.Components
       if (!GetDataProduct(DA, 0, ref host) || !DA.GetData(1, ref point) || !DA.GetData(2, ref option))
         return;
       Tibo.DbObject opening = Tibo.Database.Active.Add("VaDbOpening");
-      if (!KeepOrErase(opening, Module1.ConfigureOpening((VaDbProduct*)opening.Pointer, host.Id, point, option)))
+      if (ErasedOnError(opening, Module1.ConfigureOpening((VaDbProduct*)opening.Pointer, host.Id, point, option)))
         return;
       SetDataProduct(DA, 0, opening.Id);
     }

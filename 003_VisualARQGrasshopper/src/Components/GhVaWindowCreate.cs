@@ -75,7 +75,7 @@ namespace VisualARQ.Grasshopper.Components
             Tibo.ErrorStatus status = Module1.dzd((VaDbProduct*)window.Pointer, styleId);
             if (status == Tibo.ErrorStatus.eOk)
                 status = Tibo.Windows.Insert(window, host.Id, position);
-            if (!KeepOrErase(window, status))
+            if (ErasedOnError(window, status))
                 return;
             window.Set("Profile", profileId).Set("VerticalAlignment", option.verticalAlignment()).Set("HorizontalAlignment", option.horizontalAlignment())
                 .Set("InsertAlignment", option.insertAlignment()).Set("AlignmentOffset", option.alignmentOffset()).Set("Elevation", option.elevation())

@@ -65,7 +65,7 @@ namespace VisualARQ.Grasshopper.Components
             Tibo.ErrorStatus status = Tibo.Kernel.SetPositive(leaf.Pointer, "Width", width);
             if (status == Tibo.ErrorStatus.eOk)
                 status = Tibo.Kernel.SetPositive(leaf.Pointer, "Thickness", thickness);
-            if (!KeepOrErase(leaf, status))
+            if (ErasedOnError(leaf, status))
                 return;
             leaf.Set("Invert", invert).Set("Fixed", isFixed);
             var result = new GhVaWindowLeaf(leaf.Id);

@@ -65,7 +65,7 @@ namespace VisualARQ.Grasshopper.Components
             Tibo.ErrorStatus status = Tibo.Kernel.SetPositive(glass.Pointer, "Thickness", thickness);
             if (status == Tibo.ErrorStatus.eOk)
                 status = Tibo.Kernel.SetPositive(glass.Pointer, "FrameWidth", frameWidth);
-            if (!KeepOrErase(glass, status))
+            if (ErasedOnError(glass, status))
                 return;
             glass.Set("Width", width).Set("HorizontalCount", horizontal).Set("VerticalCount", vertical);
             DA.SetData(0, new GhVaWindowLeafGlass(glass.Id));

@@ -59,7 +59,7 @@ namespace VisualARQ.Grasshopper.Components
                 !DA.GetData(4, ref exteriorExtension) || !DA.GetData(5, ref exteriorDepth))
                 return;
             Tibo.DbObject sill = Tibo.Database.Active.Add("VaDbSill", null, name);
-            if (!KeepOrErase(sill, Tibo.Kernel.SetPositive(sill.Pointer, "Thickness", thickness)))
+            if (ErasedOnError(sill, Tibo.Kernel.SetPositive(sill.Pointer, "Thickness", thickness)))
                 return;
             sill.Set("InteriorExtension", interiorExtension).Set("InteriorDepth", interiorDepth).Set("ExteriorExtension", exteriorExtension).Set("ExteriorDepth", exteriorDepth);
             DA.SetData(0, new GhVaSill(sill.Id));

@@ -59,7 +59,7 @@ namespace VisualARQ.Grasshopper.Components
             Tibo.ErrorStatus status = Tibo.Kernel.SetPositive(stop.Pointer, "Width", width);
             if (status == Tibo.ErrorStatus.eOk)
                 status = Tibo.Kernel.SetPositive(stop.Pointer, "Depth", depth);
-            if (!KeepOrErase(stop, status))
+            if (ErasedOnError(stop, status))
                 return;
             DA.SetData(0, new GhVaWindowStop(stop.Id));
         }

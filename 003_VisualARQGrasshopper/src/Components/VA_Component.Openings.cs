@@ -10,19 +10,6 @@ namespace VisualARQ.Grasshopper.Components
     public abstract partial class VA_Component
     {
         /// <summary>
-        /// True when the kernel's status is eOk; otherwise the object just made is erased and the
-        /// kernel's error given.
-        /// </summary>
-        protected bool KeepOrErase(Tibo.DbObject made, Tibo.ErrorStatus status)
-        {
-            if (status == Tibo.ErrorStatus.eOk)
-                return true;
-            made.Erased = true;
-            AddVisualARQError(status);
-            return false;
-        }
-
-        /// <summary>
         /// A frame or stop of the kernel class with the name, width and depth of inputs 0 to 2; null
         /// when an input has no value or, with the error given, when the width is zero or less.
         /// </summary>
@@ -33,7 +20,7 @@ namespace VisualARQ.Grasshopper.Components
             if (!DA.GetData(0, ref name) || !DA.GetData(1, ref width) || !DA.GetData(2, ref depth))
                 return null;
             Tibo.DbObject part = Tibo.Database.Active.Add(className, null, name);
-            if (!KeepOrErase(part, Tibo.Kernel.SetPositive(part.Pointer, "Width", width)))
+            if (ErasedOnError(part, Tibo.Kernel.SetPositive(part.Pointer, "Width", width)))
                 return null;
             return part.Set("Depth", depth);
         }
