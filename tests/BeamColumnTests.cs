@@ -60,12 +60,7 @@ namespace Tests
         [Fact]
         public void CoatingNeedsAPositiveThickness()
         {
-            var missing = Solve.Component(new GhVaCoatingCreate());
-            Assert.Contains("Input parameter T failed to collect data", Solve.Warnings(missing));
-
-            var zero = Solve.Component(new GhVaCoatingCreate(), "Coating", 0.0);
-            Assert.Empty(Solve.Output(zero, 0));
-            Assert.Contains("Solution error: Invalid input", zero.RuntimeMessages(GH_RuntimeMessageLevel.Error));
+            Solve.AssertNeedsPositiveSize(() => new GhVaCoatingCreate(), "T");
         }
 
         [Fact]

@@ -29,12 +29,7 @@ namespace Tests
         [Fact]
         public void FrameNeedsAPositiveWidth()
         {
-            var missing = Solve.Component(new GhVaDoorFrameCreate());
-            Assert.Contains("Input parameter W failed to collect data", Solve.Warnings(missing));
-
-            var zero = Solve.Component(new GhVaDoorFrameCreate(), "Frame", 0.0);
-            Assert.Empty(Solve.Output(zero, 0));
-            Assert.Contains("Solution error: Invalid input", zero.RuntimeMessages(GH_RuntimeMessageLevel.Error));
+            Solve.AssertNeedsPositiveSize(() => new GhVaDoorFrameCreate(), "W");
         }
 
         [Fact]

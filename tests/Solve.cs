@@ -98,5 +98,16 @@ namespace Tests
         {
             return obj.RuntimeMessages(GH_RuntimeMessageLevel.Warning);
         }
+
+        /// <summary>Asserts that a creator taking a name and a size warns of the missing size (its
+        /// input's nickname) and that a size of zero gives the kernel's invalid-input error and no
+        /// output.</summary>
+        public static void AssertNeedsPositiveSize<T>(System.Func<T> make, string nickname) where T : GH_Component
+        {
+            Xunit.Assert.Contains("Input parameter " + nickname + " failed to collect data", Warnings(Component(make())));
+            T zero = Component(make(), "Zero", 0.0);
+            Xunit.Assert.Empty(Output(zero, 0));
+            Xunit.Assert.Contains("Solution error: Invalid input", zero.RuntimeMessages(GH_RuntimeMessageLevel.Error));
+        }
     }
 }

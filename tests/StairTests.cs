@@ -36,12 +36,7 @@ namespace Tests
         {
             Assert.Equal("Slab", Solve.Single<GhVaStairSlab>(Solve.Component(new GhVaStairSlabCreate(), null, 0.1), 0).Name);
 
-            var missing = Solve.Component(new GhVaStairSlabCreate());
-            Assert.Contains("Input parameter T failed to collect data", Solve.Warnings(missing));
-
-            var zero = Solve.Component(new GhVaStairSlabCreate(), "Slab", 0.0);
-            Assert.Empty(Solve.Output(zero, 0));
-            Assert.Contains("Solution error: Invalid input", zero.RuntimeMessages(GH_RuntimeMessageLevel.Error));
+            Solve.AssertNeedsPositiveSize(() => new GhVaStairSlabCreate(), "T");
         }
 
         [Fact]

@@ -33,12 +33,7 @@ namespace Tests
         [Fact]
         public void LayerNeedsAPositiveThickness()
         {
-            var missing = Solve.Component(new GhVaWallComponentCreate());
-            Assert.Contains("Input parameter T failed to collect data", Solve.Warnings(missing));
-
-            var zero = Solve.Component(new GhVaWallComponentCreate(), "Layer", 0.0);
-            Assert.Empty(Solve.Output(zero, 0));
-            Assert.Contains("Solution error: Invalid input", zero.RuntimeMessages(GH_RuntimeMessageLevel.Error));
+            Solve.AssertNeedsPositiveSize(() => new GhVaWallComponentCreate(), "T");
         }
 
         [Fact]

@@ -51,12 +51,7 @@ namespace Tests
             var frame = Solve.Made<GhVaWindowFrame>(new GhVaWindowFrameCreate(), null, 0.05);
             Assert.Equal(("Frame", -1.0), (frame.Name, frame.Value("Depth", 0.0)));
 
-            var missing = Solve.Component(new GhVaWindowFrameCreate());
-            Assert.Contains("Input parameter W failed to collect data", Solve.Warnings(missing));
-
-            var zero = Solve.Component(new GhVaWindowFrameCreate(), "Frame", 0.0);
-            Assert.Empty(Solve.Output(zero, 0));
-            Assert.Contains("Solution error: Invalid input", zero.RuntimeMessages(GH_RuntimeMessageLevel.Error));
+            Solve.AssertNeedsPositiveSize(() => new GhVaWindowFrameCreate(), "W");
         }
 
         [Fact]
