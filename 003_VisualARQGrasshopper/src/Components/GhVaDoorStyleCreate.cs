@@ -101,10 +101,8 @@ namespace VisualARQ.Grasshopper.Components
     /// </summary>
     protected override void SolveInstance(IGH_DataAccess DA)
     {
-      GhVaDoorStyle style = ReplaceDoorWindowStyle<GhVaDoorStyle>(DA, "VaDbDoorStyle",
+      ReplaceDoorWindowStyle<GhVaDoorStyle>(DA, "VaDbDoorStyle",
         component => component is GhVaDoorFrame || component is GhVaDoorStop || component is GhVaDoorLeaf);
-      if (style != null)
-        SetDataStyle(DA, 0, style);
     }
 
     protected override Bitmap Icon

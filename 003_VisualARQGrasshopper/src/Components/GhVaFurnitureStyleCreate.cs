@@ -45,9 +45,7 @@ namespace VisualARQ.Grasshopper.Components
         {
             TbDbObjectId tableId;
             Module1.vadbGetFurnitureStyleTableId(&tableId, Tibo.Database.Active.Pointer, true);
-            GhVaFurnitureStyle style = ReplaceBlockStyle<GhVaFurnitureStyle>(DA, tableId, "VaDbFurnitureStyle");
-            if (style != null)
-                SetDataStyle(DA, 0, style);
+            ReplaceBlockStyle<GhVaFurnitureStyle>(DA, tableId, "VaDbFurnitureStyle");
         }
 
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaFurnitureStyleCreate");

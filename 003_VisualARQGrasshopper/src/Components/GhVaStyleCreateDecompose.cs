@@ -63,9 +63,7 @@ namespace VisualARQ.Grasshopper.Components
     {
       TbDbObjectId tableId;
       Module1.vadbGetUserElementStyleTableId(&tableId, Tibo.Database.Active.Pointer, true);
-      GhVaUserElementStyle style = ReplaceBlockStyle<GhVaUserElementStyle>(DA, tableId, "VaDbUserElementStyle");
-      if (style != null)
-        SetDataStyle(DA, 0, style);
+      ReplaceBlockStyle<GhVaUserElementStyle>(DA, tableId, "VaDbUserElementStyle");
     }
 
     protected override Bitmap Icon

@@ -95,10 +95,8 @@ namespace VisualARQ.Grasshopper.Components
         /// </summary>
         protected override void SolveInstance(IGH_DataAccess DA)
         {
-            GhVaWindowStyle style = ReplaceDoorWindowStyle<GhVaWindowStyle>(DA, "VaDbWindowStyle",
+            ReplaceDoorWindowStyle<GhVaWindowStyle>(DA, "VaDbWindowStyle",
                 component => component is GhVaWindowFrame || component is GhVaWindowStop || component is GhVaWindowLeaf || component is GhVaSill);
-            if (style != null)
-                SetDataStyle(DA, 0, style);
         }
 
         protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaWindowStyleCreate");

@@ -43,12 +43,12 @@ namespace VisualARQ.Grasshopper.Components
         }
 
         /// <summary>
-        /// The door or window style of a style component's name (replacing one of the same name),
-        /// with its type, profile, sizes, model and plan blocks, host types (which may be left
-        /// empty) and leaf alignment, and copies of the components kept; null when an input has no
-        /// value or a component could not be added.
+        /// Gives at output 0 the door or window style of a style component's name (replacing one of
+        /// the same name), with its type, profile, sizes, model and plan blocks, host types (which
+        /// may be left empty) and leaf alignment, and copies of the components kept; nothing when
+        /// an input has no value.
         /// </summary>
-        protected unsafe S ReplaceDoorWindowStyle<S>(IGH_DataAccess DA, string className, Func<GhVaComponent, bool> keep) where S : GhVaStyle, new()
+        protected unsafe void ReplaceDoorWindowStyle<S>(IGH_DataAccess DA, string className, Func<GhVaComponent, bool> keep) where S : GhVaStyle, new()
         {
             string name = null;
             var components = new List<GhVaComponent>();
@@ -59,20 +59,14 @@ namespace VisualARQ.Grasshopper.Components
             var hostTypes = new List<int>();
             if (!DA.GetData(0, ref name) || !DA.GetDataList(1, components) || !DA.GetData(2, ref type) || !DA.GetData(3, ref profile) || !DA.GetDataList(4, sizes) ||
                 !DA.GetData(5, ref modelBlock) || !DA.GetData(6, ref planBlock) || !DA.GetData(8, ref alignment))
-                return null;
+                return;
             DA.GetDataList(7, hostTypes);
             TbDbObjectId tableId;
             Tibo.Kernel.StyleTableId(&tableId, className, Tibo.Database.Active.Pointer);
             Tibo.DbObject style = ReplaceStyle(tableId, className, name);
             style.Set("Type", type).Set("Profile", profile.Id).Set("Sizes", sizes.Select(size => size.Id).ToArray()).Set("ModelBlock", modelBlock.Id)
                 .Set("PlanBlock", planBlock.Id).Set("HostTypes", hostTypes.ToArray()).Set("Alignment", alignment);
-            var result = (S)new S().Instantiate(style.Id);
-            if (!result.AddComponents(components.Where(keep).ToList()))
-            {
-                AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "A component could not be added to the style.");
-                return null;
-            }
-            return result;
+            SetDataStyleWith(DA, new S().Instantiate(style.Id), components.Where(keep).ToList(), "component");
         }
 
         /// <summary>

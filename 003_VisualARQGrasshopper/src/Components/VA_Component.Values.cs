@@ -125,28 +125,22 @@ namespace VisualARQ.Grasshopper.Components
         }
 
         /// <summary>
-        /// The style of a furniture or element style component's name (replacing one of the same
-        /// name), with its components and the ids of its model and plan blocks; null when an input
-        /// has no value.
+        /// Gives at output 0 the style of a furniture or element style component's name (replacing
+        /// one of the same name), with its components and the ids of its model and plan blocks;
+        /// nothing when an input has no value.
         /// </summary>
-        protected S ReplaceBlockStyle<S>(IGH_DataAccess DA, TbDbObjectId tableId, string className) where S : GhVaStyle, new()
+        protected void ReplaceBlockStyle<S>(IGH_DataAccess DA, TbDbObjectId tableId, string className) where S : GhVaStyle, new()
         {
             string name = null;
             var components = new List<GhVaComponent>();
             var model = new List<TB_Block>();
             var plan = new List<TB_Block>();
             if (!DA.GetData(0, ref name) || !DA.GetDataList(2, model) || !DA.GetDataList(3, plan))
-                return null;
+                return;
             DA.GetDataList(1, components);
             Tibo.DbObject style = ReplaceStyle(tableId, className, name);
             style.Set("ModelBlock", model.ConvertAll(block => block.Id)).Set("PlanBlock", plan.ConvertAll(block => block.Id));
-            var result = (S)new S().Instantiate(style.Id);
-            if (!result.AddComponents(components))
-            {
-                AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "A component could not be added to the style.");
-                return null;
-            }
-            return result;
+            SetDataStyleWith(DA, new S().Instantiate(style.Id), components, "component");
         }
 
         /// <summary>
