@@ -44,7 +44,6 @@ namespace VisualARQ.Grasshopper.Components
         {
             pManager.AddTextParameter("Name", "N", "Column style name", GH_ParamAccess.item, "New column style");
             pManager.AddParameter(new GhVaComponentParam<GhVaComponent>(), "Components", "C", "Column style components\n(Coating component)", GH_ParamAccess.list);
-            pManager[1].Optional = true;
             pManager.AddParameter(new VA_ProfileParam(), "Profile", "P", "Column style profile", GH_ParamAccess.item);
             var sizesParam = new VA_ProfileParam();
             sizesParam.SetPersistentData(new VA_Profile(Module1.DefaultBlock));

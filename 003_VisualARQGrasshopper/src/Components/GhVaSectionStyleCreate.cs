@@ -59,7 +59,6 @@ namespace VisualARQ.Grasshopper.Components
 				description: "Annotation style components\n(none)",
 				access: GH_ParamAccess.list
 			);
-			pManager[ 1 ].Optional = true;
 
 			pManager.AddIntegerParameter(
 				name: "Type",

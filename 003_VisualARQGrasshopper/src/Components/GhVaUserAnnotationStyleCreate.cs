@@ -31,8 +31,6 @@ namespace VisualARQ.Grasshopper.Components
             // The description names no component kind, but the input is kept as a list like the
             // other style creators.
             pManager.AddParameter(new GhVaComponentParam<GhVaComponent>(), "Components", "C", "Annotation style components\n(none)", GH_ParamAccess.list);
-            // With no component kind to give, the list may stay empty.
-            pManager[1].Optional = true;
             // The block parameter is built before registration so it can carry persistent data.
             TB_BlockParam pp = new TB_BlockParam();
             // It defaults to the module's default block, so the style gets a block view even when

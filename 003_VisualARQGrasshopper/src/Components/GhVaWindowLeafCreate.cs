@@ -41,7 +41,6 @@ namespace VisualARQ.Grasshopper.Components
         {
             pManager.AddTextParameter("Name", "N", "Leaf name", GH_ParamAccess.item, "Leaf");
             pManager.AddParameter(new GhVaComponentParam<GhVaComponent>(), "Components", "C", "Leaf components\n(Leaf Glass component)", GH_ParamAccess.list);
-            pManager[1].Optional = true;
             pManager.AddNumberParameter("Width", "W", "Leaf width (%)", GH_ParamAccess.item, 100.0);
             pManager.AddNumberParameter("Thickness", "T", "Leaf thickness", GH_ParamAccess.item);
             pManager.AddBooleanParameter("Invert", "I", "Invert opening side", GH_ParamAccess.item, false);
