@@ -36,7 +36,7 @@ namespace VisualARQ.Grasshopper.Types
         /// <summary>
         /// The plane the column stands on.
         /// </summary>
-        public Plane Plane()
+        public override Plane Plane()
         {
             return Value("Plane", Rhino.Geometry.Plane.Unset);
         }

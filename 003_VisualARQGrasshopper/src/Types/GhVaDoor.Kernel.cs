@@ -13,15 +13,6 @@ namespace VisualARQ.Grasshopper.Types
         }
 
         /// <summary>
-        /// The door's reference plane: its origin is the insert point on the host's path, its X
-        /// axis runs along the path.
-        /// </summary>
-        public Plane Plane()
-        {
-            return Value("Plane", Rhino.Geometry.Plane.WorldXY);
-        }
-
-        /// <summary>
         /// The options the door was made with.
         /// </summary>
         public GhVaDoorOption Option()

@@ -9,7 +9,7 @@ namespace VisualARQ.Grasshopper.Types
         /// </summary>
         public Point3d Position()
         {
-            return Value("Plane", Plane.WorldXY).Origin;
+            return Plane().Origin;
         }
 
         /// <summary>

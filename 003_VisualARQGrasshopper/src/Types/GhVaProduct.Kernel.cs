@@ -36,6 +36,15 @@ namespace VisualARQ.Grasshopper.Types
         }
 
         /// <summary>
+        /// The plane the product stands on (a door's, furniture's, element's or annotation's); world
+        /// XY when it has none.
+        /// </summary>
+        public virtual Plane Plane()
+        {
+            return Value("Plane", Rhino.Geometry.Plane.WorldXY);
+        }
+
+        /// <summary>
         /// A copy of the product's path curve (a wall's, beam's, railing's, or a section's or guide's
         /// planar curve); null when it has none.
         /// </summary>

@@ -5,14 +5,6 @@ namespace VisualARQ.Grasshopper.Types
     public partial class GhVaUserAnnotation
     {
         /// <summary>
-        /// The plane the annotation is placed on.
-        /// </summary>
-        public Plane Plane()
-        {
-            return Value("Plane", Rhino.Geometry.Plane.WorldXY);
-        }
-
-        /// <summary>
         /// The options the annotation was made with: its style, rotation and scale factors.
         /// </summary>
         public GhVaUserAnnotationOption Option()

@@ -16,7 +16,7 @@ namespace VisualARQ.Grasshopper.Types
         /// <summary>
         /// The window's reference plane: at its insertion point in its host, along the host, up.
         /// </summary>
-        public Plane Plane()
+        public override Plane Plane()
         {
             return DbObject == null ? Rhino.Geometry.Plane.Unset : Tibo.Windows.Plane(DbObject);
         }
