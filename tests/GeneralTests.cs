@@ -24,6 +24,29 @@ namespace Tests
         }
 
         [Fact]
+        public void StyleCreatorsMakeAStyleWithNoComponentsWhenNoneAreGiven()
+        {
+            VA_Profile profile = Solve.Profile("P", 1, 2);
+            var pairs = new (GH_Component create, GH_Component decompose, object[] inputs)[]
+            {
+                (new GhVaWallStyleCreate(), new GhVaWallStyleDecompose(), new object[] { "Bare" }),
+                (new GhVaSlabStyleCreate(), new GhVaSlabStyleDecompose(), new object[] { "Bare" }),
+                (new GhVaStairStyleCreate(), new GhVaStairStyleDecompose(), new object[] { "Bare" }),
+                (new GhVaRailingStyleCreate(), new GhVaRailingStyleDecompose(), new object[] { "Bare" }),
+                (new GhVaCurtainWallStyleCreate(), new GhVaCurtainWallStyleDecompose(), new object[] { "Bare" }),
+                (new GhVaOpeningStyleCreate(), new GhVaOpeningStyleDecompose(), new object[] { "Bare", null, profile }),
+                (new GhVaDoorStyleCreate(), new GhVaDoorStyleDecompose(), new object[] { "Bare", null, null, profile }),
+                (new GhVaWindowStyleCreate(), new GhVaWindowStyleDecompose(), new object[] { "Bare", null, null, profile }),
+            };
+            foreach (var (create, decompose, inputs) in pairs)
+            {
+                var parts = Solve.Component(decompose, Solve.Component(create, inputs).Params.Output[0]);
+                Assert.Equal("Bare", Solve.Single<string>(parts, 0));
+                Assert.Empty(Solve.Output(parts, 1));
+            }
+        }
+
+        [Fact]
         public void SolidsAreAddedSubtractedAndExtractedOnCopies()
         {
             GhVaWall wall = Wall();

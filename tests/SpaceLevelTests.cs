@@ -23,7 +23,7 @@ namespace Tests
             var space = Solve.Component(new GhVaSpaceCreate(), new GH_Curve(Square(4)), options.Params.Output[0]);
             var parts = Solve.Component(new GhVaSpaceComponents(), space.Params.Output[0]);
 
-            Assert.Null(Solve.Output(parts, 0).Single());
+            Solve.AssertBox(new BoundingBox(0, 0, 0, 4, 4, 0), Solve.Single<Brep>(parts, 0).GetBoundingBox(true));
             Assert.Equal(4, Solve.Single<Curve>(parts, 1).PointAtStart.DistanceTo(Solve.Single<Curve>(parts, 1).PointAt(Solve.Single<Curve>(parts, 1).Domain.ParameterAt(0.25))), 6);
             Assert.Equal(new Point3d(2, 2, 0), Solve.Single<Point3d>(parts, 2));
             Assert.Equal(2.5, Solve.Single<GhVaSpaceOption>(parts, 3).height());

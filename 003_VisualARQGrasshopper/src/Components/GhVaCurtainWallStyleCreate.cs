@@ -70,7 +70,8 @@ namespace VisualARQ.Grasshopper.Components
             string name = null;
             var components = new System.Collections.Generic.List<GhVaComponent>();
             int panelType = 1, panelAlignment = 1;
-            if (!DA.GetData(0, ref name) || !DA.GetDataList(1, components) || !DA.GetData(2, ref panelType) || !DA.GetData(3, ref panelAlignment))
+            DA.GetDataList(1, components);
+            if (!DA.GetData(0, ref name) || !DA.GetData(2, ref panelType) || !DA.GetData(3, ref panelAlignment))
                 return;
             TbDbObjectId tableId;
             Module1.vadbGetCurtainWallStyleTableId(&tableId, Tibo.Database.Active.Pointer);

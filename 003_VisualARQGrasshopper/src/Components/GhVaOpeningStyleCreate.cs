@@ -85,7 +85,8 @@ namespace VisualARQ.Grasshopper.Components
             var sizes = new System.Collections.Generic.List<VA_Profile>();
             var hostTypes = new System.Collections.Generic.List<int>();
             int alignment = 0;
-            if (!DA.GetData(0, ref name) || !DA.GetDataList(1, components) || !DA.GetData(2, ref profile) || !DA.GetDataList(3, sizes) || !DA.GetData(5, ref alignment))
+            DA.GetDataList(1, components);
+            if (!DA.GetData(0, ref name) || !DA.GetData(2, ref profile) || !DA.GetDataList(3, sizes) || !DA.GetData(5, ref alignment))
                 return;
             DA.GetDataList(4, hostTypes);
             TbDbObjectId tableId;

@@ -52,7 +52,8 @@ namespace VisualARQ.Grasshopper.Components
     {
       string name = null;
       var components = new System.Collections.Generic.List<GhVaComponent>();
-      if (!DA.GetData(0, ref name) || !DA.GetDataList(1, components))
+      DA.GetDataList(1, components);
+      if (!DA.GetData(0, ref name))
         return;
       TbDbObjectId tableId;
       Module1.vadbGetRailingStyleTableId(&tableId, Tibo.Database.Active.Pointer);

@@ -48,7 +48,8 @@ namespace VisualARQ.Grasshopper.Components
         {
             string name = null;
             var layers = new System.Collections.Generic.List<GhVaComponent>();
-            if (!DA.GetData(0, ref name) || !DA.GetDataList(1, layers))
+            DA.GetDataList(1, layers);
+            if (!DA.GetData(0, ref name))
                 return;
             TbDbObjectId tableId;
             Module1.vadbGetSlabStyleTableId(&tableId, Tibo.Database.Active.Pointer, true);

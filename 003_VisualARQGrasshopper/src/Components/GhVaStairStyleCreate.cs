@@ -59,7 +59,8 @@ namespace VisualARQ.Grasshopper.Components
             var components = new System.Collections.Generic.List<GhVaComponent>();
             bool balanced = false, drawTread = false, drawRiser = false;
             double radius = 0, treadThickness = 0, treadNosing = 0, riserThickness = 0;
-            if (!DA.GetData(0, ref name) || !DA.GetDataList(1, components) || !DA.GetData(2, ref balanced) || !DA.GetData(3, ref radius) ||
+            DA.GetDataList(1, components);
+            if (!DA.GetData(0, ref name) || !DA.GetData(2, ref balanced) || !DA.GetData(3, ref radius) ||
                 !DA.GetData(4, ref drawTread) || !DA.GetData(5, ref treadThickness) || !DA.GetData(6, ref treadNosing) ||
                 !DA.GetData(7, ref drawRiser) || !DA.GetData(8, ref riserThickness))
                 return;

@@ -52,7 +52,8 @@ namespace VisualARQ.Grasshopper.Components
             var layers = new System.Collections.Generic.List<GhVaComponent>();
             double height = 0;
             int wrappingEnds = 0, wrappingOpenings = 0;
-            if (!DA.GetData(0, ref name) || !DA.GetDataList(1, layers) || !DA.GetData(2, ref height) || !DA.GetData(3, ref wrappingEnds) || !DA.GetData(4, ref wrappingOpenings))
+            DA.GetDataList(1, layers);
+            if (!DA.GetData(0, ref name) || !DA.GetData(2, ref height) || !DA.GetData(3, ref wrappingEnds) || !DA.GetData(4, ref wrappingOpenings))
                 return;
             TbDbObjectId tableId;
             Module1.vadbGetWallStyleTableId(&tableId, Tibo.Database.Active.Pointer, true);

@@ -57,7 +57,8 @@ namespace VisualARQ.Grasshopper.Components
             var sizes = new List<VA_Profile>();
             TB_Block modelBlock = null, planBlock = null;
             var hostTypes = new List<int>();
-            if (!DA.GetData(0, ref name) || !DA.GetDataList(1, components) || !DA.GetData(2, ref type) || !DA.GetData(3, ref profile) || !DA.GetDataList(4, sizes) ||
+            DA.GetDataList(1, components);
+            if (!DA.GetData(0, ref name) || !DA.GetData(2, ref type) || !DA.GetData(3, ref profile) || !DA.GetDataList(4, sizes) ||
                 !DA.GetData(5, ref modelBlock) || !DA.GetData(6, ref planBlock) || !DA.GetData(8, ref alignment))
                 return;
             DA.GetDataList(7, hostTypes);

@@ -11,20 +11,7 @@ namespace VisualARQ.Grasshopper.Types
         public Brep BaseSurface()
         {
             Tibo.DbObject slab = DbObject;
-            if (slab == null)
-                return null;
-            Brep surface = null;
-            foreach (Curve boundary in Tibo.Slabs.Boundaries(slab))
-            {
-                Brep region = Tibo.Slabs.Region(boundary, Tibo.Slabs.HolesIn(slab, boundary));
-                if (region == null)
-                    continue;
-                if (surface == null)
-                    surface = region;
-                else
-                    surface.Append(region);
-            }
-            return surface;
+            return slab == null ? null : Tibo.Slabs.Regions(Tibo.Slabs.Boundaries(slab), boundary => Tibo.Slabs.HolesIn(slab, boundary));
         }
 
         /// <summary>

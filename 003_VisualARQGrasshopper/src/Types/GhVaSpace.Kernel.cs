@@ -6,12 +6,13 @@ namespace VisualARQ.Grasshopper.Types
     public partial class GhVaSpace
     {
         /// <summary>
-        /// The planar surface the space stands on; null for a space placed at a point.
+        /// The planar surface the space stands on (the surface it was made on, else the regions
+        /// inside its base curves); null for a space placed at a point.
         /// </summary>
         public Brep BaseSurface()
         {
             Brep surface = Value<Brep>("BaseSurface");
-            return surface == null ? null : surface.DuplicateBrep();
+            return surface != null ? surface.DuplicateBrep() : Tibo.Slabs.Regions(BaseCurves(), boundary => new List<Curve>());
         }
 
         /// <summary>
