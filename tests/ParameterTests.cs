@@ -43,6 +43,91 @@ namespace Tests
             Solve.AssertBox(new BoundingBox(0, 0, 0, 4, 0.2, 3), doc.Objects.Find(id).Geometry.GetBoundingBox(true));
         }
 
+        /// <summary>A wall along X at the height y, baked into the active document; its Rhino id.</summary>
+        static Guid BakedWall(double y, string name = null)
+        {
+            GhVaWall wall = Solve.Wall(new LineCurve(new Point3d(0, y, 0), new Point3d(4, y, 0)), new GhVaWallOption());
+            wall.DbObject.Name = name;
+            Guid id;
+            Assert.True(wall.BakeGeometry(RhinoDoc.ActiveDoc, null, out id));
+            return id;
+        }
+
+        static double PathY(IGH_Goo wall)
+        {
+            return Solve.Single<Curve>(Solve.Component(new VisualARQ.Grasshopper.Components.GhVaWallComponents(), wall), 0).PointAtStart.Y;
+        }
+
+        [Fact]
+        public void ProductParamReferencesTheSelectedObjectsOfItsClass()
+        {
+            RhinoDoc.ActiveDoc = new RhinoDoc();
+            Guid first = BakedWall(1), second = BakedWall(2);
+            var param = new GhVaWallParam();
+            Assert.Equal(GH_GetterResult.cancel, param.PromptForSingle());
+
+            RhinoDoc.ActiveDoc.Objects.Select(second);
+            Assert.Equal(GH_GetterResult.cancel, new GhVaColumnParam().PromptForSingle());
+            Assert.Equal(GH_GetterResult.success, param.PromptForSingle());
+            Assert.Equal(2, PathY(Assert.Single(Collect(param))));
+
+            RhinoDoc.ActiveDoc.Objects.Select(first);
+            Assert.Equal(GH_GetterResult.success, param.PromptForMultiple());
+            Assert.Equal(new[] { 1.0, 2.0 }, Collect(param).Select(PathY));
+        }
+
+        [Fact]
+        public void ProductParamLoadsItsReferencedObjectsAndWarnsOfOneItCannotFind()
+        {
+            RhinoDoc.ActiveDoc = new RhinoDoc();
+            var written = new GhVaWall(BakedWall(3));
+            var chunk = new GH_LooseChunk("wall");
+            Assert.True(written.Write(chunk));
+            var read = new GhVaWall();
+            Assert.True(read.Read(chunk));
+            var param = new GhVaWallParam();
+            param.SetPersistentData(written, read, new GhVaWall(Guid.NewGuid()));
+
+            var items = Collect(param);
+            Assert.Equal(new[] { 3.0, 3.0 }, items.Take(2).Select(PathY));
+            Assert.Null(items[2]);
+            Assert.Single(Solve.Warnings(param), warning => warning.StartsWith("Wall '") && warning.EndsWith("' failed to load"));
+        }
+
+        [Fact]
+        public void BuildingParamLoadsABuildingReferencedByName()
+        {
+            Tibo.DbObject made = Tibo.Database.Active.Add("VaDbBuilding", null, "North block");
+            var param = new GhVaBuildingParam();
+            param.SetPersistentData(new GhVaBuilding(new TbDbHandle(987654), "North block"));
+
+            Assert.Equal(made.Id, ((GhVaBuilding)Assert.Single(Collect(param))).Id);
+            Assert.Empty(Solve.Warnings(param));
+        }
+
+        [Fact]
+        public void PipelineListsTheMatchingObjectsInTheDocumentAndFollowsTheirBakingAndErasing()
+        {
+            RhinoDoc.ActiveDoc = new RhinoDoc();
+            BakedWall(1, "North wall");
+            BakedWall(2, "north wall");
+            BakedWall(3, "South wall");
+            Solve.Wall(new LineCurve(new Point3d(0, 4, 0), new Point3d(4, 4, 0)), new GhVaWallOption()).DbObject.Name = "North unbaked";
+            var pipeline = new GhVaPipeline { NameFilter = "North*" };
+            var doc = new GH_Document();
+            doc.AddObject(pipeline, false);
+            pipeline.ToggleTypeFilter(1);
+            GhVaWall listed = (GhVaWall)Assert.Single(pipeline.VolatileItems);
+            Assert.Equal(1, PathY(listed));
+
+            listed.DbObject.Erased = true;
+            Rhino.Commands.Command.EndUndoRecord();
+            Assert.Empty(pipeline.VolatileItems);
+            BakedWall(5, "North again");
+            Rhino.Commands.Command.EndUndoRecord();
+            Assert.Equal(5, PathY(Assert.Single(pipeline.VolatileItems)));
+        }
+
         [Fact]
         public void StyleParamTakesAStyleByItsNameAsText()
         {

@@ -1,10 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Reflection;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Parameters;
 using Grasshopper.Kernel.Types;
 using Quavevia.Grasshopper.Types;
+using Rhino;
+using Rhino.Commands;
+using Rhino.DocObjects;
+using Rhino.Input;
 
 namespace Quavevia.Grasshopper
 {
@@ -60,16 +65,43 @@ namespace Quavevia.Grasshopper
         }
 
         /// <summary>
-        /// Picking an object in Rhino needs its viewports, so the pick is cancelled.
+        /// Asks Rhino for an object and references it when its kernel object is of the class asked
+        /// for; cancelled otherwise.
         /// </summary>
         protected static unsafe GH_GetterResult Get_ObjectSingular(string prompt, TbRxClass* objectClass, ref T value)
         {
-            return GH_GetterResult.cancel;
+            ObjRef picked;
+            List<T> values = RhinoGet.GetOneObject(prompt, false, ObjectType.AnyObject, out picked) == Result.Success
+                ? Referenced(new[] { picked }, objectClass) : new List<T>();
+            if (values.Count == 0)
+                return GH_GetterResult.cancel;
+            value = values[0];
+            return GH_GetterResult.success;
         }
 
         protected static unsafe GH_GetterResult Get_ObjectPlural(string prompt, TbRxClass* objectClass, ref List<T> values)
         {
-            return GH_GetterResult.cancel;
+            ObjRef[] picked;
+            if (RhinoGet.GetMultipleObjects(prompt, false, ObjectType.AnyObject, out picked) != Result.Success)
+                return GH_GetterResult.cancel;
+            values = Referenced(picked, objectClass);
+            return values.Count == 0 ? GH_GetterResult.cancel : GH_GetterResult.success;
+        }
+
+        /// <summary>
+        /// Items referencing the picked objects whose kernel object is of the class.
+        /// </summary>
+        static unsafe List<T> Referenced(IEnumerable<ObjRef> picked, TbRxClass* objectClass)
+        {
+            var values = new List<T>();
+            Tibo.Database database = Tibo.Database.For(RhinoDoc.ActiveDoc);
+            foreach (ObjRef objRef in picked)
+            {
+                Tibo.DbObject obj = database.FindByRhinoObject(objRef.ObjectId);
+                if (obj != null && obj.Class.IsDerivedFrom(Tibo.RxClass.From(objectClass)))
+                    values.Add((T)Activator.CreateInstance(typeof(T), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { objRef.ObjectId }, null));
+            }
+            return values;
         }
     }
 

@@ -1,6 +1,6 @@
 // Stand-in for RhinoCommon's document (Rhino, the CAD system, is not rebuilt): a RhinoDoc holds an
-// object table of Rhino3dm geometry with attributes, enough for the plug-in to bake into it and
-// find what it baked. No views, layers or undo.
+// object table of Rhino3dm geometry with attributes, enough for the plug-in to bake into it, find
+// what it baked and pick what is selected. No views, layers or undo.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -80,6 +80,7 @@ namespace Rhino.DocObjects
         public Guid Id { get; }
         public uint WorksessionReferenceSerialNumber { get { return 0; } }
         public bool IsDeleted { get; internal set; }
+        internal bool IsSelected { get; set; }
     }
 
     public class RhinoObjectEventArgs : EventArgs
@@ -136,6 +137,23 @@ namespace Rhino.DocObjects.Tables
                 if (obj.Id == id && !obj.IsDeleted)
                     return obj;
             return null;
+        }
+
+        /// <summary>Selects the object, as a click in a viewport does.</summary>
+        public bool Select(Guid objectId)
+        {
+            RhinoObject obj = Find(objectId);
+            if (obj == null)
+                return false;
+            obj.IsSelected = true;
+            return true;
+        }
+
+        public IEnumerable<RhinoObject> GetSelectedObjects(bool includeLights, bool includeGrips)
+        {
+            foreach (RhinoObject obj in this)
+                if (obj.IsSelected)
+                    yield return obj;
         }
 
         public bool Delete(Guid id, bool quiet)

@@ -98,8 +98,20 @@ namespace Tibo
             }
         }
 
-        /// <summary>The Rhino object the object was baked into, if any.</summary>
-        public Guid RhinoObjectId { get; set; }
+        Guid m_rhinoObjectId;
+
+        /// <summary>The Rhino object the object was baked into, if any; tying one modifies the
+        /// object.</summary>
+        public Guid RhinoObjectId
+        {
+            get { return m_rhinoObjectId; }
+            set
+            {
+                m_rhinoObjectId = value;
+                if (Database != null)
+                    Database.Raise(this, ObjectChange.Modified);
+            }
+        }
         public IList<DbObject> Children { get { return m_children; } }
         public IDictionary<string, object> Values { get { return m_values; } }
 

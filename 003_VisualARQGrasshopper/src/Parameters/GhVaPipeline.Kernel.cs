@@ -39,14 +39,14 @@ namespace VisualARQ.Grasshopper.Parameters
         }
 
         /// <summary>
-        /// The matching objects of the active document, in the order they were made.
+        /// The matching objects baked into the active document, in the order they were made.
         /// </summary>
         protected override void CollectVolatileData_Custom()
         {
             m_expired = false;
             foreach (Tibo.DbObject obj in Tibo.Database.Active.Objects)
             {
-                if (!Passes(obj))
+                if (!IsRelevantObject(obj.Id))
                     continue;
                 TB_Object item = obj.IsA("VaDbBuilding") ? new GhVaBuilding(obj.Id) : (TB_Object)KernelClasses.Wrap<GhVaProduct>(obj.Id);
                 m_data.Append(item);
@@ -54,24 +54,29 @@ namespace VisualARQ.Grasshopper.Parameters
         }
 
         /// <summary>
-        /// The object is of a checked type and its layer and name match the filters.
+        /// The object is of a checked type and its layer and name match the filters, with case.
         /// </summary>
         bool Passes(Tibo.DbObject obj)
         {
-            if (obj == null || obj.Erased || obj.Owner != null)
+            if (obj == null || obj.Owner != null)
                 return false;
             bool typeChecked = false;
             for (int bit = 0; bit < FilterClasses.Length; bit++)
                 if ((m_typeFilter & (1 << bit)) != 0 && obj.IsA(FilterClasses[bit]))
                     typeChecked = true;
             return typeChecked
-                && LikeOperator.LikeString(obj.Get("Layer", "Default"), LayerFilter ?? "*", CompareMethod.Text)
-                && LikeOperator.LikeString(obj.Name ?? "", NameFilter ?? "*", CompareMethod.Text);
+                && LikeOperator.LikeString(obj.Get("Layer", "Default"), LayerFilter ?? "*", CompareMethod.Binary)
+                && LikeOperator.LikeString(obj.Name ?? "", NameFilter ?? "*", CompareMethod.Binary);
         }
 
+        /// <summary>
+        /// The object is in its document (its Rhino object is in the document's object table) and
+        /// passes, erased or not, so that erasing it expires the pipeline.
+        /// </summary>
         bool IsRelevantObject(TbDbObjectId id)
         {
-            return Passes(Tibo.DbObject.From(id));
+            Tibo.DbObject obj = Tibo.DbObject.From(id);
+            return obj != null && obj.Database != null && obj.Database.Document.Objects.Find(obj.RhinoObjectId) != null && Passes(obj);
         }
 
         /// <summary>

@@ -76,6 +76,14 @@ namespace VisualARQ.Grasshopper.Types
 
     public partial class GhVaLevel
     {
+        /// <summary>
+        /// Binds the level native class for this type.
+        /// </summary>
+        unsafe static GhVaLevel()
+        {
+            Class = Tibo.Kernel.Class("VaDbLevel");
+        }
+
         public double cutElevation()
         {
             Tibo.DbObject obj = DbObject;
@@ -102,6 +110,14 @@ namespace VisualARQ.Grasshopper.Types
 
     public partial class GhVaBuilding
     {
+        /// <summary>
+        /// Binds the building native class for this type.
+        /// </summary>
+        unsafe static GhVaBuilding()
+        {
+            Class = Tibo.Kernel.Class("VaDbBuilding");
+        }
+
         public List<GhVaLevel> levels()
         {
             return Children(id => new GhVaLevel(id));
