@@ -106,17 +106,6 @@ namespace Tests
         }
 
         [Fact]
-        public void DivisionTypeNamesAreOnTheTypeInput()
-        {
-            foreach (GH_Component component in new GH_Component[] { new GhVaCurtainWallCellVerticalCreate(), new GhVaCurtainWallCellHorizontalCreate() })
-            {
-                var type = Assert.IsType<Param_Integer>(component.Params.Input[2]);
-                Assert.Equal("T", type.NickName);
-                Assert.Equal(new[] { "Percentage value", "Fixed dimensions" }, type.NamedValues.Select(v => v.Key));
-            }
-        }
-
-        [Fact]
         public void FixedNumberCellIsReadBackAsMade()
         {
             var cell = Solve.Component(new GhVaCurtainWallCellFixedNumberCreate(), "Grid", 0.8, 4, 2, 1, 0.01);

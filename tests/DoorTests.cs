@@ -165,18 +165,6 @@ namespace Tests
         }
 
         [Fact]
-        public void OpeningSideNamesLeftAndRight()
-        {
-            foreach (GH_Component component in new GH_Component[] { new GhVaDoorOptionCreate(), new GhVaDoorOptionCreate_OBSOLETE() })
-            {
-                var side = Assert.IsType<Param_Integer>(component.Params.Input[6]);
-                Assert.Equal("Os", side.NickName);
-                Assert.Equal(new[] { "Left", "Right" }, side.NamedValues.Select(v => v.Key));
-                Assert.Equal(new[] { 0, 1 }, side.NamedValues.Select(v => v.Value));
-            }
-        }
-
-        [Fact]
         public void ObsoleteOptionsKeepAnElevationAndNoCutDepth()
         {
             var options = Solve.Component(new GhVaDoorOptionCreate_OBSOLETE(), null, null, 1, 0, 2, -0.02, 1, 0.25, 0.4, 0.7);

@@ -81,7 +81,7 @@ namespace Tests
         {
             RhinoDoc.ActiveDoc = new RhinoDoc();
             var written = new GhVaWall(BakedWall(3));
-            var chunk = new GH_LooseChunk("wall");
+            var chunk = new GH_LooseChunk();
             Assert.True(written.Write(chunk));
             var read = new GhVaWall();
             Assert.True(read.Read(chunk));
@@ -176,7 +176,7 @@ namespace Tests
             Tibo.Database db = Tibo.Database.Active;
             Tibo.DbObject style = db.Add("VaDbWallStyle", db.Table("VaDbWallStyle"), "Partition 10");
             var written = new GhVaWallStyle(style.Id);
-            var chunk = new GH_LooseChunk("style");
+            var chunk = new GH_LooseChunk();
             Assert.True(written.Write(chunk));
 
             var read = new GhVaWallStyle();

@@ -27,13 +27,9 @@ namespace Grasshopper.Kernel
     {
         int Iteration { get; }
         bool GetData<T>(int index, ref T destination);
-        bool GetData<T>(string name, ref T destination);
         bool GetDataList<T>(int index, List<T> list);
-        bool GetDataList<T>(string name, List<T> list);
         bool SetData(int index, object data);
-        bool SetData(string name, object data);
         bool SetDataList(int index, IEnumerable data);
-        bool SetDataList(string name, IEnumerable data);
     }
 
     public abstract class GH_Component : GH_ActiveObject
@@ -64,23 +60,17 @@ namespace Grasshopper.Kernel
             public int AddTextParameter(string name, string nickname, string description, GH_ParamAccess access, string @default) { return Add(new Param_String(), name, nickname, description, access, @default); }
             public int AddIntegerParameter(string name, string nickname, string description, GH_ParamAccess access) { return Add(new Param_Integer(), name, nickname, description, access, null); }
             public int AddIntegerParameter(string name, string nickname, string description, GH_ParamAccess access, int @default) { return Add(new Param_Integer(), name, nickname, description, access, @default); }
-            public int AddBooleanParameter(string name, string nickname, string description, GH_ParamAccess access) { return Add(new Param_Boolean(), name, nickname, description, access, null); }
             public int AddBooleanParameter(string name, string nickname, string description, GH_ParamAccess access, bool @default) { return Add(new Param_Boolean(), name, nickname, description, access, @default); }
             public int AddNumberParameter(string name, string nickname, string description, GH_ParamAccess access) { return Add(new Param_Number(), name, nickname, description, access, null); }
             public int AddNumberParameter(string name, string nickname, string description, GH_ParamAccess access, double @default) { return Add(new Param_Number(), name, nickname, description, access, @default); }
-            public int AddAngleParameter(string name, string nickname, string description, GH_ParamAccess access) { return Add(new Param_Number { AngleParameter = true }, name, nickname, description, access, null); }
             public int AddAngleParameter(string name, string nickname, string description, GH_ParamAccess access, double @default) { return Add(new Param_Number { AngleParameter = true }, name, nickname, description, access, @default); }
             public int AddCurveParameter(string name, string nickname, string description, GH_ParamAccess access) { return Add(new Param_Curve(), name, nickname, description, access, null); }
-            public int AddSurfaceParameter(string name, string nickname, string description, GH_ParamAccess access) { return Add(new Param_Surface(), name, nickname, description, access, null); }
             public int AddBrepParameter(string name, string nickname, string description, GH_ParamAccess access) { return Add(new Param_Brep(), name, nickname, description, access, null); }
-            public int AddMeshParameter(string name, string nickname, string description, GH_ParamAccess access) { return Add(new Param_Mesh(), name, nickname, description, access, null); }
             public int AddGeometryParameter(string name, string nickname, string description, GH_ParamAccess access) { return Add(new Param_Geometry(), name, nickname, description, access, null); }
             public int AddGenericParameter(string name, string nickname, string description, GH_ParamAccess access) { return Add(new Param_GenericObject(), name, nickname, description, access, null); }
             public int AddPointParameter(string name, string nickname, string description, GH_ParamAccess access) { return Add(new Param_Point(), name, nickname, description, access, null); }
             public int AddPointParameter(string name, string nickname, string description, GH_ParamAccess access, Rhino.Geometry.Point3d @default) { return Add(new Param_Point(), name, nickname, description, access, @default); }
-            public int AddVectorParameter(string name, string nickname, string description, GH_ParamAccess access) { return Add(new Param_Vector(), name, nickname, description, access, null); }
             public int AddVectorParameter(string name, string nickname, string description, GH_ParamAccess access, Rhino.Geometry.Vector3d @default) { return Add(new Param_Vector(), name, nickname, description, access, @default); }
-            public int AddPlaneParameter(string name, string nickname, string description, GH_ParamAccess access) { return Add(new Param_Plane(), name, nickname, description, access, null); }
             public int AddPlaneParameter(string name, string nickname, string description, GH_ParamAccess access, Rhino.Geometry.Plane @default) { return Add(new Param_Plane(), name, nickname, description, access, @default); }
         }
 
@@ -89,7 +79,6 @@ namespace Grasshopper.Kernel
             readonly GH_Component m_owner;
             internal GH_OutputParamManager(GH_Component owner) { m_owner = owner; }
 
-            public int ParamCount { get { return m_owner.Params.Output.Count; } }
             public IGH_Param this[int index] { get { return m_owner.Params.Output[index]; } }
             public IGH_Param Param(int index) { return this[index]; }
 
@@ -102,13 +91,10 @@ namespace Grasshopper.Kernel
             public int AddIntegerParameter(string name, string nickname, string description, GH_ParamAccess access) { return AddParameter(new Param_Integer(), name, nickname, description, access); }
             public int AddBooleanParameter(string name, string nickname, string description, GH_ParamAccess access) { return AddParameter(new Param_Boolean(), name, nickname, description, access); }
             public int AddNumberParameter(string name, string nickname, string description, GH_ParamAccess access) { return AddParameter(new Param_Number(), name, nickname, description, access); }
-            public int AddAngleParameter(string name, string nickname, string description, GH_ParamAccess access) { return AddParameter(new Param_Number { AngleParameter = true }, name, nickname, description, access); }
             public int AddCurveParameter(string name, string nickname, string description, GH_ParamAccess access) { return AddParameter(new Param_Curve(), name, nickname, description, access); }
             public int AddSurfaceParameter(string name, string nickname, string description, GH_ParamAccess access) { return AddParameter(new Param_Surface(), name, nickname, description, access); }
             public int AddBrepParameter(string name, string nickname, string description, GH_ParamAccess access) { return AddParameter(new Param_Brep(), name, nickname, description, access); }
             public int AddMeshParameter(string name, string nickname, string description, GH_ParamAccess access) { return AddParameter(new Param_Mesh(), name, nickname, description, access); }
-            public int AddGeometryParameter(string name, string nickname, string description, GH_ParamAccess access) { return AddParameter(new Param_Geometry(), name, nickname, description, access); }
-            public int AddGenericParameter(string name, string nickname, string description, GH_ParamAccess access) { return AddParameter(new Param_GenericObject(), name, nickname, description, access); }
             public int AddPointParameter(string name, string nickname, string description, GH_ParamAccess access) { return AddParameter(new Param_Point(), name, nickname, description, access); }
             public int AddVectorParameter(string name, string nickname, string description, GH_ParamAccess access) { return AddParameter(new Param_Vector(), name, nickname, description, access); }
             public int AddPlaneParameter(string name, string nickname, string description, GH_ParamAccess access) { return AddParameter(new Param_Plane(), name, nickname, description, access); }
@@ -231,11 +217,6 @@ namespace Grasshopper.Kernel
 
         public int Iteration { get; }
 
-        int IndexOf(string name, List<IGH_Param> list)
-        {
-            return list.FindIndex(p => p.Name == name || p.NickName == name);
-        }
-
         static List<IGH_Goo> Items(IGH_Param param)
         {
             return new List<IGH_Goo>(param.VolatileItems);
@@ -276,11 +257,6 @@ namespace Grasshopper.Kernel
             return Cast(items[Math.Min(Iteration, items.Count - 1)], ref destination);
         }
 
-        public bool GetData<T>(string name, ref T destination)
-        {
-            return GetData(IndexOf(name, m_component.Params.Input), ref destination);
-        }
-
         public bool GetDataList<T>(int index, List<T> list)
         {
             if (index < 0 || index >= m_component.Params.Input.Count || list == null)
@@ -297,22 +273,12 @@ namespace Grasshopper.Kernel
             return true;
         }
 
-        public bool GetDataList<T>(string name, List<T> list)
-        {
-            return GetDataList(IndexOf(name, m_component.Params.Input), list);
-        }
-
         public bool SetData(int index, object data)
         {
             if (index < 0 || index >= m_component.Params.Output.Count)
                 return false;
             m_component.Params.Output[index].AddVolatileData(data);
             return true;
-        }
-
-        public bool SetData(string name, object data)
-        {
-            return SetData(IndexOf(name, m_component.Params.Output), data);
         }
 
         public bool SetDataList(int index, IEnumerable data)
@@ -325,9 +291,5 @@ namespace Grasshopper.Kernel
             return true;
         }
 
-        public bool SetDataList(string name, IEnumerable data)
-        {
-            return SetDataList(IndexOf(name, m_component.Params.Output), data);
-        }
     }
 }

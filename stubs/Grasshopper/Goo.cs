@@ -26,7 +26,6 @@ namespace Grasshopper.Kernel.Types
     public interface IGH_GeometricGoo : IGH_Goo
     {
         BoundingBox Boundingbox { get; }
-        IGH_GeometricGoo DuplicateGeometry();
     }
 
     public abstract class GH_Goo<T> : IGH_Goo
@@ -88,7 +87,6 @@ namespace Grasshopper.Kernel.Types
         protected GH_GeometricGoo() { }
         protected GH_GeometricGoo(T value) : base(value) { }
         public abstract BoundingBox Boundingbox { get; }
-        public virtual IGH_GeometricGoo DuplicateGeometry() { return (IGH_GeometricGoo)Duplicate(); }
         public override string TypeDescription { get { return "Contains a collection of " + TypeName.ToLowerInvariant() + "s"; } }
     }
 
@@ -96,7 +94,6 @@ namespace Grasshopper.Kernel.Types
     {
         public GH_Number() { }
         public GH_Number(double value) : base(value) { }
-        public GH_Number(GH_Number other) : base(other.Value) { }
         public override bool IsValid { get { return !double.IsNaN(m_value); } }
         public override string TypeName { get { return "Number"; } }
         public override string TypeDescription { get { return "A double precision number"; } }
@@ -248,7 +245,6 @@ namespace Grasshopper.Kernel.Types
 
     public class GH_Guid : GH_Goo<Guid>
     {
-        public GH_Guid() { }
         public GH_Guid(Guid value) : base(value) { }
         public override string TypeName { get { return "Guid"; } }
         public override string TypeDescription { get { return "A globally unique identifier"; } }
@@ -257,7 +253,6 @@ namespace Grasshopper.Kernel.Types
 
     public class GH_Colour : GH_Goo<Color>
     {
-        public GH_Colour() { }
         public GH_Colour(Color value) : base(value) { }
         public override string TypeName { get { return "Colour"; } }
         public override string TypeDescription { get { return "A colour"; } }
@@ -266,7 +261,6 @@ namespace Grasshopper.Kernel.Types
 
     public class GH_ObjectWrapper : GH_Goo<object>
     {
-        public GH_ObjectWrapper() { }
         public GH_ObjectWrapper(object value) : base(value) { }
         public override string TypeName { get { return m_value == null ? "Null" : m_value.GetType().Name; } }
         public override string TypeDescription { get { return "A wrapped object"; } }
@@ -360,7 +354,6 @@ namespace Grasshopper.Kernel.Types
 
     public class GH_Line : GH_GeometricGoo<Line>
     {
-        public GH_Line() { }
         public GH_Line(Line value) : base(value) { }
         public override bool IsValid { get { return m_value.IsValid; } }
         public override string TypeName { get { return "Line"; } }
@@ -377,7 +370,6 @@ namespace Grasshopper.Kernel.Types
 
     public class GH_Circle : GH_GeometricGoo<Circle>
     {
-        public GH_Circle() { }
         public GH_Circle(Circle value) : base(value) { }
         public override bool IsValid { get { return m_value.IsValid; } }
         public override string TypeName { get { return "Circle"; } }
@@ -394,7 +386,6 @@ namespace Grasshopper.Kernel.Types
 
     public class GH_Arc : GH_GeometricGoo<Arc>
     {
-        public GH_Arc() { }
         public GH_Arc(Arc value) : base(value) { }
         public override bool IsValid { get { return m_value.IsValid; } }
         public override string TypeName { get { return "Arc"; } }
@@ -411,7 +402,6 @@ namespace Grasshopper.Kernel.Types
 
     public class GH_Rectangle : GH_GeometricGoo<Rectangle3d>
     {
-        public GH_Rectangle() { }
         public GH_Rectangle(Rectangle3d value) : base(value) { }
         public override bool IsValid { get { return m_value.IsValid; } }
         public override string TypeName { get { return "Rectangle"; } }
@@ -428,7 +418,6 @@ namespace Grasshopper.Kernel.Types
 
     public class GH_Box : GH_GeometricGoo<Box>
     {
-        public GH_Box() { }
         public GH_Box(Box value) : base(value) { }
         public override bool IsValid { get { return m_value.IsValid; } }
         public override string TypeName { get { return "Box"; } }

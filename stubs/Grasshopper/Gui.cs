@@ -30,7 +30,6 @@ namespace Grasshopper.GUI
 
     public class GH_CanvasMouseEvent : EventArgs
     {
-        public GH_CanvasMouseEvent(PointF canvasLocation) { CanvasLocation = canvasLocation; }
         public PointF CanvasLocation { get; }
     }
 }
@@ -78,6 +77,5 @@ namespace Grasshopper.GUI.Gradient
 {
     public class GH_Gradient
     {
-        public Color ColourAt(double t) { return Color.Gray; }
     }
 }

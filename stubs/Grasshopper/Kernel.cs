@@ -30,7 +30,6 @@ namespace Grasshopper.Kernel
     public enum GH_GetterResult { success, cancel, accept }
     public enum GH_DocumentContext { Unknown, Open, Loaded, Close, Unloaded, Lock, Unlock }
     public enum GH_ProcessStep { PreProcess, Process, PostProcess }
-    public enum GH_ParamKind { unknown, floating, input, output }
     public enum GH_ObjectKind { Component, Parameter, ValueList }
 
     public interface IGH_InstanceDescription
@@ -73,7 +72,6 @@ namespace Grasshopper.Kernel
 
     public interface IGH_Attributes
     {
-        IGH_DocumentObject DocObject { get; }
         RectangleF Bounds { get; set; }
         PointF Pivot { get; set; }
         void ExpireLayout();
@@ -84,7 +82,6 @@ namespace Grasshopper.Kernel
         Guid ComponentGuid { get; }
         GH_Exposure Exposure { get; }
         Bitmap Icon_24x24 { get; }
-        IGH_Attributes Attributes { get; set; }
         GH_Document OnPingDocument();
         void ExpireSolution(bool recompute);
         void AddedToDocument(GH_Document document);
@@ -94,7 +91,6 @@ namespace Grasshopper.Kernel
     public interface IGH_ActiveObject : IGH_DocumentObject
     {
         bool Locked { get; set; }
-        GH_RuntimeMessageLevel RuntimeMessageLevel { get; }
         IList<string> RuntimeMessages(GH_RuntimeMessageLevel level);
         void AddRuntimeMessage(GH_RuntimeMessageLevel level, string text);
         void ClearRuntimeMessages();
@@ -162,31 +158,6 @@ namespace Grasshopper.Kernel
             return true;
         }
 
-        public static ToolStripMenuItem Menu_AppendItem(ToolStrip menu, string text)
-        {
-            return Menu_AppendItem(menu, text, null, null, true, false);
-        }
-
-        public static ToolStripMenuItem Menu_AppendItem(ToolStrip menu, string text, EventHandler click)
-        {
-            return Menu_AppendItem(menu, text, click, null, true, false);
-        }
-
-        public static ToolStripMenuItem Menu_AppendItem(ToolStrip menu, string text, EventHandler click, bool enabled)
-        {
-            return Menu_AppendItem(menu, text, click, null, enabled, false);
-        }
-
-        public static ToolStripMenuItem Menu_AppendItem(ToolStrip menu, string text, EventHandler click, bool enabled, bool @checked)
-        {
-            return Menu_AppendItem(menu, text, click, null, enabled, @checked);
-        }
-
-        public static ToolStripMenuItem Menu_AppendItem(ToolStrip menu, string text, EventHandler click, Image icon)
-        {
-            return Menu_AppendItem(menu, text, click, icon, true, false);
-        }
-
         public static ToolStripMenuItem Menu_AppendItem(ToolStrip menu, string text, EventHandler click, Image icon, bool enabled, bool @checked)
         {
             var item = new ToolStripMenuItem(text, icon, click) { Enabled = enabled, Checked = @checked };
@@ -209,19 +180,6 @@ namespace Grasshopper.Kernel
             : base(name, nickname, description, category, subCategory) { }
 
         public virtual bool Locked { get; set; }
-        public string Message { get; set; }
-
-        public GH_RuntimeMessageLevel RuntimeMessageLevel
-        {
-            get
-            {
-                GH_RuntimeMessageLevel level = GH_RuntimeMessageLevel.Blank;
-                foreach (var message in m_messages)
-                    if (message.Key > level)
-                        level = message.Key;
-                return level;
-            }
-        }
 
         public IList<string> RuntimeMessages(GH_RuntimeMessageLevel level)
         {
@@ -250,7 +208,6 @@ namespace Grasshopper.Kernel
         readonly List<IGH_DocumentObject> m_objects = new List<IGH_DocumentObject>();
 
         public IList<IGH_DocumentObject> Objects { get { return m_objects.AsReadOnly(); } }
-        public int ObjectCount { get { return m_objects.Count; } }
         public GH_ProcessStep SolutionState { get; private set; } = GH_ProcessStep.PostProcess;
         public bool Enabled { get; set; } = true;
 
@@ -272,32 +229,6 @@ namespace Grasshopper.Kernel
             if (update)
                 NewSolution(false);
             return true;
-        }
-
-        public bool RemoveObject(IGH_DocumentObject obj, bool update)
-        {
-            if (!m_objects.Remove(obj))
-                return false;
-            obj.RemovedFromDocument(this);
-            if (obj is GH_DocumentObject d)
-                d.m_document = null;
-            if (update)
-                NewSolution(false);
-            return true;
-        }
-
-        public IGH_DocumentObject FindObject(Guid instanceGuid, bool topLevelOnly)
-        {
-            foreach (IGH_DocumentObject obj in m_objects)
-            {
-                if (obj.InstanceGuid == instanceGuid)
-                    return obj;
-                if (!topLevelOnly && obj is GH_Component component)
-                    foreach (IGH_Param param in component.Params)
-                        if (param.InstanceGuid == instanceGuid)
-                            return param;
-            }
-            return null;
         }
 
         /// <summary>Solves every object once, each after the objects its inputs are wired to.</summary>
@@ -343,10 +274,7 @@ namespace Grasshopper.Kernel
         public virtual Bitmap Icon { get { return null; } }
         public virtual string Description { get { return ""; } }
         public virtual Guid Id { get { return Guid.Empty; } }
-        public virtual string AuthorName { get { return ""; } }
-        public virtual string AuthorContact { get { return ""; } }
         public virtual string Version { get { return ""; } }
-        public virtual string AssemblyVersion { get { return Version; } }
     }
 
     public interface IGH_PreviewArgs
@@ -429,7 +357,6 @@ namespace Grasshopper.Kernel
         protected GH_Attributes(T owner) { Owner = owner; }
 
         public T Owner { get; }
-        public IGH_DocumentObject DocObject { get { return Owner; } }
         public virtual RectangleF Bounds { get; set; }
         public virtual PointF Pivot { get; set; }
 
@@ -499,22 +426,12 @@ namespace Grasshopper.Kernel
 
 namespace Grasshopper.Kernel.Data
 {
-    public struct GH_Path
-    {
-        public GH_Path(params int[] indices) { Indices = indices; }
-        public int[] Indices { get; }
-        public override string ToString() { return "{" + string.Join(";", Indices ?? new int[0]) + "}"; }
-    }
-
     /// <summary>The data a parameter holds: branches of items (one branch in this solver).</summary>
     public class GH_Structure<T> : IEnumerable<T> where T : IGH_Goo
     {
         readonly List<List<T>> m_branches = new List<List<T>>();
-        readonly List<GH_Path> m_paths = new List<GH_Path>();
 
         public IList<List<T>> Branches { get { return m_branches; } }
-        public IList<GH_Path> Paths { get { return m_paths; } }
-        public int PathCount { get { return m_branches.Count; } }
         public bool IsEmpty { get { return DataCount == 0; } }
 
         public int DataCount
@@ -528,22 +445,16 @@ namespace Grasshopper.Kernel.Data
             }
         }
 
-        public void Append(T data) { Append(data, new GH_Path(0)); }
-
-        public void Append(T data, GH_Path path)
+        public void Append(T data)
         {
             if (m_branches.Count == 0)
-            {
                 m_branches.Add(new List<T>());
-                m_paths.Add(path);
-            }
             m_branches[0].Add(data);
         }
 
         public void Clear()
         {
             m_branches.Clear();
-            m_paths.Clear();
         }
 
         public List<T> AllData(bool skipNulls)
@@ -574,16 +485,5 @@ namespace Grasshopper.Kernel.Geometry
 {
     public struct Node2
     {
-        public Node2(double x, double y) { X = x; Y = y; }
-        public double X { get; set; }
-        public double Y { get; set; }
-    }
-}
-
-namespace Grasshopper.Kernel.Types.Transforms
-{
-    public interface ITransform
-    {
-        Rhino.Geometry.Transform ToMatrix();
     }
 }

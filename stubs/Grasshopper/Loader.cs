@@ -88,33 +88,5 @@ namespace Grasshopper.Kernel
             return true;
         }
 
-        public GH_ObjectProxy FindObjectProxy(Guid id)
-        {
-            return m_proxies.Find(p => p.Guid == id);
-        }
-
-        /// <summary>The object whose name or nickname is given; current objects before obsolete ones.</summary>
-        public GH_ObjectProxy FindObjectByName(string name, bool includeHidden, bool includeObsolete)
-        {
-            GH_ObjectProxy found = null;
-            foreach (GH_ObjectProxy proxy in m_proxies)
-            {
-                if (proxy.Desc.Name != name && proxy.Desc.NickName != name)
-                    continue;
-                if (!includeHidden && proxy.Exposure == GH_Exposure.hidden)
-                    continue;
-                if (!includeObsolete && proxy.Obsolete)
-                    continue;
-                if (found == null || (found.Obsolete && !proxy.Obsolete))
-                    found = proxy;
-            }
-            return found;
-        }
-
-        public IGH_DocumentObject EmitObject(Guid id)
-        {
-            GH_ObjectProxy proxy = FindObjectProxy(id);
-            return proxy == null ? null : proxy.CreateInstance();
-        }
     }
 }

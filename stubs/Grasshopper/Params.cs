@@ -16,7 +16,6 @@ namespace Grasshopper.Kernel
         int SourceCount { get; }
         bool Optional { get; set; }
         GH_ParamAccess Access { get; set; }
-        GH_ParamKind Kind { get; }
         string TypeName { get; }
         Type Type { get; }
         int VolatileDataCount { get; }
@@ -24,7 +23,6 @@ namespace Grasshopper.Kernel
         /// <summary>The component that owns this parameter; null for a floating parameter.</summary>
         IGH_ActiveObject OwnerObject { get; set; }
         void AddSource(IGH_Param source);
-        void RemoveAllSources();
         void AddVolatileData(object data);
     }
 
@@ -35,24 +33,12 @@ namespace Grasshopper.Kernel
         readonly List<IGH_Param> m_recipients = new List<IGH_Param>();
 
         protected GH_Param(IGH_InstanceDescription tag) : base(tag) { }
-        protected GH_Param(IGH_InstanceDescription tag, GH_ParamAccess access) : base(tag) { Access = access; }
-        protected GH_Param(string name, string nickname, string description, string category, string subCategory, GH_ParamAccess access)
-            : base(name, nickname, description, category, subCategory) { Access = access; }
 
         public IList<IGH_Param> Sources { get { return m_sources; } }
         public IList<IGH_Param> Recipients { get { return m_recipients; } }
         public int SourceCount { get { return m_sources.Count; } }
         public bool Optional { get; set; }
         public GH_ParamAccess Access { get; set; }
-        public GH_ParamKind Kind
-        {
-            get
-            {
-                if (!(OwnerObject is GH_Component component))
-                    return GH_ParamKind.floating;
-                return component.Params.Input.Contains(this) ? GH_ParamKind.input : GH_ParamKind.output;
-            }
-        }
         public IGH_ActiveObject OwnerObject { get; set; }
         public Type Type { get { return typeof(T); } }
         /// <summary>The name of the goo the parameter holds.</summary>
@@ -65,7 +51,6 @@ namespace Grasshopper.Kernel
             }
         }
 
-        public GH_Structure<T> VolatileData { get { return m_data; } }
         public int VolatileDataCount { get { return m_data.DataCount; } }
         public IEnumerable<IGH_Goo> VolatileItems { get { foreach (T item in m_data) yield return item; } }
 
@@ -75,13 +60,6 @@ namespace Grasshopper.Kernel
                 return;
             m_sources.Add(source);
             source.Recipients.Add(this);
-        }
-
-        public void RemoveAllSources()
-        {
-            foreach (IGH_Param source in m_sources)
-                source.Recipients.Remove(this);
-            m_sources.Clear();
         }
 
         public override void ClearData() { m_data.Clear(); }
@@ -178,11 +156,8 @@ namespace Grasshopper.Kernel
 
         protected GH_PersistentParam(IGH_InstanceDescription tag) : base(tag) { }
         protected GH_PersistentParam(IGH_InstanceDescription tag, bool tagIsOptional) : base(tag) { }
-        protected GH_PersistentParam(string name, string nickname, string description, string category, string subCategory)
-            : base(name, nickname, description, category, subCategory, GH_ParamAccess.item) { }
 
         public GH_Structure<T> PersistentData { get { return m_persistent; } }
-        public int PersistentDataCount { get { return m_persistent.DataCount; } }
 
         /// <summary>Replaces the persistent data with the given values (lists are taken item by item).</summary>
         public void SetPersistentData(params object[] values)
@@ -259,14 +234,12 @@ namespace Grasshopper.Kernel.Parameters
     {
         public Param_Number() : base("Number", "Num", "{3E8CA6BE-FDA8-4AAF-B5C0-3C54C8BB7312}") { }
         public bool AngleParameter { get; set; }
-        public bool UseDegrees { get; set; }
     }
 
     public class Param_Integer : GH_StockParam<GH_Integer>
     {
         readonly List<KeyValuePair<string, int>> m_namedValues = new List<KeyValuePair<string, int>>();
         public Param_Integer() : base("Integer", "Int", "{2E3AB970-8545-46BB-836C-1C11E5610BCE}") { }
-        public IList<KeyValuePair<string, int>> NamedValues { get { return m_namedValues; } }
         public void AddNamedValue(string name, int value) { m_namedValues.Add(new KeyValuePair<string, int>(name, value)); }
     }
 
@@ -395,8 +368,6 @@ namespace Grasshopper.Kernel.Special
                 return selected;
             }
         }
-
-        public GH_ValueListItem FirstSelectedItem { get { var s = SelectedItems; return s.Count > 0 ? s[0] : null; } }
 
         public void SelectItem(int index)
         {

@@ -9,8 +9,6 @@ namespace GH_IO.Serialization
     {
         void SetString(string itemName, string itemValue);
         void SetInt32(string itemName, int itemValue);
-        void SetDouble(string itemName, double itemValue);
-        void SetBoolean(string itemName, bool itemValue);
         void SetGuid(string itemName, Guid itemValue);
     }
 
@@ -19,8 +17,6 @@ namespace GH_IO.Serialization
         bool ItemExists(string itemName);
         string GetString(string itemName);
         int GetInt32(string itemName);
-        double GetDouble(string itemName);
-        bool GetBoolean(string itemName);
         Guid GetGuid(string itemName);
     }
 
@@ -30,34 +26,25 @@ namespace GH_IO.Serialization
         bool Read(GH_IReader reader);
     }
 
-    /// <summary>A named chunk holding the values written into it.</summary>
+    /// <summary>A chunk holding the values written into it.</summary>
     public class GH_LooseChunk : GH_IWriter, GH_IReader
     {
         readonly Dictionary<string, object> m_items = new Dictionary<string, object>();
 
-        public GH_LooseChunk(string name) { Name = name; }
-
-        public string Name { get; }
-        public int ItemCount { get { return m_items.Count; } }
-
         public void SetString(string itemName, string itemValue) { m_items[itemName] = itemValue; }
         public void SetInt32(string itemName, int itemValue) { m_items[itemName] = itemValue; }
-        public void SetDouble(string itemName, double itemValue) { m_items[itemName] = itemValue; }
-        public void SetBoolean(string itemName, bool itemValue) { m_items[itemName] = itemValue; }
         public void SetGuid(string itemName, Guid itemValue) { m_items[itemName] = itemValue; }
 
         public bool ItemExists(string itemName) { return m_items.ContainsKey(itemName); }
         public string GetString(string itemName) { return (string)Get(itemName); }
         public int GetInt32(string itemName) { return (int)Get(itemName); }
-        public double GetDouble(string itemName) { return (double)Get(itemName); }
-        public bool GetBoolean(string itemName) { return (bool)Get(itemName); }
         public Guid GetGuid(string itemName) { return (Guid)Get(itemName); }
 
         object Get(string itemName)
         {
             object value;
             if (!m_items.TryGetValue(itemName, out value))
-                throw new KeyNotFoundException("Item '" + itemName + "' does not exist in chunk '" + Name + "'");
+                throw new KeyNotFoundException("Item '" + itemName + "' does not exist in the chunk");
             return value;
         }
     }
