@@ -9,10 +9,6 @@ namespace Rhino.Display
 {
     public class DisplayMaterial
     {
-        public DisplayMaterial() { }
-        public DisplayMaterial(Color diffuse) { Diffuse = diffuse; }
-        public Color Diffuse { get; set; }
-        public double Transparency { get; set; }
     }
 
     public class DisplayPipeline
@@ -20,11 +16,8 @@ namespace Rhino.Display
         readonly Stack<Transform> m_transforms = new Stack<Transform>();
 
         public void DrawCurve(Curve curve, Color color, int thickness) { }
-        public void DrawCurve(Curve curve, Color color) { }
         public void Draw3dText(Text3d text, Color color, Plane textPlane) { }
-        public void Draw3dText(Text3d text, Color color) { }
         public void DrawMeshShaded(Mesh mesh, DisplayMaterial material) { }
-        public void DrawBrepShaded(Brep brep, DisplayMaterial material) { }
         public void PushModelTransform(Transform xform) { m_transforms.Push(xform); }
         public void PopModelTransform() { if (m_transforms.Count > 0) m_transforms.Pop(); }
     }
@@ -32,7 +25,6 @@ namespace Rhino.Display
     public class Text3d : System.IDisposable
     {
         public Text3d(string text) { Text = text; TextPlane = Plane.WorldXY; Height = 1.0; }
-        public Text3d(string text, Plane plane, double height) { Text = text; TextPlane = plane; Height = height; }
 
         public string Text { get; set; }
         public Plane TextPlane { get; set; }

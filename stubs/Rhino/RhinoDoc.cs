@@ -29,7 +29,6 @@ namespace Rhino
 
         public uint RuntimeSerialNumber { get; }
         public Rhino.DocObjects.Tables.ObjectTable Objects { get; }
-        public string Name { get; set; } = "Untitled";
 
         public ObjectAttributes CreateDefaultAttributes()
         {
@@ -49,13 +48,12 @@ namespace Rhino
         /// <summary>Tells the listeners that a document was opened, as Rhino does after loading one.</summary>
         public static void RaiseEndOpenDocument(RhinoDoc doc, bool merge, bool reference)
         {
-            EndOpenDocument?.Invoke(doc, new DocumentOpenEventArgs { Document = doc, Merge = merge, Reference = reference });
+            EndOpenDocument?.Invoke(doc, new DocumentOpenEventArgs { Merge = merge, Reference = reference });
         }
     }
 
     public class DocumentOpenEventArgs : EventArgs
     {
-        public RhinoDoc Document { get; set; }
         public bool Merge { get; set; }
         public bool Reference { get; set; }
     }
@@ -87,19 +85,14 @@ namespace Rhino.DocObjects
     {
         public RhinoObjectEventArgs(RhinoObject obj) { TheObject = obj; }
         public RhinoObject TheObject { get; }
-        public Guid ObjectId { get { return TheObject == null ? Guid.Empty : TheObject.Id; } }
     }
 
     public class RhinoModifyObjectAttributesEventArgs : EventArgs
     {
-        public RhinoModifyObjectAttributesEventArgs(RhinoObject obj, ObjectAttributes oldAttributes, ObjectAttributes newAttributes)
+        public RhinoModifyObjectAttributesEventArgs(ObjectAttributes newAttributes)
         {
-            RhinoObject = obj;
-            OldAttributes = oldAttributes;
             NewAttributes = newAttributes;
         }
-        public RhinoObject RhinoObject { get; }
-        public ObjectAttributes OldAttributes { get; }
         public ObjectAttributes NewAttributes { get; }
     }
 }
@@ -114,8 +107,6 @@ namespace Rhino.DocObjects.Tables
 
         internal ObjectTable(RhinoDoc doc) { m_doc = doc; }
 
-        public int Count { get { return m_objects.Count; } }
-
         public Guid Add(GeometryBase geometry, ObjectAttributes attributes)
         {
             if (geometry == null)
@@ -125,11 +116,6 @@ namespace Rhino.DocObjects.Tables
             RhinoDoc.RaiseAddRhinoObject(obj);
             return obj.Id;
         }
-
-        public Guid Add(GeometryBase geometry) { return Add(geometry, null); }
-        public Guid AddBrep(Brep brep, ObjectAttributes attributes) { return Add(brep, attributes); }
-        public Guid AddCurve(Curve curve, ObjectAttributes attributes) { return Add(curve, attributes); }
-        public Guid AddMesh(Mesh mesh, ObjectAttributes attributes) { return Add(mesh, attributes); }
 
         public RhinoObject Find(Guid id)
         {
