@@ -38,7 +38,7 @@ namespace Tests
 
         static GhVaColumnOption ColumnOptions(VA_Profile profile, int align = 4, double rotation = 0, double height = 0)
         {
-            return new GhVaColumnOption(TbDbObjectId.Null, profile.Id, (VaDbColumn.Alignment)align, rotation, height, 0, 0, false, VaDbColumn.InsertMark.kNone);
+            return new GhVaColumnOption(TbDbObjectId.Null, profile.Id, (VaDbColumn.Alignment)align, rotation, height, 0, 0, false, (VaDbColumn.InsertMark)0);
         }
 
         static Vector3d Normal(Plane plane)
@@ -180,7 +180,7 @@ namespace Tests
         {
             VA_Profile profile = Profile(0.3, 0.5);
             var path = new LineCurve(Point3d.Origin, new Point3d(4, 0, 0));
-            GhVaBeam topLeft = Beam(path, new GhVaBeamOption(TbDbObjectId.Null, profile.Id, VaDbBeam.ProfileAlignment.kTopLeft, 0, 0, 0, true, 0.1, 0.2));
+            GhVaBeam topLeft = Beam(path, new GhVaBeamOption(TbDbObjectId.Null, profile.Id, (VaDbBeam.ProfileAlignment)0, 0, 0, 0, true, 0.1, 0.2));
             GhVaBeam turned = Beam(path, new GhVaBeamOption(TbDbObjectId.Null, profile.Id, VaDbBeam.ProfileAlignment.kMiddleCenter, Math.PI / 2, 0, 0, false, 0, 0));
             GhVaColumn bottomRight = Column(Plane.WorldXY, ColumnOptions(profile, 8, 0, 1));
 

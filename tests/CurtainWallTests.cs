@@ -306,8 +306,8 @@ namespace Tests
         public void AlignmentPutsTheCurtainWallOnOneSideOfItsPath()
         {
             var path = new LineCurve(new Point3d(0, 0, 0), new Point3d(4, 0, 0));
-            GhVaCurtainWall left = CurtainWall(path, new GhVaCurtainWallOption(TbDbObjectId.Null, VaDbCurtainWall.Alignment.kLeft, 0.0, 2.0));
-            GhVaCurtainWall right = CurtainWall(path, new GhVaCurtainWallOption(TbDbObjectId.Null, VaDbCurtainWall.Alignment.kRight, 0.5, 0.0));
+            GhVaCurtainWall left = CurtainWall(path, new GhVaCurtainWallOption(TbDbObjectId.Null, (VaDbCurtainWall.Alignment)0, 0.0, 2.0));
+            GhVaCurtainWall right = CurtainWall(path, new GhVaCurtainWallOption(TbDbObjectId.Null, (VaDbCurtainWall.Alignment)2, 0.5, 0.0));
 
             Solve.AssertBox(new BoundingBox(0, -Tibo.CurtainWalls.DefaultThickness, 0, 4, 0, 2), left.ClippingBox);
             Solve.AssertBox(new BoundingBox(0, 0.5, 0, 4, 0.5 + Tibo.CurtainWalls.DefaultThickness, Tibo.CurtainWalls.DefaultHeight), right.ClippingBox);

@@ -189,7 +189,7 @@ namespace Tests
             Plane plane = Solve.Single<Plane>(parts, 1);
             Assert.Equal((new Point3d(2, 0, 0), Vector3d.XAxis, Vector3d.YAxis), (plane.Origin, plane.XAxis, plane.YAxis));
             GhVaDoorOption option = Solve.Single<GhVaDoorOption>(parts, 2);
-            Assert.Equal((VaDbOpening.HorizontalAlignment.kCenter, VaDbOpening.OpeningSide.kRight), (option.horizontalAlignment(), option.openingSide()));
+            Assert.Equal((VaDbOpening.HorizontalAlignment.kCenter, (VaDbOpening.OpeningSide)1), (option.horizontalAlignment(), option.openingSide()));
             Assert.Equal((0.3, 0.6, 0.05), (option.aperture(), option.maxAperture(), option.cutDepth()));
 
             Solve.AssertBox(new BoundingBox(1.55, -0.1, 0, 2.45, 0.1, 2.1), Solve.Single<GhVaDoor>(door, 0).ClippingBox);

@@ -155,7 +155,7 @@ namespace Tests
             Assert.Equal(style.Id, Solve.Single<GhVaPlanViewStyle>(parts, 0).Id);
             Assert.Equal(("Ground floor", 2.5, 0.01), (Solve.Single<string>(parts, 1), Solve.Single<double>(parts, 2), Solve.Single<double>(parts, 3)));
             Assert.Equal((true, false, 1), (Solve.Single<bool>(parts, 4), Solve.Single<bool>(parts, 5), Solve.Single<int>(parts, 6)));
-            Assert.Equal(VaDbPlanView.PlanType.CeilingReflected, Solve.Single<GhVaPlanViewOption>(options, 0).planType());
+            Assert.Equal((VaDbPlanView.PlanType)1, Solve.Single<GhVaPlanViewOption>(options, 0).planType());
         }
 
         [Fact]

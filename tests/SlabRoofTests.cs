@@ -334,7 +334,7 @@ namespace Tests
             Assert.Equal(2, slabs.Count);
             Assert.Equal(2, Solve.Output(exploded, 1).Count);
             GhVaSlabOption option = slabs[0].Option();
-            Assert.Equal((slabStyle.Id, VaDbSlab.Alignment.kCenter, VaDbSlabStyle.EdgeCutType.Perpendicular), (GetStyleId(option), option.alignment(), option.edgeCut()));
+            Assert.Equal((slabStyle.Id, VaDbSlab.Alignment.kCenter, (VaDbSlabStyle.EdgeCutType)0), (GetStyleId(option), option.alignment(), option.edgeCut()));
             Assert.Equal(0.3, slabs[1].Thickness(), 9);
             Assert.True(((GH_Brep)Solve.Output(exploded, 1)[0]).Value.IsSolid);
         }

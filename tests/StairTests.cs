@@ -106,8 +106,8 @@ namespace Tests
         public void AlignmentPutsTheStairOnOneSideOfItsPath()
         {
             var path = new LineCurve(new Point3d(0, 0, 0), new Point3d(2, 0, 0));
-            GhVaStair left = Solve.Single<GhVaStair>(Solve.Component(new GhVaStairCreate(), path, new GhVaStairOption(TbDbObjectId.Null, VaDbStair.Alignment.kLeft, 1.0, 0.8, 5, 0, 0, 0)), 0);
-            GhVaStair right = Solve.Single<GhVaStair>(Solve.Component(new GhVaStairCreate(), path, new GhVaStairOption(TbDbObjectId.Null, VaDbStair.Alignment.kRight, 1.0, 0.8, 5, 0, 0, 0)), 0);
+            GhVaStair left = Solve.Single<GhVaStair>(Solve.Component(new GhVaStairCreate(), path, new GhVaStairOption(TbDbObjectId.Null, (VaDbStair.Alignment)0, 1.0, 0.8, 5, 0, 0, 0)), 0);
+            GhVaStair right = Solve.Single<GhVaStair>(Solve.Component(new GhVaStairCreate(), path, new GhVaStairOption(TbDbObjectId.Null, (VaDbStair.Alignment)2, 1.0, 0.8, 5, 0, 0, 0)), 0);
 
             Solve.AssertBox(new BoundingBox(0, -0.8, 0, 2, 0, 1), left.ClippingBox);
             Solve.AssertBox(new BoundingBox(0, 0, 0, 2, 0.8, 1), right.ClippingBox);

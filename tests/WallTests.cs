@@ -82,8 +82,8 @@ namespace Tests
         public void AlignmentPutsTheWallOnOneSideOfItsPath()
         {
             var path = new LineCurve(new Point3d(0, 0, 0), new Point3d(4, 0, 0));
-            GhVaWall left = Solve.Wall(path, new GhVaWallOption(TbDbObjectId.Null, VaDbWall.Alignment.kLeft, 0.0, 2.0));
-            GhVaWall right = Solve.Wall(path, new GhVaWallOption(TbDbObjectId.Null, VaDbWall.Alignment.kRight, 0.5, 2.0));
+            GhVaWall left = Solve.Wall(path, new GhVaWallOption(TbDbObjectId.Null, (VaDbWall.Alignment)0, 0.0, 2.0));
+            GhVaWall right = Solve.Wall(path, new GhVaWallOption(TbDbObjectId.Null, (VaDbWall.Alignment)2, 0.5, 2.0));
 
             Solve.AssertBox(new BoundingBox(0, -Tibo.Walls.DefaultThickness, 0, 4, 0, 2), left.ClippingBox);
             Solve.AssertBox(new BoundingBox(0, 0.5, 0, 4, 0.5 + Tibo.Walls.DefaultThickness, 2), right.ClippingBox);

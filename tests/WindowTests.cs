@@ -163,7 +163,7 @@ namespace Tests
             Assert.Equal(new[] { 0.03, 45.0, 90.0, 0.05 }, new[] { 5, 7, 8, 9 }.Select(i => Solve.Single<double>(parts, i)));
             GhVaWindowOption option = Solve.Single<GhVaWindowOption>(options, 0);
             Assert.Equal((VaDbOpening.VerticalAlignment.kTop, VaDbOpening.HorizontalAlignment.kRight), (option.verticalAlignment(), option.horizontalAlignment()));
-            Assert.Equal((VaDbOpening.Alignment.kInterior, VaDbOpening.OpeningSide.kRight), (option.insertAlignment(), option.openingSide()));
+            Assert.Equal((VaDbOpening.Alignment.kInterior, (VaDbOpening.OpeningSide)1), (option.insertAlignment(), option.openingSide()));
         }
 
         [Fact]
@@ -196,7 +196,7 @@ namespace Tests
             GhVaWindowStyle style = FramedStyle("Window test", -1.0, Profile(1, 1));
             VA_Profile profile = Profile(0.8, 1.0);
             var options = new GhVaWindowOption(style.Id, profile.Id, VaDbOpening.VerticalAlignment.kBottom, VaDbOpening.HorizontalAlignment.kCenter,
-                VaDbOpening.Alignment.kCenter, 0.0, VaDbOpening.OpeningSide.kRight, 30.0, 0.0, 90.0, 0.02);
+                VaDbOpening.Alignment.kCenter, 0.0, (VaDbOpening.OpeningSide)1, 30.0, 0.0, 90.0, 0.02);
             var window = Solve.Component(new GhVaWindowCreate(), wall, new Point3d(2, 0.5, 0.9), options);
             var parts = Solve.Component(new GhVaWindowComponents(), window.Params.Output[0]);
 
@@ -212,7 +212,7 @@ namespace Tests
             }
             Assert.Equal((style.Id, profile.Id), (styleId, profileId));
             Assert.Equal((VaDbOpening.VerticalAlignment.kBottom, VaDbOpening.HorizontalAlignment.kCenter, VaDbOpening.Alignment.kCenter), (option.verticalAlignment(), option.horizontalAlignment(), option.insertAlignment()));
-            Assert.Equal((VaDbOpening.OpeningSide.kRight, 30.0, 90.0, 0.02), (option.openingSide(), option.aperture(), option.maxAperture(), option.cutDepth()));
+            Assert.Equal(((VaDbOpening.OpeningSide)1, 30.0, 90.0, 0.02), (option.openingSide(), option.aperture(), option.maxAperture(), option.cutDepth()));
 
             // The profile spans the wall, whose thickness the frame takes.
             Solve.AssertBox(new BoundingBox(1.6, -0.1, 0.9, 2.4, 0.1, 1.9), Solve.Single<GhVaWindow>(window, 0).ClippingBox);

@@ -117,7 +117,6 @@ namespace Tibo
 
         public void* Pointer { get { return Registry.Ptr(this); } }
         public TbDbObjectId Id { get { return new TbDbObjectId((long)Pointer); } }
-        public TbDbHandle DbHandle { get { return new TbDbHandle(Handle); } }
 
         public static DbObject From(TbDbObjectId id) { return Registry.Get<DbObject>(id.Value); }
         public static DbObject From(void* pointer) { return Registry.Get<DbObject>(pointer); }

@@ -19,13 +19,6 @@ namespace Tibo
         public TbGe.ExternalEntityKind Kind { get; }
     }
 
-    /// <summary>An extension of a class: the object it extends seen through it.</summary>
-    public sealed class ProtocolExtension
-    {
-        public ProtocolExtension(string name) { Name = name; }
-        public string Name { get; }
-    }
-
     public static unsafe partial class Kernel
     {
         /// <summary>The object an 8-byte id or a pointer stands for.</summary>

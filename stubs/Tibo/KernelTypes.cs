@@ -69,23 +69,23 @@ public struct VaDbOpeningHostPE { }
 
 public struct VaDbWall
 {
-    public enum Alignment { kLeft = 0, kCenter = 1, kRight = 2 }
+    public enum Alignment { kCenter = 1 }
 }
 
 public struct VaDbCurtainWall
 {
-    public enum Alignment { kLeft = 0, kCenter = 1, kRight = 2 }
+    public enum Alignment { kCenter = 1 }
 }
 
 public struct VaDbBeam
 {
-    public enum ProfileAlignment { kTopLeft = 0, kTopCenter = 1, kTopRight = 2, kMiddleLeft = 3, kMiddleCenter = 4, kMiddleRight = 5, kBottomLeft = 6, kBottomCenter = 7, kBottomRight = 8 }
+    public enum ProfileAlignment { kMiddleCenter = 4 }
 }
 
 public struct VaDbColumn
 {
-    public enum Alignment { kTopLeft = 0, kTopCenter = 1, kTopRight = 2, kMiddleLeft = 3, kMiddleCenter = 4, kMiddleRight = 5, kBottomLeft = 6, kBottomCenter = 7, kBottomRight = 8 }
-    public enum InsertMark { kNone = 0, kTriangular = 1, kCircular = 2, kAxis = 3 }
+    public enum Alignment { kMiddleCenter = 4 }
+    public enum InsertMark { kTriangular = 1 }
 }
 
 public struct VaDbOpening
@@ -94,7 +94,7 @@ public struct VaDbOpening
     public enum HorizontalAlignment { kLeft = 0, kCenter = 1, kRight = 2 }
     /// <summary>Insertion alignment in the host.</summary>
     public enum Alignment { kInterior = 0, kCenter = 1, kExterior = 2 }
-    public enum OpeningSide { kLeft = 0, Left = 0, kRight = 1, Right = 1 }
+    public enum OpeningSide { kLeft = 0 }
 }
 
 public struct VaDbRailing
@@ -104,18 +104,18 @@ public struct VaDbRailing
 
 public struct VaDbStair
 {
-    public enum Alignment { kLeft = 0, kCenter = 1, kRight = 2 }
+    public enum Alignment { kCenter = 1 }
 }
 
 public struct VaDbSlab
 {
-    public enum Alignment { kTop = 0, Top = 0, kCenter = 1, kBottom = 2 }
+    public enum Alignment { kTop = 0, kCenter = 1, kBottom = 2 }
 }
 
 public struct VaDbSlabStyle
 {
     /// <summary>0 = square, 1 = plumb, 2 = flat; 255 = as the style says.</summary>
-    public enum EdgeCutType { Perpendicular = 0, kVertical = 1, EdgeDirection = 2, ByStyle = 255 }
+    public enum EdgeCutType { kVertical = 1, EdgeDirection = 2, ByStyle = 255 }
 }
 
 public struct VaDbRoof
@@ -126,7 +126,7 @@ public struct VaDbRoof
 
 public struct VaDbPlanView
 {
-    public enum PlanType { Floor = 0, CeilingReflected = 1 }
+    public enum PlanType { Floor = 0 }
 }
 
 public struct VaDbCurtainWallStyle
@@ -140,26 +140,26 @@ public struct VaDbGridAssembly
     public enum DivisionType { CELL_COUNT, CELL_SIZE, MAX_CELL_SIZE, MIN_CELL_SIZE }
     public enum Orientation { VERTICAL, HORIZONTAL }
     /// <summary>How the last cell fits: 0 = trimmed, 1 = extended.</summary>
-    public enum FitType { TRIM_LAST_CELL = 0, EXTEND_LAST_CELL = 1 }
+    public enum FitType { TRIM_LAST_CELL = 0 }
     public enum StartEndFit { END_FIT_IS_FORCED, START_FIT_IS_FORCED, MIDDLE_FIT_IS_FORCED }
 }
 
 public struct VaDbGridAssemblyInfill
 {
     /// <summary>0 = a single panel, 1 = empty, 2 = a curtain wall.</summary>
-    public enum InfillType { WALL_PROFILE = 0, EMPTY = 1, CurtainWall = 2, eCurtainWall = 2 }
+    public enum InfillType { WALL_PROFILE = 0, eCurtainWall = 2 }
 }
 
 namespace TbDb
 {
-    public enum OpenMode { kForRead = 0, kForWrite = 1, kForNotify = 2 }
+    public enum OpenMode { }
 
     /// <summary>What an add or subtract operation does with its operands: 0 = add them, 1 = take
     /// them away.</summary>
     public enum BoolOperType
     {
-        Add = 0, Unite = 0, Union = 0, UNION = 0, BO_ADD = 0,
-        Subtract = 1, Subtraction = 1, eSubtract = 1, DIFFERENCE = 1, BO_SUB = 1, foSubtract = 1,
+        Add = 0, UNION = 0,
+        Subtract = 1, eSubtract = 1, foSubtract = 1,
     }
 
     /// <summary>A unit of the database: its id in the first 16 bits.</summary>

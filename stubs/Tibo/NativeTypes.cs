@@ -15,15 +15,12 @@ public unsafe struct TbDbObjectId : IEquatable<TbDbObjectId>
 
     public long Value { get { return m_stub; } }
     public bool IsNull { get { return m_stub == 0; } }
-    public bool isNull() { return m_stub == 0; }
 
     /// <summary>Constructs a null id in the caller's storage.</summary>
     public static void vanew(TbDbObjectId* pointer) { *(long*)pointer = 0; }
-    public static void SetNull(TbDbObjectId* pointer) { *(long*)pointer = 0; }
 
     public static explicit operator long(TbDbObjectId id) { return id.m_stub; }
     public static explicit operator IntPtr(TbDbObjectId id) { return (IntPtr)id.m_stub; }
-    public static explicit operator TbDbObjectId(long stub) { return new TbDbObjectId(stub); }
     public static bool operator ==(TbDbObjectId a, TbDbObjectId b) { return a.m_stub == b.m_stub; }
     public static bool operator !=(TbDbObjectId a, TbDbObjectId b) { return a.m_stub != b.m_stub; }
     public bool Equals(TbDbObjectId other) { return m_stub == other.m_stub; }
@@ -42,9 +39,6 @@ public struct TbDbHandle : IEquatable<TbDbHandle>
     public long Value { get { return m_value; } }
     public bool IsNull { get { return m_value == 0; } }
 
-    public static explicit operator long(TbDbHandle handle) { return handle.m_value; }
-    public static bool operator ==(TbDbHandle a, TbDbHandle b) { return a.m_value == b.m_value; }
-    public static bool operator !=(TbDbHandle a, TbDbHandle b) { return a.m_value != b.m_value; }
     public bool Equals(TbDbHandle other) { return m_value == other.m_value; }
     public override bool Equals(object obj) { return obj is TbDbHandle h && h.m_value == m_value; }
     public override int GetHashCode() { return m_value.GetHashCode(); }

@@ -66,9 +66,6 @@ namespace Tibo
             }
         }
 
-        public static object Get(IntPtr pointer) { return Get(pointer.ToPointer()); }
-        public static object Get(long pointer) { return Get((void*)pointer); }
-
         public static T Get<T>(void* pointer) where T : class { return Get(pointer) as T; }
         public static T Get<T>(long pointer) where T : class { return Get((void*)pointer) as T; }
     }
