@@ -53,7 +53,7 @@ namespace Tests
             var parts = Parts(profile);
 
             Assert.Equal("Beam 40x20", parts.Name);
-            Assert.Equal((0.4, 0.2), (profile.Value("Width", 0.0), profile.Value("Height", 0.0)));
+            Assert.Equal((0.4, 0.2), (profile.DbObject.Get("Width", 0.0), profile.DbObject.Get("Height", 0.0)));
             Corners(Assert.Single(parts.Curves), 4);
             Solve.AssertBox(Box(0.4, 0.2), parts.Curves[0].GetBoundingBox(true));
             Assert.Equal((1, 1), (parts.Surface.Faces.Count, parts.Surface.Loops.Count));
@@ -104,7 +104,7 @@ namespace Tests
             Solve.AssertBox(Box(0.1, 0.2), corners.BoundingBox);
             AssertCorner(corners, 0.0028, 0.1 - 0.0085);
             AssertCorner(corners, -0.0028, -0.1 + 0.0085);
-            Assert.Equal((0.012, 0.0, 0.0), (profile.Value("FilletRadius", -1.0), profile.Value("FlangeEdgeRadius", -1.0), profile.Value("FlangeSlope", -1.0)));
+            Assert.Equal((0.012, 0.0, 0.0), (profile.DbObject.Get("FilletRadius", -1.0), profile.DbObject.Get("FlangeEdgeRadius", -1.0), profile.DbObject.Get("FlangeSlope", -1.0)));
         }
 
         [Fact]

@@ -35,22 +35,14 @@ namespace Quavevia.Grasshopper
     }
 
     /// <summary>
-    /// An integer parameter whose values have names and, optionally, icons.
+    /// An integer parameter whose values have names; their icons are for the canvas, which draws
+    /// nothing here.
     /// </summary>
     public class Param_Enum : Param_Integer
     {
-        readonly Dictionary<int, Bitmap> mIcons = new Dictionary<int, Bitmap>();
-
         public void AddNamedValue(string name, int value, Bitmap icon)
         {
             AddNamedValue(name, value);
-            mIcons[value] = icon;
-        }
-
-        public Bitmap ValueIcon(int value)
-        {
-            Bitmap icon;
-            return mIcons.TryGetValue(value, out icon) ? icon : null;
         }
     }
 
@@ -110,10 +102,6 @@ namespace Quavevia.Grasshopper
     /// </summary>
     public abstract class TB_ContextualParam<T> : TB_PersistentParam<T> where T : class, IGH_Goo
     {
-        protected TB_ContextualParam()
-        {
-        }
-
         protected TB_ContextualParam(string name, string nickname, string description, string category, string subcategory)
             : base(new GH_InstanceDescription(name, nickname, description, category, subcategory), false)
         {
@@ -135,10 +123,6 @@ namespace Quavevia.Grasshopper
 
     public abstract class TB_ContextualEntityParam<T> : TB_ContextualParam<T> where T : TB_Entity
     {
-        protected TB_ContextualEntityParam()
-        {
-        }
-
         protected TB_ContextualEntityParam(string name, string nickname, string description, string category, string subcategory)
             : base(name, nickname, description, category, subcategory)
         {

@@ -148,34 +148,6 @@ namespace VisualARQ.Grasshopper.Components
         }
 
         /// <summary>
-        /// One id is output as a single item, several as a list, and none as null, so the output's
-        /// shape depends on the count.
-        /// </summary>
-        unsafe public void SetDataProductList(IGH_DataAccess DA, int pos, TbDbObjectIdArray* productIds)
-        {
-            if (Module1.ObjectIdArrayLength(productIds) > 0)
-            {
-                if (Module1.ObjectIdArrayLength(productIds) == 1)
-                {
-                    this.SetDataProduct(DA, pos, *Module1.ObjectIdArrayAt(productIds, 0));
-                }
-                else
-                {
-                    List<GhVaProduct> ghVaProductList = new List<GhVaProduct>();
-                    for (int index = 0; index < Module1.ObjectIdArrayLength(productIds); ++index)
-                    {
-                        GhVaProduct ghVaProduct = this.CreateVARQProduct(*Module1.ObjectIdArrayAt(productIds, index));
-                        ghVaProductList.Add(ghVaProduct);
-                    }
-                    DA.SetDataList(pos, (IEnumerable<GhVaProduct>)ghVaProductList);
-                }
-            }
-            else
-                DA.SetData(pos, (object)null);
-            GC.KeepAlive((object)this);
-        }
-
-        /// <summary>
         /// The product of the id as the product type of its kernel class (a wall as a GhVaWall);
         /// a plain product when no type is bound to its class.
         /// </summary>

@@ -6,16 +6,6 @@ namespace VisualARQ.Grasshopper.Types
     public partial class VA_Profile
     {
         /// <summary>
-        /// The value the profile's kernel object holds under the name (a size such as "Width"),
-        /// else the fallback.
-        /// </summary>
-        public T Value<T>(string name, T fallback = default(T))
-        {
-            Tibo.DbObject profile = DbObject;
-            return profile == null ? fallback : profile.Get(name, fallback);
-        }
-
-        /// <summary>
         /// A copy of the profile's outline: a closed curve in the world XY plane, centred on the
         /// origin; null when the profile is not loaded.
         /// </summary>
