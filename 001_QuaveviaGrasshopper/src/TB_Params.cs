@@ -63,8 +63,9 @@ namespace Quavevia.Grasshopper
         protected static unsafe GH_GetterResult Get_ObjectSingular(string prompt, TbRxClass* objectClass, ref T value)
         {
             ObjRef picked;
-            List<T> values = RhinoGet.GetOneObject(prompt, false, ObjectType.AnyObject, out picked) == Result.Success
-                ? Referenced(new[] { picked }, objectClass) : new List<T>();
+            if (RhinoGet.GetOneObject(prompt, false, ObjectType.AnyObject, out picked) != Result.Success)
+                return GH_GetterResult.cancel;
+            List<T> values = Referenced(new[] { picked }, objectClass);
             if (values.Count == 0)
                 return GH_GetterResult.cancel;
             value = values[0];
@@ -87,10 +88,11 @@ namespace Quavevia.Grasshopper
         {
             var values = new List<T>();
             Tibo.Database database = Tibo.Database.For(RhinoDoc.ActiveDoc);
+            Tibo.RxClass cls = Tibo.RxClass.From(objectClass);
             foreach (ObjRef objRef in picked)
             {
                 Tibo.DbObject obj = database.FindByRhinoObject(objRef.ObjectId);
-                if (obj != null && obj.Class.IsDerivedFrom(Tibo.RxClass.From(objectClass)))
+                if (obj != null && obj.Class.IsDerivedFrom(cls))
                     values.Add((T)Activator.CreateInstance(typeof(T), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { objRef.ObjectId }, null));
             }
             return values;
