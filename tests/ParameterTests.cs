@@ -53,6 +53,14 @@ namespace Tests
             return id;
         }
 
+        /// <summary>A column of the default options, baked into the active document; its Rhino id.</summary>
+        static Guid BakedColumn()
+        {
+            Guid id;
+            Assert.True(Solve.Made<GhVaColumn>(new VisualARQ.Grasshopper.Components.GhVaColumnCreate()).BakeGeometry(RhinoDoc.ActiveDoc, null, out id));
+            return id;
+        }
+
         static double PathY(IGH_Goo wall)
         {
             return Solve.Single<Curve>(Solve.Component(new VisualARQ.Grasshopper.Components.GhVaWallComponents(), wall), 0).PointAtStart.Y;
@@ -74,6 +82,38 @@ namespace Tests
             RhinoDoc.ActiveDoc.Objects.Select(first);
             Assert.Equal(GH_GetterResult.success, param.PromptForMultiple());
             Assert.Equal(new[] { 1.0, 2.0 }, Collect(param).Select(PathY));
+        }
+
+        [Fact]
+        public void ProductParamSetOneTakesTheFirstSelectedObjectOfItsClass()
+        {
+            RhinoDoc.ActiveDoc = new RhinoDoc();
+            Guid wall = BakedWall(1), column = BakedColumn();
+            RhinoDoc.ActiveDoc.Objects.Select(wall);
+            RhinoDoc.ActiveDoc.Objects.Select(column);
+            var param = new GhVaColumnParam();
+
+            Assert.Equal(GH_GetterResult.success, param.PromptForSingle());
+            Assert.Equal(column, ((GhVaColumn)Assert.Single(Collect(param))).DbObject.RhinoObjectId);
+        }
+
+        [Fact]
+        public void GetObjectPicksTheSelectedVisualArqObjectsAndLoadsItsReferences()
+        {
+            RhinoDoc.ActiveDoc = new RhinoDoc();
+            Guid wall = BakedWall(1), column = BakedColumn();
+            Guid line = RhinoDoc.ActiveDoc.Objects.Add(new LineCurve(new Point3d(0, 0, 0), new Point3d(1, 0, 0)), null);
+            foreach (Guid id in new[] { wall, column, line })
+                RhinoDoc.ActiveDoc.Objects.Select(id);
+            var picking = new GhVaProductContextualParam();
+            Assert.Equal(GH_GetterResult.success, picking.PromptForMultiple());
+            List<IGH_Goo> picked = Collect(picking);
+            Assert.Equal(new[] { wall, column }, picked.Select(item => ((GhVaProduct)item).DbObject.RhinoObjectId));
+            Assert.Equal(1, PathY(picked[0]));
+
+            var referencing = new GhVaProductContextualParam();
+            referencing.SetPersistentData(new GhVaWall(wall));
+            Assert.Equal(1, PathY(Assert.Single(Collect(referencing))));
         }
 
         [Fact]
@@ -126,6 +166,20 @@ namespace Tests
             BakedWall(5, "North again");
             Rhino.Commands.Command.EndUndoRecord();
             Assert.Equal(5, PathY(Assert.Single(pipeline.VolatileItems)));
+        }
+
+        [Fact]
+        public void PipelineListsTheBuildingsInTheDocumentDatabaseByName()
+        {
+            RhinoDoc.ActiveDoc = new RhinoDoc();
+            GhVaLevel ground = Solve.Made<GhVaLevel>(new VisualARQ.Grasshopper.Components.GhVaLevelCreate(), "Ground", 0.0);
+            Solve.Component(new VisualARQ.Grasshopper.Components.GhVaBuildingCreate(), "PP Tower", 0.0, ground);
+            Solve.Component(new VisualARQ.Grasshopper.Components.GhVaBuildingCreate(), "Annex", 0.0, ground);
+            var pipeline = new GhVaPipeline { NameFilter = "PP*" };
+            new GH_Document().AddObject(pipeline, false);
+            pipeline.ToggleTypeFilter(0x40000);
+
+            Assert.Equal("PP Tower", ((GhVaBuilding)Assert.Single(pipeline.VolatileItems)).name());
         }
 
         [Fact]

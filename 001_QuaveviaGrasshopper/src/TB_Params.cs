@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using Grasshopper.Kernel;
+using Grasshopper.Kernel.Data;
 using Grasshopper.Kernel.Parameters;
 using Grasshopper.Kernel.Types;
 using Quavevia.Grasshopper.Types;
@@ -57,45 +59,77 @@ namespace Quavevia.Grasshopper
         }
 
         /// <summary>
-        /// Asks Rhino for an object and references it when its kernel object is of the class asked
-        /// for; cancelled otherwise.
+        /// Loads the referenced objects of the parameter's own data from the active document.
         /// </summary>
+        protected override void OnVolatileDataCollected()
+        {
+            LoadReferenced(this, m_data);
+        }
+
+        /// <summary>
+        /// Loads the referenced objects of a parameter's own data from the active document; one that
+        /// fails to load becomes null and a warning names it.
+        /// </summary>
+        internal static void LoadReferenced(GH_PersistentParam<T> param, GH_Structure<T> data)
+        {
+            if (param.SourceCount != 0)
+                return;
+            foreach (List<T> branch in data.Branches)
+            {
+                for (int i = 0; i < branch.Count; i++)
+                {
+                    T item = branch[i];
+                    if (item != null && item.IsReferencedObject && !item.IsObjectLoaded && !item.LoadObject(RhinoDoc.ActiveDoc))
+                    {
+                        string reference = item.ReferenceId != Guid.Empty ? item.ReferenceId.ToString() : item.ReferenceHandle.Value.ToString();
+                        param.AddRuntimeMessage(GH_RuntimeMessageLevel.Warning, string.Format("{0} '{1}' failed to load", param.TypeName, reference));
+                        branch[i] = null;
+                    }
+                }
+            }
+        }
+
         protected static unsafe GH_GetterResult Get_ObjectSingular(string prompt, TbRxClass* objectClass, ref T value)
         {
-            ObjRef picked;
-            if (RhinoGet.GetOneObject(prompt, false, ObjectType.AnyObject, out picked) != Result.Success)
-                return GH_GetterResult.cancel;
-            List<T> values = Referenced(new[] { picked }, objectClass);
-            if (values.Count == 0)
+            return Get_ObjectSingular(prompt, new[] { Tibo.RxClass.From(objectClass) }, ref value);
+        }
+
+        protected static unsafe GH_GetterResult Get_ObjectPlural(string prompt, TbRxClass* objectClass, ref List<T> values)
+        {
+            return Get_ObjectPlural(prompt, new[] { Tibo.RxClass.From(objectClass) }, ref values);
+        }
+
+        /// <summary>
+        /// Asks Rhino for objects and references the first whose kernel object is of one of the
+        /// classes; cancelled when there is none.
+        /// </summary>
+        internal static GH_GetterResult Get_ObjectSingular(string prompt, Tibo.RxClass[] classes, ref T value)
+        {
+            var values = new List<T>();
+            if (Get_ObjectPlural(prompt, classes, ref values) != GH_GetterResult.success)
                 return GH_GetterResult.cancel;
             value = values[0];
             return GH_GetterResult.success;
         }
 
-        protected static unsafe GH_GetterResult Get_ObjectPlural(string prompt, TbRxClass* objectClass, ref List<T> values)
+        /// <summary>
+        /// Asks Rhino for objects and references those whose kernel object is of one of the classes;
+        /// cancelled when there are none.
+        /// </summary>
+        internal static GH_GetterResult Get_ObjectPlural(string prompt, Tibo.RxClass[] classes, ref List<T> values)
         {
             ObjRef[] picked;
             if (RhinoGet.GetMultipleObjects(prompt, false, ObjectType.AnyObject, out picked) != Result.Success)
                 return GH_GetterResult.cancel;
-            values = Referenced(picked, objectClass);
-            return values.Count == 0 ? GH_GetterResult.cancel : GH_GetterResult.success;
-        }
-
-        /// <summary>
-        /// Items referencing the picked objects whose kernel object is of the class.
-        /// </summary>
-        static unsafe List<T> Referenced(IEnumerable<ObjRef> picked, TbRxClass* objectClass)
-        {
-            var values = new List<T>();
+            values = new List<T>();
             Tibo.Database database = Tibo.Database.For(RhinoDoc.ActiveDoc);
-            Tibo.RxClass cls = Tibo.RxClass.From(objectClass);
             foreach (ObjRef objRef in picked)
             {
                 Tibo.DbObject obj = database.FindByRhinoObject(objRef.ObjectId);
-                if (obj != null && obj.Class.IsDerivedFrom(cls))
+                if (obj != null && Array.Exists(classes, obj.Class.IsDerivedFrom))
                     values.Add((T)Activator.CreateInstance(typeof(T), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { objRef.ObjectId }, null));
             }
-            return values;
+            return values.Count == 0 ? GH_GetterResult.cancel : GH_GetterResult.success;
         }
     }
 
@@ -131,9 +165,37 @@ namespace Quavevia.Grasshopper
         }
 
         /// <summary>
+        /// The kernel class of each set of object classes, by its bit: 2 is the architectural objects.
+        /// </summary>
+        static readonly Dictionary<long, string> ClassSets = new Dictionary<long, string> { { 2L, "VaDbProduct" } };
+
+        /// <summary>
         /// The sets of object classes the context may give, one bit a set.
         /// </summary>
         public long AllowedClassSetMask { get; set; }
+
+        Tibo.RxClass[] AllowedClasses()
+        {
+            return ClassSets.Where(set => (AllowedClassSetMask & set.Key) != 0).Select(set => Tibo.RxClass.Get(set.Value)).ToArray();
+        }
+
+        /// <summary>
+        /// Loads the referenced objects of the parameter's own data, as the geometry parameters do.
+        /// </summary>
+        protected override void OnVolatileDataCollected()
+        {
+            TB_PersistentGeometryParam<T>.LoadReferenced(this, m_data);
+        }
+
+        protected override GH_GetterResult Prompt_Singular(ref T value)
+        {
+            return TB_PersistentGeometryParam<T>.Get_ObjectSingular("Object to reference", AllowedClasses(), ref value);
+        }
+
+        protected override GH_GetterResult Prompt_Plural(ref List<T> values)
+        {
+            return TB_PersistentGeometryParam<T>.Get_ObjectPlural("Objects to reference", AllowedClasses(), ref values);
+        }
     }
 
     /// <summary>

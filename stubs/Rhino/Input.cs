@@ -24,15 +24,6 @@ namespace Rhino.Input
 {
     public static class RhinoGet
     {
-        /// <summary>The first selected object of the filter's types.</summary>
-        public static Result GetOneObject(string prompt, bool acceptNothing, ObjectType filter, out ObjRef rhObject)
-        {
-            ObjRef[] objects;
-            Result result = GetMultipleObjects(prompt, acceptNothing, filter, out objects);
-            rhObject = result == Result.Success ? objects[0] : null;
-            return result;
-        }
-
         /// <summary>The selected objects of the filter's types; Cancel (or Nothing, where nothing is
         /// accepted) when there are none.</summary>
         public static Result GetMultipleObjects(string prompt, bool acceptNothing, ObjectType filter, out ObjRef[] rhObjects)

@@ -202,12 +202,15 @@ namespace Quavevia.Grasshopper.Types
         }
 
         /// <summary>
-        /// Takes the id of another object of this type.
+        /// Takes the id of another object of this type, or of one whose kernel object is of this
+        /// type's kernel class.
         /// </summary>
-        public virtual bool CastFrom(object source)
+        public virtual unsafe bool CastFrom(object source)
         {
             TB_Object other = source as TB_Object;
-            if (other == null || !GetType().IsInstanceOfType(other))
+            Tibo.DbObject obj = other == null ? null : other.DbObject;
+            Tibo.RxClass cls = Tibo.RxClass.From(ObjectClass);
+            if (other == null || !(GetType().IsInstanceOfType(other) || (obj != null && cls != null && obj.Class.IsDerivedFrom(cls))))
                 return false;
             mId = other.mId;
             mReferenceId = other.mReferenceId;

@@ -70,13 +70,15 @@ namespace VisualARQ.Grasshopper.Parameters
         }
 
         /// <summary>
-        /// The object is in its document (its Rhino object is in the document's object table) and
-        /// passes, erased or not, so that erasing it expires the pipeline.
+        /// The object is in its document (its Rhino object is in the document's object table; a
+        /// building, which makes none, is there when it is in the document's database) and passes,
+        /// erased or not, so that erasing it expires the pipeline.
         /// </summary>
         bool IsRelevantObject(TbDbObjectId id)
         {
             Tibo.DbObject obj = Tibo.DbObject.From(id);
-            return obj != null && obj.Database != null && obj.Database.Document.Objects.Find(obj.RhinoObjectId) != null && Passes(obj);
+            return obj != null && obj.Database != null
+                && (obj.IsA("VaDbBuilding") || obj.Database.Document.Objects.Find(obj.RhinoObjectId) != null) && Passes(obj);
         }
 
         /// <summary>

@@ -77,29 +77,6 @@ namespace VisualARQ.Grasshopper.Parameters
       mIsHidden = false;
     }
 
-    /// <summary>
-    /// Loads the referenced objects of the parameter's own data from the active document, as the
-    /// style parameters do; one that fails to load becomes null and a warning names it.
-    /// </summary>
-    protected override void OnVolatileDataCollected()
-    {
-      if (SourceCount != 0)
-        return;
-      foreach (List<T> branch in m_data.Branches)
-      {
-        for (int i = 0; i < branch.Count; i++)
-        {
-          T item = branch[i];
-          if (item != null && item.IsReferencedObject && !item.IsObjectLoaded && !item.LoadObject(RhinoDoc.ActiveDoc))
-          {
-            string reference = item.ReferenceId != Guid.Empty ? item.ReferenceId.ToString() : item.ReferenceHandle.Value.ToString();
-            AddRuntimeMessage(GH_RuntimeMessageLevel.Warning, string.Format("{0} '{1}' failed to load", TypeName, reference));
-            branch[i] = null;
-          }
-        }
-      }
-    }
-
     protected override unsafe GH_GetterResult Prompt_Singular(ref T value)
     {
       // The picker is limited to the product class; typed subclasses override this with a narrower
