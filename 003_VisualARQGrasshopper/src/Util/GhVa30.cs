@@ -42,9 +42,9 @@ namespace VisualARQ.Grasshopper.Util
 			{
 				int num = mPosition;
 				bool result;
-				// Iteration stops once the position reaches mCount - 1. The upper bound therefore
-				// comes from mCount alone, not from mFrom + mCount. Range(0, 3) yields 0, 1, 2.
-				if (num >= mRange.mCount - 1)
+				// Iteration stops once the position reaches mFrom + mCount - 1, so Range(0, 3)
+				// yields 0, 1, 2 and Range(2, 3) yields 2, 3, 4.
+				if (num >= mRange.mFrom + mRange.mCount - 1)
 				{
 					result = false;
 				}
