@@ -1,0 +1,9 @@
+namespace Quavevia.Grasshopper
+{
+    public partial class TB_ParameterOption
+    {
+        string mpCategory;
+        int mType;
+        string mpDescription;
+    }
+}
