@@ -64,7 +64,7 @@ internal partial class Module1
         pOption.alignmentOffset(&offset);
         VisualARQ.Grasshopper.Types.GhVaBeamOption.mitterFromInt(&startCut, pOption.startMitter());
         VisualARQ.Grasshopper.Types.GhVaBeamOption.mitterFromInt(&endCut, pOption.endMitter());
-        ErrorStatus status = dzd((VaDbProduct*)pBeam, styleId);
+        ErrorStatus status = VaDbProduct_setStyle((VaDbProduct*)pBeam, styleId);
         if (status == ErrorStatus.eOk)
             status = BeamSetPathCurve(pBeam, pGePathCurve);
         if (status == ErrorStatus.eOk)
@@ -94,7 +94,7 @@ internal partial class Module1
         TbGeVector2d offset;
         pOption.profileId(&profileId);
         pOption.alignmentOffset(&offset);
-        ErrorStatus status = dzd((VaDbProduct*)pColumn, styleId);
+        ErrorStatus status = VaDbProduct_setStyle((VaDbProduct*)pColumn, styleId);
         if (status == ErrorStatus.eOk)
             status = ColumnSetPlane(pColumn, plane);
         if (status == ErrorStatus.eOk)

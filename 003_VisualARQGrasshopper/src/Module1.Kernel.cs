@@ -21,12 +21,12 @@ internal partial class Module1
     internal static void _app_exit_callback() => Crt.RunExitCallbacks();
     internal static void _exit_callback() => Crt.RunExitCallbacks();
     internal static void _cexit() => Crt.RunExitCallbacks();
-    internal static bool dtg() => Crt.ProcessExiting();
-    internal static bool dth() => Crt.ModuleDetaching();
-    internal static void dtk() => Crt.InitializeDefaultDomain();
-    internal static unsafe void dty(b.LanguageSupport* pThis) => Crt.LoadModule(pThis);
-    internal static void dub() => Crt.UninitializeModule();
-    internal static unsafe void dun(object value) => dag = Crt.Handle(value);
+    internal static bool IsProcessExiting() => Crt.ProcessExiting();
+    internal static bool IsModuleDetaching() => Crt.ModuleDetaching();
+    internal static void InitializeDefaultDomain() => Crt.InitializeDefaultDomain();
+    internal static unsafe void LoadModule(b.LanguageSupport* pThis) => Crt.LoadModule(pThis);
+    internal static void UninitializeModule() => Crt.UninitializeModule();
+    internal static unsafe void AllocManagedStateHandle(object value) => managedStateHandle = Crt.Handle(value);
 
     // The module's startup state.
 
@@ -44,7 +44,7 @@ internal partial class Module1
     internal static b.Progress cyg;
     internal static bool cyh;
     internal static b.Progress cyi;
-    internal static unsafe void* dag;
+    internal static unsafe void* managedStateHandle;
     internal static bool genHelpIncludetd;
 
     // Classes
@@ -104,18 +104,18 @@ internal partial class Module1
     internal static unsafe TbRxClass* vaDbProfileMullionSingle() => Kernel.Class("VaDbProfileMullionSingle");
     internal static unsafe TbRxClass* vaDbProfileMullionDouble() => Kernel.Class("VaDbProfileMullionDouble");
     internal static unsafe TbRxClass* vaDbProfileMullionSingleTube() => Kernel.Class("VaDbProfileMullionSingleTube");
-    internal static unsafe TbRxClass* dvl() => Kernel.Class("VaDbProfileCustom");
-    internal static unsafe TbRxClass* dvn() => Kernel.Class("VaDbProfileRectangular");
-    internal static unsafe TbRxClass* dvj() => Kernel.Class("VaDbProfileRectangularHollow");
-    internal static unsafe TbRxClass* dvm() => Kernel.Class("VaDbProfileCircular");
-    internal static unsafe TbRxClass* dvk() => Kernel.Class("VaDbProfileCircularHollow");
-    internal static unsafe TbRxClass* fbn() => Kernel.Class("VaDbProfileIShape");
-    internal static unsafe TbRxClass* fbm() => Kernel.Class("VaDbProfileLShape");
-    internal static unsafe TbRxClass* fbl() => Kernel.Class("VaDbProfileTShape");
-    internal static unsafe TbRxClass* fbk() => Kernel.Class("VaDbProfileUShape");
-    internal static unsafe TbRxClass* fbj() => Kernel.Class("VaDbProfile90Arc");
-    internal static unsafe TbRxClass* fbi() => Kernel.Class("VaDbProfileGothic");
-    internal static unsafe TbRxClass* fbh() => Kernel.Class("VaDbProfileRomanic");
+    internal static unsafe TbRxClass* vaDbProfileCustom() => Kernel.Class("VaDbProfileCustom");
+    internal static unsafe TbRxClass* vaDbProfileRectangular() => Kernel.Class("VaDbProfileRectangular");
+    internal static unsafe TbRxClass* vaDbProfileRectangularHollow() => Kernel.Class("VaDbProfileRectangularHollow");
+    internal static unsafe TbRxClass* vaDbProfileCircular() => Kernel.Class("VaDbProfileCircular");
+    internal static unsafe TbRxClass* vaDbProfileCircularHollow() => Kernel.Class("VaDbProfileCircularHollow");
+    internal static unsafe TbRxClass* vaDbProfileIShape() => Kernel.Class("VaDbProfileIShape");
+    internal static unsafe TbRxClass* vaDbProfileLShape() => Kernel.Class("VaDbProfileLShape");
+    internal static unsafe TbRxClass* vaDbProfileTShape() => Kernel.Class("VaDbProfileTShape");
+    internal static unsafe TbRxClass* vaDbProfileUShape() => Kernel.Class("VaDbProfileUShape");
+    internal static unsafe TbRxClass* vaDbProfile90Arc() => Kernel.Class("VaDbProfile90Arc");
+    internal static unsafe TbRxClass* vaDbProfileGothic() => Kernel.Class("VaDbProfileGothic");
+    internal static unsafe TbRxClass* vaDbProfileRomanic() => Kernel.Class("VaDbProfileRomanic");
     internal static unsafe bool whereClassIsDerivedFrom(TbRxClass* pClass, TbRxClass* pParent) => Kernel.IsDerivedFrom(pClass, pParent);
 
     // Protocol extensions
@@ -123,7 +123,7 @@ internal partial class Module1
     internal static unsafe TbRxClass* TbRfReflection_desc() => Kernel.ExtensionClass("TbRfReflectionPE");
     internal static unsafe TbRxClass* TbRxClassDetailsPE_desc() => Kernel.ExtensionClass("TbRxClassDetailsPE");
     internal static unsafe TbRxClass* TbDbObjectDetailsPE_desc() => Kernel.ExtensionClass("TbDbObjectDetailsPE");
-    internal static unsafe TbRxClass* etp() => Kernel.ExtensionClass("VaDbOpeningHostPE");
+    internal static unsafe TbRxClass* VaDbOpeningHostPE_desc() => Kernel.ExtensionClass("VaDbOpeningHostPE");
     internal static unsafe TbRxObject* TbRxClass_queryX(TbRxClass* pClass, TbRxClass* pExtension) => Kernel.QueryX(pClass, pExtension);
     internal static unsafe TbRxObject* TbDbObject_queryX(TbRxObject* pObject, TbRxClass* pExtension) => Kernel.QueryX(pObject, pExtension);
 
@@ -143,11 +143,11 @@ internal partial class Module1
     internal static unsafe TbGeExternalEntity3d* TbGeExternalEntity3d_Ctor_ExternalEntity(TbGeExternalEntity3d* pThis, void* pGeometry, TbGe.ExternalEntityKind kind, bool isOwner, bool isConst) => Kernel.ExternalEntity(pThis, pGeometry, kind, isOwner, isConst);
     internal static unsafe void TbGeCurve3d_Dtor(TbGeCurve3d* pCurve) => Kernel.Destroy(pCurve);
     internal static unsafe void TbGeCurve2d_Dtor(TbGeCurve2d* pCurve) => Kernel.Destroy(pCurve);
-    internal static unsafe void ecw(TbGeExternalEntity3d* pEntity) => Kernel.Destroy(pEntity);
-    internal static unsafe void fbz(TbGeBrepSolid* pSolid) => Kernel.Destroy(pSolid);
-    internal static unsafe TbGe.EntityId fcb(TbGeExternalEntity3d* pEntity) => Kernel.EntityType(pEntity);
-    internal static unsafe void eci(TbGeScale3d* pScale, double x, double y, double z) => Kernel.SetScale(pScale, x, y, z);
-    internal static unsafe Rhino.Geometry.GeometryBase dnl(VaDbShape* pShape) => Kernel.ShapeGeometry(pShape);
+    internal static unsafe void TbGeExternalEntity3d_Dtor(TbGeExternalEntity3d* pEntity) => Kernel.Destroy(pEntity);
+    internal static unsafe void TbGeBrepSolid_Dtor(TbGeBrepSolid* pSolid) => Kernel.Destroy(pSolid);
+    internal static unsafe TbGe.EntityId TbGeExternalEntity3d_type(TbGeExternalEntity3d* pEntity) => Kernel.EntityType(pEntity);
+    internal static unsafe void TbGeScale3d_set(TbGeScale3d* pScale, double x, double y, double z) => Kernel.SetScale(pScale, x, y, z);
+    internal static unsafe Rhino.Geometry.GeometryBase VaDbShape_geometry(VaDbShape* pShape) => Kernel.ShapeGeometry(pShape);
 
     // Grid assemblies (curtain wall cells)
 
@@ -164,12 +164,12 @@ internal partial class Module1
 
     // Products
 
-    internal static unsafe ErrorStatus dzd(VaDbProduct* pProduct, TbDbObjectId styleId) => Kernel.SetStyle(pProduct, styleId);
-    internal static unsafe ErrorStatus fdi(VaDbWall* pWall, TbGeCurve3d* pPathCurve, bool updateGeometry) => Kernel.SetCurve(pWall, "PathCurve", pPathCurve);
-    internal static unsafe ErrorStatus fdh(VaDbWall* pWall, VaDbWall.Alignment alignment) => Kernel.Set(pWall, "Alignment", alignment);
-    internal static unsafe ErrorStatus fdg(VaDbWall* pWall, double alignmentOffset) => Kernel.Set(pWall, "AlignmentOffset", alignmentOffset);
-    internal static unsafe ErrorStatus fdf(VaDbWall* pWall, double height) => Kernel.SetPositive(pWall, "Height", height);
-    internal static unsafe ErrorStatus fde(VaDbWall* pWall, double elevation) => Kernel.Set(pWall, "Elevation", elevation);
+    internal static unsafe ErrorStatus VaDbProduct_setStyle(VaDbProduct* pProduct, TbDbObjectId styleId) => Kernel.SetStyle(pProduct, styleId);
+    internal static unsafe ErrorStatus VaDbWall_setPathCurve(VaDbWall* pWall, TbGeCurve3d* pPathCurve, bool updateGeometry) => Kernel.SetCurve(pWall, "PathCurve", pPathCurve);
+    internal static unsafe ErrorStatus VaDbWall_setAlignment(VaDbWall* pWall, VaDbWall.Alignment alignment) => Kernel.Set(pWall, "Alignment", alignment);
+    internal static unsafe ErrorStatus VaDbWall_setAlignmentOffset(VaDbWall* pWall, double alignmentOffset) => Kernel.Set(pWall, "AlignmentOffset", alignmentOffset);
+    internal static unsafe ErrorStatus VaDbWall_setHeight(VaDbWall* pWall, double height) => Kernel.SetPositive(pWall, "Height", height);
+    internal static unsafe ErrorStatus VaDbWall_setElevation(VaDbWall* pWall, double elevation) => Kernel.Set(pWall, "Elevation", elevation);
 
     // Style tables
 

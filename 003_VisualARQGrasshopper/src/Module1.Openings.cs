@@ -34,7 +34,7 @@ internal partial class Module1
         TbDbObjectId styleId, profileId;
         pOption.styleId(&styleId);
         pOption.profileId(&profileId);
-        ErrorStatus status = dzd(pOpening, styleId);
+        ErrorStatus status = VaDbProduct_setStyle(pOpening, styleId);
         if (status == ErrorStatus.eOk)
             status = vadbOpeningInsert(pOpening, hostId, point);
         if (status == ErrorStatus.eOk)

@@ -76,7 +76,7 @@ internal partial class Module1
     {
     }
     internal static unsafe void* @new(ulong _Size, void* _Where, ds.__clr_placement_new_t _Tag) => _Where;
-    internal static unsafe VaDbOpeningHostPE* RoofToOpeningHost(VaDbRoof* pObject) => (VaDbOpeningHostPE*)TbDbObject_queryX((TbRxObject*)pObject, etp());
+    internal static unsafe VaDbOpeningHostPE* RoofToOpeningHost(VaDbRoof* pObject) => (VaDbOpeningHostPE*)TbDbObject_queryX((TbRxObject*)pObject, VaDbOpeningHostPE_desc());
 
     internal static unsafe void ReleaseElementArray(ElementArrayHandle* _This)
     {
@@ -92,7 +92,7 @@ internal partial class Module1
     }
 
     internal static unsafe TbDbEntity** GetBufferPointer(BufferPointerHolder* _This) => *(TbDbEntity***)_This;
-    internal static unsafe VaDbOpeningHostPE* SlabToOpeningHost(VaDbSlab* pObject) => (VaDbOpeningHostPE*)TbDbObject_queryX((TbRxObject*)pObject, etp());
+    internal static unsafe VaDbOpeningHostPE* SlabToOpeningHost(VaDbSlab* pObject) => (VaDbOpeningHostPE*)TbDbObject_queryX((TbRxObject*)pObject, VaDbOpeningHostPE_desc());
 
     internal static unsafe void ReleaseShapeArray(ShapeArrayHandle* _This)
     {
@@ -135,7 +135,7 @@ internal partial class Module1
         double _Arg = vector.X;
         double _Arg2 = vector.Y;
         double _Arg3 = vector.Z;
-        eci(_Result, _Arg, _Arg2, _Arg3);
+        TbGeScale3d_set(_Result, _Arg, _Arg2, _Arg3);
         return _Result;
     }
 
@@ -183,7 +183,7 @@ internal partial class Module1
 
         // A Brep is used as it is; a bare Surface is wrapped in a new Brep; any other geometry, or
         // none, leaves the output null and returns eInvalidInput.
-        var geometryBase = dnl(pShape);
+        var geometryBase = VaDbShape_geometry(pShape);
         if (geometryBase is not null)
         {
             pOnBrep = ((Rhino.Geometry.GeometryBase)geometryBase as Rhino.Geometry.Brep);
@@ -205,8 +205,8 @@ internal partial class Module1
     {
         TbGeExternalEntity3d* externalEntity3d;
         // The 16-byte block is freed in finally only if construction did not complete, so an
-        // exception in dzc does not leak it. When allocation returns null, construction is treated
-        // as completed and externalEntity3d stays null.
+        // exception in the constructor does not leak it. When allocation returns null,
+        // construction is treated as completed and externalEntity3d stays null.
         TbGeExternalEntity3d* allocation = (TbGeExternalEntity3d*)@new(16uL);
         bool constructed = false;
         try
@@ -233,7 +233,7 @@ internal partial class Module1
             }
         }
 
-        TbGe.EntityId entityId = fcb(externalEntity3d);
+        TbGe.EntityId entityId = TbGeExternalEntity3d_type(externalEntity3d);
         // Only entities that are not a layer, not external, and of kind kBrep with something other
         // than kBrepSurface are accepted. Anything else sets the output to null and returns
         // eInvalidInput.
@@ -249,7 +249,7 @@ internal partial class Module1
 
     internal static unsafe void* DisposeBrepSolid(TbGeBrepSolid* _Ptr, uint A_0)
     {
-        fbz(_Ptr);
+        TbGeBrepSolid_Dtor(_Ptr);
         // Bit 0 of A_0 chooses between running only the cleanup (bit clear) and also freeing the
         // 16-byte block (bit set).
         if ((A_0 & 1) != 0)
@@ -262,7 +262,7 @@ internal partial class Module1
 
     internal static unsafe void* DisposeExternalEntity(TbGeExternalEntity3d* _Ptr, uint A_0)
     {
-        ecw(_Ptr);
+        TbGeExternalEntity3d_Dtor(_Ptr);
         if ((A_0 & 1) != 0)
         {
             delete(_Ptr, 16uL);
@@ -341,62 +341,62 @@ internal partial class Module1
     {
         // Profile classes are compared by identity against each class descriptor. A class not
         // listed here yields "Unknown".
-        if (pProfileClass == dvl())
+        if (pProfileClass == vaDbProfileCustom())
         {
             return "Custom";
         }
 
-        if (pProfileClass == dvn())
+        if (pProfileClass == vaDbProfileRectangular())
         {
             return "Rectangular";
         }
 
-        if (pProfileClass == dvj())
+        if (pProfileClass == vaDbProfileRectangularHollow())
         {
             return "Rectangular Hollow";
         }
 
-        if (pProfileClass == dvm())
+        if (pProfileClass == vaDbProfileCircular())
         {
             return "Circular";
         }
 
-        if (pProfileClass == dvk())
+        if (pProfileClass == vaDbProfileCircularHollow())
         {
             return "Circular Hollow";
         }
 
-        if (pProfileClass == fbn())
+        if (pProfileClass == vaDbProfileIShape())
         {
             return "I Shape";
         }
 
-        if (pProfileClass == fbm())
+        if (pProfileClass == vaDbProfileLShape())
         {
             return "L Shape";
         }
 
-        if (pProfileClass == fbl())
+        if (pProfileClass == vaDbProfileTShape())
         {
             return "T Shape";
         }
 
-        if (pProfileClass == fbk())
+        if (pProfileClass == vaDbProfileUShape())
         {
             return "U Shape";
         }
 
-        if (pProfileClass == fbj())
+        if (pProfileClass == vaDbProfile90Arc())
         {
             return "90º Arc";
         }
 
-        if (pProfileClass == fbi())
+        if (pProfileClass == vaDbProfileGothic())
         {
             return "Gothic";
         }
 
-        if (pProfileClass == fbh())
+        if (pProfileClass == vaDbProfileRomanic())
         {
             return "Romanic";
         }
@@ -519,28 +519,28 @@ internal partial class Module1
     {
         // Each step runs only if every earlier one returned eOk, and the first failing status is
         // returned: style, then path, then alignment, then offset, then height, then elevation.
-        ErrorStatus status = dzd((VaDbProduct*)pWall, styleId);
+        ErrorStatus status = VaDbProduct_setStyle((VaDbProduct*)pWall, styleId);
         if (status == ErrorStatus.eOk)
         {
-            status = fdi(pWall, pGePathCurve, true);
+            status = VaDbWall_setPathCurve(pWall, pGePathCurve, true);
             if (status == ErrorStatus.eOk)
             {
-                status = fdh(pWall, pOption.alignment());
+                status = VaDbWall_setAlignment(pWall, pOption.alignment());
                 if (status == ErrorStatus.eOk)
                 {
-                    status = fdg(pWall, pOption.alignmentOffset());
+                    status = VaDbWall_setAlignmentOffset(pWall, pOption.alignmentOffset());
                     if (status == ErrorStatus.eOk)
                     {
                         // A height of zero or less leaves the height set by the style untouched
                         // instead of applying it.
                         if (pOption.height() > 0.0)
                         {
-                            status = fdf(pWall, pOption.height());
+                            status = VaDbWall_setHeight(pWall, pOption.height());
                         }
 
                         if (status == ErrorStatus.eOk)
                         {
-                            status = fde(pWall, elevation);
+                            status = VaDbWall_setElevation(pWall, elevation);
                         }
                     }
                 }
@@ -711,7 +711,7 @@ internal partial class Module1
         // Returns true when one of the two conditions is pending without its matching flag (cyb or
         // cyh) having been cleared. The second case also requires that native startup has not
         // begun.
-        return (dtg() && !cyb) || (dth() && !cyh && __scrt_current_native_startup_state == __scrt_native_startup_state.__scrt_uninitialized);
+        return (IsProcessExiting() && !cyb) || (IsModuleDetaching() && !cyh && __scrt_current_native_startup_state == __scrt_native_startup_state.__scrt_uninitialized);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -759,7 +759,7 @@ internal partial class Module1
     internal static unsafe void InitializeDefaultAppDomain(b.LanguageSupport* pThis)
     {
         SetModuleErrorMessage((ModuleErrorHandle*)pThis, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        dtk();
+        InitializeDefaultDomain();
     }
 
     [SecurityCritical]
@@ -807,12 +807,12 @@ internal partial class Module1
         if (cyd != 0 && Interlocked.Exchange(ref cxu, 1) == 0)
         {
             // The reference count cyc is decremented before the app exit callback runs, so the
-            // result is captured first; only the call that drops it to zero goes on to dub().
+            // result is captured first; only the call that drops it to zero goes on to UninitializeModule().
             bool flag = Interlocked.Decrement(ref cyc) == 0;
             RunAppExitCallback();
             if (flag)
             {
-                dub();
+                UninitializeModule();
             }
         }
     }
@@ -830,7 +830,7 @@ internal partial class Module1
             RunAppExitCallback();
             if (flag)
             {
-                dub();
+                UninitializeModule();
             }
         }
         catch (Exception nestedException)
@@ -884,7 +884,7 @@ internal partial class Module1
             // Any exception from here is rethrown as a module load exception carrying the last
             // message set through SetModuleErrorMessage, so each stage sets its message before it
             // runs.
-            dty(pThis);
+            LoadModule(pThis);
         }
         catch (Exception ex)
         {
@@ -952,9 +952,9 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static unsafe ValueType? GetManagedStateValue()
     {
-        if (dag != null)
+        if (managedStateHandle != null)
         {
-            IntPtr ptr = new IntPtr(dag);
+            IntPtr ptr = new IntPtr(managedStateHandle);
             return (ValueType?)GCHandle.FromIntPtr(ptr);
         }
 
@@ -965,9 +965,9 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static unsafe void SetManagedStateValue(object? value)
     {
-        // The stored pointer is cleared before dun runs, so GetManagedStateValue returns null in
+        // The stored pointer is cleared before AllocManagedStateHandle runs, so GetManagedStateValue returns null in
         // the meantime.
-        dag = null;
-        dun(value);
+        managedStateHandle = null;
+        AllocManagedStateHandle(value);
     }
 }

@@ -53,7 +53,7 @@ namespace VisualARQ.Grasshopper.Components
             TbDbObjectId styleId;
             option.styleId(&styleId);
             Tibo.DbObject wall = Tibo.Database.Active.Add("VaDbCurtainWall");
-            Tibo.ErrorStatus status = Module1.dzd((VaDbProduct*)wall.Pointer, styleId);
+            Tibo.ErrorStatus status = Module1.VaDbProduct_setStyle((VaDbProduct*)wall.Pointer, styleId);
             if (status == Tibo.ErrorStatus.eOk)
             {
                 TbGeCurve3d* path = Module1.ge_cast(curve);

@@ -54,7 +54,7 @@ namespace VisualARQ.Grasshopper.Components
             TbDbObjectId styleId;
             option.styleId(&styleId);
             Tibo.DbObject guide = Tibo.Database.Active.Add("VaDbCurveGuide");
-            Tibo.ErrorStatus status = Module1.dzd((VaDbProduct*)guide.Pointer, styleId);
+            Tibo.ErrorStatus status = Module1.VaDbProduct_setStyle((VaDbProduct*)guide.Pointer, styleId);
             if (ErasedOnError(guide, status))
                 return;
             guide.Set("PathCurve", curve.DuplicateCurve()).Set("Label", option.label()).Set("BottomElevation", option.bottomElevation()).Set("TopElevation", option.topElevation());

@@ -50,7 +50,7 @@ namespace VisualARQ.Grasshopper.Components
         /// </summary>
         protected override unsafe void SolveInstance(IGH_DataAccess DA)
         {
-            SolveNewProfile(DA, Module1.fbn());
+            SolveNewProfile(DA, Module1.vaDbProfileIShape());
         }
 
         protected override System.Drawing.Bitmap Icon

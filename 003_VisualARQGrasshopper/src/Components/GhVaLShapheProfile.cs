@@ -47,7 +47,7 @@ namespace VisualARQ.Grasshopper.Components
         /// </summary>
         protected override unsafe void SolveInstance(IGH_DataAccess DA)
         {
-            SolveNewProfile(DA, Module1.fbm());
+            SolveNewProfile(DA, Module1.vaDbProfileLShape());
         }
 
         protected override System.Drawing.Bitmap Icon

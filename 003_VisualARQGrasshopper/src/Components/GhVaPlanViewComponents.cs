@@ -120,7 +120,7 @@ namespace VisualARQ.Grasshopper.Components
             TbDbObjectId styleId;
             option.styleId(&styleId);
             Tibo.DbObject view = Tibo.Database.Active.Add("VaDbPlanView");
-            Tibo.ErrorStatus status = Module1.dzd((VaDbProduct*)view.Pointer, styleId);
+            Tibo.ErrorStatus status = Module1.VaDbProduct_setStyle((VaDbProduct*)view.Pointer, styleId);
             if (ErasedOnError(view, status))
                 return;
             view.Set("InsertPoint", point).Set("BoundaryCurve", boundary.DuplicateCurve()).Set("Level", level.Id);

@@ -57,7 +57,7 @@ namespace VisualARQ.Grasshopper.Components
         /// </summary>
         protected override unsafe void SolveInstance(IGH_DataAccess DA)
         {
-            SolveNewProfile(DA, Module1.dvm());
+            SolveNewProfile(DA, Module1.vaDbProfileCircular());
         }
 
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaProfileCircular");

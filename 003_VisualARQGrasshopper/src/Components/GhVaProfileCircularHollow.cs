@@ -58,7 +58,7 @@ namespace VisualARQ.Grasshopper.Components
         /// </summary>
         protected override unsafe void SolveInstance(IGH_DataAccess DA)
         {
-            SolveNewProfile(DA, Module1.dvk());
+            SolveNewProfile(DA, Module1.vaDbProfileCircularHollow());
         }
 
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaProfileCircularHollow");

@@ -59,7 +59,7 @@ namespace VisualARQ.Grasshopper.Components
         /// </summary>
         protected override unsafe void SolveInstance(IGH_DataAccess DA)
         {
-            SolveNewProfile(DA, Module1.fbi());
+            SolveNewProfile(DA, Module1.vaDbProfileGothic());
         }
 
         protected override System.Drawing.Bitmap Icon => Module1.GetResourceBitmap("GhVaProfileGothic");

@@ -54,7 +54,7 @@ namespace VisualARQ.Grasshopper.Components
         /// </summary>
         protected override unsafe void SolveInstance(IGH_DataAccess DA)
         {
-            SolveNewProfile(DA, Module1.dvn());
+            SolveNewProfile(DA, Module1.vaDbProfileRectangular());
         }
 
         protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaProfileRectangular");

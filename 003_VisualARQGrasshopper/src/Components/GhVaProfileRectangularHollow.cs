@@ -55,7 +55,7 @@ namespace VisualARQ.Grasshopper.Components
         /// </summary>
         protected override unsafe void SolveInstance(IGH_DataAccess DA)
         {
-            SolveNewProfile(DA, Module1.dvj());
+            SolveNewProfile(DA, Module1.vaDbProfileRectangularHollow());
         }
 
         protected override Bitmap Icon => Module1.GetResourceBitmap("GhVaProfileRectangularHollow");

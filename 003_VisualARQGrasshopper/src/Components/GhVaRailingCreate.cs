@@ -62,7 +62,7 @@ namespace VisualARQ.Grasshopper.Components
       option.styleId(&styleId);
       Tibo.DbObject railing = Tibo.Database.Active.Add("VaDbRailing");
       TbGeCurve3d* path = Module1.ge_cast(curve);
-      Tibo.ErrorStatus status = Module1.dzd((VaDbProduct*)railing.Pointer, styleId);
+      Tibo.ErrorStatus status = Module1.VaDbProduct_setStyle((VaDbProduct*)railing.Pointer, styleId);
       if (status == Tibo.ErrorStatus.eOk)
         status = Tibo.Kernel.SetCurve(railing.Pointer, "PathCurve", path);
       if (status == Tibo.ErrorStatus.eOk)

@@ -77,7 +77,7 @@ namespace VisualARQ.Grasshopper.Components
             TbDbObjectId styleId;
             option.styleId(&styleId);
             Tibo.DbObject roof = Tibo.Database.Active.Add("VaDbRoof");
-            Tibo.ErrorStatus status = Module1.dzd((VaDbProduct*)roof.Pointer, styleId);
+            Tibo.ErrorStatus status = Module1.VaDbProduct_setStyle((VaDbProduct*)roof.Pointer, styleId);
             if (status == Tibo.ErrorStatus.eOk)
                 status = Tibo.Slabs.SetBoundary(roof, Module1.ConvertToGeometryBase(geometry));
             if (ErasedOnError(roof, status))

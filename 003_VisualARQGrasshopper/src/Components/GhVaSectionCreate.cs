@@ -64,7 +64,7 @@ namespace VisualARQ.Grasshopper.Components
 			TbDbObjectId styleId;
 			option.styleId( &styleId );
 			Tibo.DbObject section = Tibo.Database.Active.Add( "VaDbSection" );
-			Tibo.ErrorStatus status = Module1.dzd( ( VaDbProduct* ) section.Pointer, styleId );
+			Tibo.ErrorStatus status = Module1.VaDbProduct_setStyle( ( VaDbProduct* ) section.Pointer, styleId );
 			if ( ErasedOnError( section, status ) )
 				return;
 			section.Set( "PathCurve", curve.DuplicateCurve() ).Set( "Depth", option.depth() ).Set( "ReferenceText", option.refText() );

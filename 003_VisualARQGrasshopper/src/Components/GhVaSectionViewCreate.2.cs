@@ -65,7 +65,7 @@ namespace VisualARQ.Grasshopper.Components
       TbDbObjectId styleId;
       option.styleId(&styleId);
       Tibo.DbObject view = Tibo.Database.Active.Add("VaDbSectionView");
-      Tibo.ErrorStatus status = Module1.dzd((VaDbProduct*)view.Pointer, styleId);
+      Tibo.ErrorStatus status = Module1.VaDbProduct_setStyle((VaDbProduct*)view.Pointer, styleId);
       if (status != Tibo.ErrorStatus.eOk)
       {
         view.Erased = true;

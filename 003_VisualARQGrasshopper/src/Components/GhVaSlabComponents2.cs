@@ -55,7 +55,7 @@ namespace VisualARQ.Grasshopper.Components
 			TbDbObjectId styleId;
 			option.styleId(&styleId);
 			Tibo.DbObject slab = Tibo.Database.Active.Add("VaDbSlab");
-			Tibo.ErrorStatus status = Module1.dzd((VaDbProduct*)slab.Pointer, styleId);
+			Tibo.ErrorStatus status = Module1.VaDbProduct_setStyle((VaDbProduct*)slab.Pointer, styleId);
 			if (status == Tibo.ErrorStatus.eOk)
 				status = Tibo.Slabs.SetBoundary(slab, Module1.ConvertToGeometryBase(geometry));
 			if (ErasedOnError(slab, status))

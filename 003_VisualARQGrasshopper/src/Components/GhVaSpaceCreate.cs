@@ -86,7 +86,7 @@ namespace VisualARQ.Grasshopper.Components
         {
             TbDbObjectId styleId;
             options.styleId(&styleId);
-            Tibo.ErrorStatus status = Module1.dzd((VaDbProduct*)obj.Pointer, styleId);
+            Tibo.ErrorStatus status = Module1.VaDbProduct_setStyle((VaDbProduct*)obj.Pointer, styleId);
             if (ErasedOnError(obj, status))
                 return;
             obj.Set("Height", options.height());

@@ -55,7 +55,7 @@ namespace VisualARQ.Grasshopper.Components
       option.styleId(&styleId);
       Tibo.DbObject stair = Tibo.Database.Active.Add("VaDbStair");
       TbGeCurve3d* path = Module1.ge_cast(curve);
-      Tibo.ErrorStatus status = Module1.dzd((VaDbProduct*)stair.Pointer, styleId);
+      Tibo.ErrorStatus status = Module1.VaDbProduct_setStyle((VaDbProduct*)stair.Pointer, styleId);
       if (status == Tibo.ErrorStatus.eOk)
         status = Tibo.Kernel.SetCurve(stair.Pointer, "PathCurve", path);
       if (status == Tibo.ErrorStatus.eOk)

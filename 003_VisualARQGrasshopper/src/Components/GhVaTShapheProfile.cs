@@ -59,7 +59,7 @@ namespace VisualARQ.Grasshopper.Components
     /// </summary>
     protected override unsafe void SolveInstance(IGH_DataAccess DA)
     {
-      SolveNewProfile(DA, Module1.fbl());
+      SolveNewProfile(DA, Module1.vaDbProfileTShape());
     }
 
     protected override System.Drawing.Bitmap Icon

@@ -57,7 +57,7 @@ namespace VisualARQ.Grasshopper.Components
     /// </summary>
     protected override unsafe void SolveInstance(IGH_DataAccess DA)
     {
-      SolveNewProfile(DA, Module1.fbk());
+      SolveNewProfile(DA, Module1.vaDbProfileUShape());
     }
 
     protected override System.Drawing.Bitmap Icon

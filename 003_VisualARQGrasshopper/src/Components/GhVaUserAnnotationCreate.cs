@@ -67,7 +67,7 @@ namespace VisualARQ.Grasshopper.Components
             TbDbObjectId styleId;
             option.styleId(&styleId);
             Tibo.DbObject annotation = Tibo.Database.Active.Add("VaDbUserAnnotation");
-            Tibo.ErrorStatus status = Module1.dzd((VaDbProduct*)annotation.Pointer, styleId);
+            Tibo.ErrorStatus status = Module1.VaDbProduct_setStyle((VaDbProduct*)annotation.Pointer, styleId);
             if (ErasedOnError(annotation, status))
                 return;
             annotation.Set("Plane", plane).Set("Rotation", option.rotation()).Set("Scale", option.scale());

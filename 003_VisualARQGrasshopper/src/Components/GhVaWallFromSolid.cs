@@ -53,7 +53,7 @@ namespace VisualARQ.Grasshopper.Components
             if (!GetDataStyle(DA, 0, ref style) || !DA.GetDataList(1, breps) || !DA.GetData(2, ref curve))
                 return;
             Tibo.DbObject wall = Tibo.Database.Active.Add("VaDbWall");
-            Tibo.ErrorStatus status = Module1.dzd((VaDbProduct*)wall.Pointer, style.Id);
+            Tibo.ErrorStatus status = Module1.VaDbProduct_setStyle((VaDbProduct*)wall.Pointer, style.Id);
             if (ErasedOnError(wall, status))
                 return;
             wall.Set("PathCurve", curve.DuplicateCurve()).Set("Solids", breps.ConvertAll(brep => brep.DuplicateBrep()));

@@ -72,7 +72,7 @@ namespace VisualARQ.Grasshopper.Components
             option.styleId(&styleId);
             option.profileId(&profileId);
             Tibo.DbObject window = Tibo.Database.Active.Add("VaDbWindow");
-            Tibo.ErrorStatus status = Module1.dzd((VaDbProduct*)window.Pointer, styleId);
+            Tibo.ErrorStatus status = Module1.VaDbProduct_setStyle((VaDbProduct*)window.Pointer, styleId);
             if (status == Tibo.ErrorStatus.eOk)
                 status = Tibo.Windows.Insert(window, host.Id, position);
             if (ErasedOnError(window, status))

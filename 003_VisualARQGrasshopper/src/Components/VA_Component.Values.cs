@@ -117,7 +117,7 @@ namespace VisualARQ.Grasshopper.Components
         protected unsafe void Place(IGH_DataAccess DA, string className, Plane plane, TbDbObjectId styleId, double rotation, Vector3d scale)
         {
             Tibo.DbObject product = Tibo.Database.Active.Add(className);
-            Tibo.ErrorStatus status = Module1.dzd((VaDbProduct*)product.Pointer, styleId);
+            Tibo.ErrorStatus status = Module1.VaDbProduct_setStyle((VaDbProduct*)product.Pointer, styleId);
             if (ErasedOnError(product, status))
                 return;
             product.Set("Plane", plane).Set("Rotation", rotation).Set("Scale", scale);
