@@ -24,7 +24,7 @@ internal partial class Module1
     internal static bool IsProcessExiting() => Crt.ProcessExiting();
     internal static bool IsModuleDetaching() => Crt.ModuleDetaching();
     internal static void InitializeDefaultDomain() => Crt.InitializeDefaultDomain();
-    internal static unsafe void LoadModule(b.LanguageSupport* pThis) => Crt.LoadModule(pThis);
+    internal static unsafe void LoadModule(CrtImplementationDetails.LanguageSupport* pThis) => Crt.LoadModule(pThis);
     internal static void UninitializeModule() => Crt.UninitializeModule();
     internal static unsafe void AllocManagedStateHandle(object value) => managedStateHandle = Crt.Handle(value);
 
@@ -33,17 +33,17 @@ internal partial class Module1
     internal static __scrt_native_startup_state __scrt_current_native_startup_state = __scrt_native_startup_state.__scrt_initialized;
     internal static uint __scrt_native_dllmain_reason = uint.MaxValue;
     internal static int cxu;
-    internal static b.Progress cxw;
-    internal static b.Progress cxy;
+    internal static CrtImplementationDetails.Progress cxw;
+    internal static CrtImplementationDetails.Progress cxy;
     internal static bool cxz = true;
     internal static bool cyb;
     internal static int cyc;
     internal static int cyd;
     internal static bool cye;
     internal static bool cyf;
-    internal static b.Progress cyg;
+    internal static CrtImplementationDetails.Progress cyg;
     internal static bool cyh;
-    internal static b.Progress cyi;
+    internal static CrtImplementationDetails.Progress cyi;
     internal static unsafe void* managedStateHandle;
     internal static bool genHelpIncludetd;
 

@@ -667,22 +667,22 @@ internal partial class Module1
 
     internal static void ThrowNestedModuleException(Exception innerException, Exception? nestedException)
     {
-        throw new b.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+        throw new CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
     }
 
     internal static void ThrowModuleLoadException(string errorMessage)
     {
-        throw new b.ModuleLoadException(errorMessage);
+        throw new CrtImplementationDetails.ModuleLoadException(errorMessage);
     }
 
     internal static void ThrowModuleLoadExceptionWithInner(string errorMessage, Exception? innerException)
     {
-        throw new b.ModuleLoadException(errorMessage, innerException);
+        throw new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
     }
 
     internal static void RegisterUninitializer(EventHandler handler)
     {
-        b.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+        CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -737,26 +737,26 @@ internal partial class Module1
 
     internal static void ResetCygProgress()
     {
-        cyg = b.Progress.eNotReached;
+        cyg = CrtImplementationDetails.Progress.eNotReached;
     }
 
     internal static void ResetCxwProgress()
     {
-        cxw = b.Progress.eNotReached;
+        cxw = CrtImplementationDetails.Progress.eNotReached;
     }
 
     internal static void ResetCyiProgress()
     {
-        cyi = b.Progress.eNotReached;
+        cyi = CrtImplementationDetails.Progress.eNotReached;
     }
 
     internal static void ResetCxyProgress()
     {
-        cxy = b.Progress.eNotReached;
+        cxy = CrtImplementationDetails.Progress.eNotReached;
     }
 
     [SecuritySafeCritical]
-    internal static unsafe void InitializeDefaultAppDomain(b.LanguageSupport* pThis)
+    internal static unsafe void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* pThis)
     {
         SetModuleErrorMessage((ModuleErrorHandle*)pThis, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         InitializeDefaultDomain();
@@ -764,7 +764,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void RegisterUnloadEvents(b.LanguageSupport* pThis)
+    internal static unsafe void RegisterUnloadEvents(CrtImplementationDetails.LanguageSupport* pThis)
     {
         SetModuleErrorMessage((ModuleErrorHandle*)pThis, "The C++ module failed to load during registration for the unload events.\n");
         RegisterUninitializer(OnModuleUnload);
@@ -820,7 +820,7 @@ internal partial class Module1
     [SecurityCritical]
     [DebuggerStepThrough]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-    internal static unsafe void ReleaseLoadFailure(b.LanguageSupport* pThis, Exception innerException)
+    internal static unsafe void ReleaseLoadFailure(CrtImplementationDetails.LanguageSupport* pThis, Exception innerException)
     {
         // Cleanup failures are not swallowed: they are wrapped together with the original load
         // exception so neither is lost.
@@ -844,14 +844,14 @@ internal partial class Module1
     }
 
     [SecurityCritical]
-    internal static unsafe b.LanguageSupport* CreateLoadErrorHandle(b.LanguageSupport* _This)
+    internal static unsafe CrtImplementationDetails.LanguageSupport* CreateLoadErrorHandle(CrtImplementationDetails.LanguageSupport* _This)
     {
         AllocModuleErrorHandle((ModuleErrorHandle*)_This);
         return _This;
     }
 
     [SecurityCritical]
-    internal static unsafe void FreeLanguageSupport(b.LanguageSupport* _This)
+    internal static unsafe void FreeLanguageSupport(CrtImplementationDetails.LanguageSupport* _This)
     {
         FreeModuleErrorHandle((ModuleErrorHandle*)_This);
     }
@@ -859,7 +859,7 @@ internal partial class Module1
     [SecurityCritical]
     [DebuggerStepThrough]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-    internal static unsafe void LoadNativeModule(b.LanguageSupport* pThis)
+    internal static unsafe void LoadNativeModule(CrtImplementationDetails.LanguageSupport* pThis)
     {
         // flag records whether cyc was incremented, so the failure path decrements it only when it
         // was actually raised and the count cannot go below its starting value.

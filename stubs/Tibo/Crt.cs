@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 
 /// <summary>The module's load and unload support.</summary>
-public static class b
+public static class CrtImplementationDetails
 {
     public struct LanguageSupport { long m_errorHandle; }
 
@@ -159,7 +159,7 @@ namespace Tibo
 
         /// <summary>The module's own initialisation and teardown steps; the stand-in has no native part to set up.</summary>
         public static void InitializeDefaultDomain() { }
-        public static void LoadModule(b.LanguageSupport* support) { }
+        public static void LoadModule(CrtImplementationDetails.LanguageSupport* support) { }
         public static void UninitializeModule() { }
 
         /// <summary>A GC handle to a value, as a pointer.</summary>
