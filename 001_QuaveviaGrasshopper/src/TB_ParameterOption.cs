@@ -130,7 +130,7 @@ namespace Quavevia.Grasshopper
             get
             {
                 string name = "HatchOptionParam";
-                return (Bitmap)ObteRa.ResourceManager.GetObject(name);
+                return (Bitmap)Resources.ResourceManager.GetObject(name);
             }
         }
     }
@@ -179,7 +179,7 @@ namespace Quavevia.Grasshopper
             get
             {
                 string name = "ParameterOptionParam";
-                return (Bitmap)ObteRa.ResourceManager.GetObject(name);
+                return (Bitmap)Resources.ResourceManager.GetObject(name);
             }
         }
     }

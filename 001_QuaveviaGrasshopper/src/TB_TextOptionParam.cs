@@ -57,7 +57,7 @@ namespace Quavevia.Grasshopper
             get
             {
                 string name = "TextOptionParam";
-                return (Bitmap)ObteRa.ResourceManager.GetObject(name);
+                return (Bitmap)Resources.ResourceManager.GetObject(name);
             }
         }
     }

@@ -5,7 +5,7 @@ namespace Quavevia.Grasshopper
     /// <summary>
     /// The library's resource set: the icons of its parameters, under the parameter's name.
     /// </summary>
-    internal static class ObteRa
+    internal static class Resources
     {
         static ResourceManager s_resourceManager;
 
@@ -14,7 +14,7 @@ namespace Quavevia.Grasshopper
             get
             {
                 if (s_resourceManager == null)
-                    s_resourceManager = new ResourceManager("Quavevia.Grasshopper.ObteRa", typeof(ObteRa).Assembly);
+                    s_resourceManager = new ResourceManager("Quavevia.Grasshopper.Resources", typeof(Resources).Assembly);
                 return s_resourceManager;
             }
         }
