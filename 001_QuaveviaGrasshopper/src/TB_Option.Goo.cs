@@ -36,12 +36,12 @@ namespace Quavevia.Grasshopper
         /// Writes nothing and reports success, so an option keeps none of its values when the
         /// definition is saved.
         /// </summary>
-        public virtual bool Write(GH_IWriter A_0)
+        public virtual bool Write(GH_IWriter pWriter)
         {
             return true;
         }
 
-        public virtual bool Read(GH_IReader A_0)
+        public virtual bool Read(GH_IReader pReader)
         {
             return true;
         }
@@ -55,7 +55,7 @@ namespace Quavevia.Grasshopper
         /// Accepts nothing by default; subclasses that convert from other values override this and
         /// fall back here.
         /// </summary>
-        public virtual bool CastFrom(object A_0)
+        public virtual bool CastFrom(object pObject)
         {
             return false;
         }

@@ -247,12 +247,12 @@ internal partial class Module1
         return ErrorStatus.eOk;
     }
 
-    internal static unsafe void* DisposeBrepSolid(TbGeBrepSolid* _Ptr, uint A_0)
+    internal static unsafe void* DisposeBrepSolid(TbGeBrepSolid* _Ptr, uint flags)
     {
         TbGeBrepSolid_Dtor(_Ptr);
-        // Bit 0 of A_0 chooses between running only the cleanup (bit clear) and also freeing the
+        // Bit 0 of flags chooses between running only the cleanup (bit clear) and also freeing the
         // 16-byte block (bit set).
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete(_Ptr, 16uL);
         }
@@ -260,10 +260,10 @@ internal partial class Module1
         return _Ptr;
     }
 
-    internal static unsafe void* DisposeExternalEntity(TbGeExternalEntity3d* _Ptr, uint A_0)
+    internal static unsafe void* DisposeExternalEntity(TbGeExternalEntity3d* _Ptr, uint flags)
     {
         TbGeExternalEntity3d_Dtor(_Ptr);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete(_Ptr, 16uL);
         }
@@ -597,7 +597,7 @@ internal partial class Module1
     }
 
     [SpecialName]
-    internal static unsafe CppStandard.un* AssignUnionValue(CppStandard.un* _Result, CppStandard.un* A_0) => _Result;
+    internal static unsafe CppStandard.un* AssignUnionValue(CppStandard.un* _Result, CppStandard.un* other) => _Result;
 
     internal static unsafe CppStandard._Iterator_base12* CopyIteratorBase(CppStandard._Iterator_base12* _This, CppStandard._Iterator_base12* _Right)
     {
@@ -624,10 +624,10 @@ internal partial class Module1
     internal static unsafe TbGePoint3d* GripDataToPoint(TbDbGripData* _This) => (TbGePoint3d*)_This;
 
     [SpecialName]
-    internal static unsafe CppStandard.agp* AssignAgp(CppStandard.agp* _Result, CppStandard.agp* A_0) => _Result;
+    internal static unsafe CppStandard.agp* AssignAgp(CppStandard.agp* _Result, CppStandard.agp* other) => _Result;
 
     [SpecialName]
-    internal static unsafe CppStandard.ago* AssignAgo(CppStandard.ago* _Result, CppStandard.ago* A_0) => _Result;
+    internal static unsafe CppStandard.ago* AssignAgo(CppStandard.ago* _Result, CppStandard.ago* other) => _Result;
 
     internal static unsafe TbApDocument* native_cast(Rhino.RhinoDoc cli_doc)
     {

@@ -128,20 +128,20 @@ internal partial class Module1
         memmove((void*)pDest, (void*)pSource, nCount * 8UL);
     }
 
-    internal static unsafe void* kill(TbGeCurve3d* e, uint A_1)
+    internal static unsafe void* kill(TbGeCurve3d* e, uint flags)
     {
         TbGeCurve3d_Dtor(e);
         // Bit 0 of the flag decides whether the 16-byte storage is freed after the destructor
         // runs. With the bit clear, only the destructor runs, as for an object the caller owns.
-        if ((A_1 & 1U) != 0U)
+        if ((flags & 1U) != 0U)
             delete((void*)e, 16UL);
         return (void*)e;
     }
 
-    internal static unsafe void* kill(TbGeCurve2d* e, uint A_1)
+    internal static unsafe void* kill(TbGeCurve2d* e, uint flags)
     {
         TbGeCurve2d_Dtor(e);
-        if ((A_1 & 1U) != 0U)
+        if ((flags & 1U) != 0U)
             delete((void*)e, 16UL);
         return (void*)e;
     }
@@ -251,9 +251,9 @@ internal partial class Module1
     /// </summary>
     internal static unsafe TbDbStub* dbObjectIdToStub(TbDbObjectId* id) => (TbDbStub*)*(long*)id;
 
-    internal static unsafe TbDbObjectId* objectIdFromStub(TbDbObjectId* e, TbDbStub* A_1)
+    internal static unsafe TbDbObjectId* objectIdFromStub(TbDbObjectId* e, TbDbStub* pStub)
     {
-        *(long*)e = (long)A_1;
+        *(long*)e = (long)pStub;
         return e;
     }
 

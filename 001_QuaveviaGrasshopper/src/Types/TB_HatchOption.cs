@@ -78,9 +78,9 @@ namespace Quavevia.Grasshopper.Types
         /// Text becomes a pattern name and angle, scale and colour are reset to the defaults of the
         /// parameterless constructor, so a converted option never keeps earlier values.
         /// </summary>
-        public override bool CastFrom(object A_0)
+        public override bool CastFrom(object pObject)
         {
-            GH_String gH_String = A_0 as GH_String;
+            GH_String gH_String = pObject as GH_String;
             if (gH_String != null)
             {
                 mPatternName = gH_String.Value;
@@ -90,7 +90,7 @@ namespace Quavevia.Grasshopper.Types
                 return true;
             }
             // Any value other than GH_String falls through to the base, which rejects it.
-            return base.CastFrom(A_0);
+            return base.CastFrom(pObject);
         }
 
         /// <summary>

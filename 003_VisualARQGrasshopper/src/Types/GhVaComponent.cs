@@ -43,8 +43,8 @@ namespace VisualARQ.Grasshopper.Types {
     /// Both the disposing path and the finalizer path defer entirely to the base class, because
     /// this level holds nothing of its own to release. Keep the flag passed through unchanged.
     /// </summary>
-    protected override void Dispose(bool A_0) {
-      if (A_0) {
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
         try {
         }
         finally {
@@ -76,8 +76,8 @@ namespace VisualARQ.Grasshopper.Types {
     public GhVaWallComponent() : base() { }
 
 
-    protected override void Dispose(bool A_0) {
-      if (A_0) {
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
         try {
         }
         finally {
@@ -105,8 +105,8 @@ namespace VisualARQ.Grasshopper.Types {
     public GhVaCoating() : base() { }
 
 
-    protected override void Dispose(bool A_0) {
-      if (A_0) {
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
         try {
         }
         finally {
@@ -134,8 +134,8 @@ namespace VisualARQ.Grasshopper.Types {
     public GhVaDoorFrame() : base() { }
 
 
-    protected override void Dispose(bool A_0) {
-      if (A_0) {
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
         try {
         }
         finally {
@@ -159,8 +159,8 @@ namespace VisualARQ.Grasshopper.Types {
     public GhVaDoorLeaf() : base() { }
 
 
-    protected override void Dispose(bool A_0) {
-      if (A_0) {
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
         try {
         }
         finally {
@@ -184,8 +184,8 @@ namespace VisualARQ.Grasshopper.Types {
     public GhVaDoorLeafGlass() : base() { }
 
 
-    protected override void Dispose(bool A_0) {
-      if (A_0) {
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
         try {
         }
         finally {
@@ -209,8 +209,8 @@ namespace VisualARQ.Grasshopper.Types {
     public GhVaDoorLeafHandle() : base() { }
 
 
-    protected override void Dispose(bool A_0) {
-      if (A_0) {
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
         try {
         }
         finally {
@@ -234,8 +234,8 @@ namespace VisualARQ.Grasshopper.Types {
     public GhVaDoorStop() : base() { }
 
 
-    protected override void Dispose(bool A_0) {
-      if (A_0) {
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
         try {
         }
         finally {
@@ -259,8 +259,8 @@ namespace VisualARQ.Grasshopper.Types {
     public GhVaWindowFrame() : base() { }
 
 
-    protected override void Dispose(bool A_0) {
-      if (A_0) {
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
         try {
         }
         finally {
@@ -284,8 +284,8 @@ namespace VisualARQ.Grasshopper.Types {
     public GhVaWindowLeaf() : base() { }
 
 
-    protected override void Dispose(bool A_0) {
-      if (A_0) {
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
         try {
         }
         finally {
@@ -309,8 +309,8 @@ namespace VisualARQ.Grasshopper.Types {
     public GhVaWindowLeafGlass() : base() { }
 
 
-    protected override void Dispose(bool A_0) {
-      if (A_0) {
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
         try {
         }
         finally {
@@ -334,8 +334,8 @@ namespace VisualARQ.Grasshopper.Types {
     public GhVaWindowLeafHandle() : base() { }
 
 
-    protected override void Dispose(bool A_0) {
-      if (A_0) {
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
         try {
         }
         finally {
@@ -359,8 +359,8 @@ namespace VisualARQ.Grasshopper.Types {
     public GhVaWindowStop() : base() { }
 
 
-    protected override void Dispose(bool A_0) {
-      if (A_0) {
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
         try {
         }
         finally {
@@ -384,8 +384,8 @@ namespace VisualARQ.Grasshopper.Types {
     public GhVaSill() : base() { }
 
 
-    protected override void Dispose(bool A_0) {
-      if (A_0) {
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
         try {
         }
         finally {
@@ -409,8 +409,8 @@ namespace VisualARQ.Grasshopper.Types {
     public GhVaOpeningFrame() : base() { }
 
 
-    protected override void Dispose(bool A_0) {
-      if (A_0) {
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
         try {
         }
         finally {
@@ -434,8 +434,8 @@ namespace VisualARQ.Grasshopper.Types {
     public GhVaOpeningLeaf() : base() { }
 
 
-    protected override void Dispose(bool A_0) {
-      if (A_0) {
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
         try {
         }
         finally {
@@ -459,8 +459,8 @@ namespace VisualARQ.Grasshopper.Types {
     public GhVaOpeningLeafGlass() : base() { }
 
 
-    protected override void Dispose(bool A_0) {
-      if (A_0) {
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
         try {
         }
         finally {
@@ -484,8 +484,8 @@ namespace VisualARQ.Grasshopper.Types {
     public GhVaOpeningStop() : base() { }
 
 
-    protected override void Dispose(bool A_0) {
-      if (A_0) {
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
         try {
         }
         finally {
@@ -509,8 +509,8 @@ namespace VisualARQ.Grasshopper.Types {
     public GhVaSlabLayer() : base() { }
 
 
-    protected override void Dispose(bool A_0) {
-      if (A_0) {
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
         try {
         }
         finally {
@@ -534,8 +534,8 @@ namespace VisualARQ.Grasshopper.Types {
     public GhVaStairSlab() : base() { }
 
 
-    protected override void Dispose(bool A_0) {
-      if (A_0) {
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
         try {
         }
         finally {
@@ -559,8 +559,8 @@ namespace VisualARQ.Grasshopper.Types {
     public GhVaRailingRail() : base() { }
 
 
-    protected override void Dispose(bool A_0) {
-      if (A_0) {
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
         try {
         }
         finally {
@@ -588,8 +588,8 @@ namespace VisualARQ.Grasshopper.Types {
     public GhVaRailingPost() : base() { }
 
 
-    protected override void Dispose(bool A_0) {
-      if (A_0) {
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
         try {
         }
         finally {
@@ -613,8 +613,8 @@ namespace VisualARQ.Grasshopper.Types {
     public GhVaRailingBaluster() : base() { }
 
 
-    protected override void Dispose(bool A_0) {
-      if (A_0) {
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
         try {
         }
         finally {
@@ -638,8 +638,8 @@ namespace VisualARQ.Grasshopper.Types {
     public GhVaCurtainWallFrame() : base() { }
 
 
-    protected override void Dispose(bool A_0) {
-      if (A_0) {
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
         try {
         }
         finally {
@@ -666,8 +666,8 @@ namespace VisualARQ.Grasshopper.Types {
     public GhVaCurtainWallMullion() : base() { }
 
 
-    protected override void Dispose(bool A_0) {
-      if (A_0) {
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
         try {
         }
         finally {
@@ -691,8 +691,8 @@ namespace VisualARQ.Grasshopper.Types {
     public GhVaCurtainWallSupport() : base() { }
 
 
-    protected override void Dispose(bool A_0) {
-      if (A_0) {
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
         try {
         }
         finally {
@@ -716,8 +716,8 @@ namespace VisualARQ.Grasshopper.Types {
     public GhVaCurtainWallCell() : base() { }
 
 
-    protected override void Dispose(bool A_0) {
-      if (A_0) {
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
         try {
         }
         finally {

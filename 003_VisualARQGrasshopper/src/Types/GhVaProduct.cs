@@ -76,9 +76,9 @@ namespace VisualARQ.Grasshopper.Types
         /// On explicit disposal, Destruct runs first and the base dispose still runs even if
         /// Destruct throws; finalizer-driven disposal skips Destruct.
         /// </summary>
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -114,7 +114,7 @@ namespace VisualARQ.Grasshopper.Types
         /// Wires and texts are built once and cached; both lists are rebuilt together if either one
         /// is missing.
         /// </summary>
-        public override void DrawViewportWires(GH_PreviewWireArgs A_0)
+        public override void DrawViewportWires(GH_PreviewWireArgs args)
         {
             this.UpdatePreview();
             Text3d text3d = (Text3d)null;
@@ -146,7 +146,7 @@ namespace VisualARQ.Grasshopper.Types
             if (this.mWires != null)
             {
                 foreach (Curve mWire in this.mWires)
-                    A_0.Pipeline.DrawCurve(mWire, A_0.Color, A_0.Thickness);
+                    args.Pipeline.DrawCurve(mWire, args.Color, args.Thickness);
             }
             if (this.mTexts != null)
             {
@@ -196,9 +196,9 @@ namespace VisualARQ.Grasshopper.Types
                     textPlane.OriginY += num2;
                     // The offset plane is drawn inside the text's own plane transform, which must
                     // be popped after each text to keep the pipeline stack balanced.
-                    A_0.Pipeline.PushModelTransform(TB_GeCompatibility.TB_GeTransformToRTTransform(mText1.plane));
-                    A_0.Pipeline.Draw3dText(text3d, A_0.Color, textPlane);
-                    A_0.Pipeline.PopModelTransform();
+                    args.Pipeline.PushModelTransform(TB_GeCompatibility.TB_GeTransformToRTTransform(mText1.plane));
+                    args.Pipeline.Draw3dText(text3d, args.Color, textPlane);
+                    args.Pipeline.PopModelTransform();
                 }
             }
             GC.KeepAlive((object)this);
@@ -208,7 +208,7 @@ namespace VisualARQ.Grasshopper.Types
         /// Meshes are built once from the preview geometry with the viewport's meshing parameters
         /// and then reused; later changes to those parameters do not remesh.
         /// </summary>
-        public override void DrawViewportMeshes(GH_PreviewMeshArgs A_0)
+        public override void DrawViewportMeshes(GH_PreviewMeshArgs args)
         {
             this.UpdatePreview();
             Brep brep = (Brep)null;
@@ -225,7 +225,7 @@ namespace VisualARQ.Grasshopper.Types
                     {
                         brep = mPreview as Brep;
                         List<Mesh> mMeshes = this.mMeshes;
-                        Mesh[] collection = Mesh.CreateFromBrep(brep, A_0.MeshingParameters);
+                        Mesh[] collection = Mesh.CreateFromBrep(brep, args.MeshingParameters);
                         mMeshes.AddRange((IEnumerable<Mesh>)collection);
                     }
                     else if (mPreview is Extrusion)
@@ -237,7 +237,7 @@ namespace VisualARQ.Grasshopper.Types
                         if (brep != null)
                         {
                             List<Mesh> mMeshes = this.mMeshes;
-                            Mesh[] collection = Mesh.CreateFromBrep(brep, A_0.MeshingParameters);
+                            Mesh[] collection = Mesh.CreateFromBrep(brep, args.MeshingParameters);
                             mMeshes.AddRange((IEnumerable<Mesh>)collection);
                         }
                     }
@@ -251,7 +251,7 @@ namespace VisualARQ.Grasshopper.Types
             if (this.mMeshes != null)
             {
                 foreach (Mesh mMesh in this.mMeshes)
-                    A_0.Pipeline.DrawMeshShaded(mMesh, A_0.Material);
+                    args.Pipeline.DrawMeshShaded(mMesh, args.Material);
             }
             GC.KeepAlive((object)this);
         }

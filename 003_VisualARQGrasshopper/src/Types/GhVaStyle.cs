@@ -61,8 +61,8 @@ namespace VisualARQ.Grasshopper.Types {
       return e;
     }
 
-    protected override void Dispose(bool A_0) {
-      if (A_0) {
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
         try {
         }
         finally {
