@@ -35,14 +35,8 @@ namespace Quavevia.Grasshopper
             return null;
         }
 
-        /// <summary>
-        /// The locals shadow the fields of the same names; the category is read directly from the
-        /// field.
-        /// </summary>
         public override IGH_Goo Duplicate()
         {
-            string mpDescription = this.mpDescription;
-            int mType = this.mType;
             return new TB_ParameterOption(mpCategory, mType, mpDescription);
         }
 

@@ -186,7 +186,7 @@ internal partial class Module1
         var geometryBase = VaDbShape_geometry(pShape);
         if (geometryBase is not null)
         {
-            pOnBrep = ((Rhino.Geometry.GeometryBase)geometryBase as Rhino.Geometry.Brep);
+            pOnBrep = geometryBase as Rhino.Geometry.Brep;
 
             if (pOnBrep is null)
             {

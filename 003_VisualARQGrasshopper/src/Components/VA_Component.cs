@@ -144,7 +144,7 @@ namespace VisualARQ.Grasshopper.Components
                 DA.SetData(pos, (object)null);
             else
                 DA.SetDataList(pos, (IEnumerable<VA_Profile> )vaProfileList);
-            GC.KeepAlive((object)this);
+            GC.KeepAlive(this);
         }
 
         /// <summary>

@@ -38,7 +38,7 @@ namespace VisualARQ.Grasshopper.Types
         {
             Module1.ObjectIdInit(profileId);
             Module1.ObjectIdSet(profileId, (System.IntPtr)this.mProfileId);
-            GC.KeepAlive((object)this);
+            GC.KeepAlive(this);
             return profileId;
         }
 

@@ -39,7 +39,7 @@ namespace VisualARQ.Grasshopper.Types
             // zero rather than stale memory.
             Module1.vadbGetColumnStyleTableId(e, pDatabase, true);
             // Keeps this wrapper reachable until the native call has returned.
-            GC.KeepAlive((object)this);
+            GC.KeepAlive(this);
             return e;
         }
     }

@@ -38,7 +38,7 @@ namespace VisualARQ.Grasshopper.Types
             *(long*)e = 0;
             Module1.vadbGetCurveGuideStyleTableId(e, pDatabase);
             // Keeps this wrapper reachable until the native call has returned.
-            GC.KeepAlive((object)this);
+            GC.KeepAlive(this);
             return e;
         }
     }

@@ -67,7 +67,7 @@ namespace VisualARQ.Grasshopper.Types
                 string typeDescription = "VisualARQ " + this.TypeName;
                 // Keeps this instance reachable until the string is built, so native state tied to
                 // it is not finalized mid-call.
-                GC.KeepAlive((object)this);
+                GC.KeepAlive(this);
                 return typeDescription;
             }
         }
@@ -105,7 +105,7 @@ namespace VisualARQ.Grasshopper.Types
                 BoundingBox boundingBox = BoundingBox.Empty;
                 foreach (GeometryBase mPreviewGeometry in this.mPreviewGeometry)
                     boundingBox.Union(mPreviewGeometry.GetBoundingBox(true));
-                GC.KeepAlive((object)this);
+                GC.KeepAlive(this);
                 return boundingBox;
             }
         }
@@ -201,7 +201,7 @@ namespace VisualARQ.Grasshopper.Types
                     args.Pipeline.PopModelTransform();
                 }
             }
-            GC.KeepAlive((object)this);
+            GC.KeepAlive(this);
         }
 
         /// <summary>
@@ -253,7 +253,7 @@ namespace VisualARQ.Grasshopper.Types
                 foreach (Mesh mMesh in this.mMeshes)
                     args.Pipeline.DrawMeshShaded(mMesh, args.Material);
             }
-            GC.KeepAlive((object)this);
+            GC.KeepAlive(this);
         }
 
 

@@ -179,7 +179,7 @@ namespace VisualARQ.Grasshopper.Components
 		public bool IsWarning()
 		{
 			// This returns true only for messages added through AddWarning.
-			return (byte)((type == 1) ? 1 : 0) != 0;
+			return type == 1;
 		}
 
 		public string Text()
@@ -534,7 +534,7 @@ namespace VisualARQ.Grasshopper.Parameters
 					// the active document. If that fails, the slot is set to null rather than
 					// removed, so the branch keeps its length and item indices still line up with
 					// downstream data.
-					if (building.IsReferencedObject && !building.IsObjectLoaded && !((GhVaSpatial)building).LoadObject(RhinoDoc.ActiveDoc))
+					if (building.IsReferencedObject && !building.IsObjectLoaded && !building.LoadObject(RhinoDoc.ActiveDoc))
 					{
 						string refName = building.referenceName();
 						string typeName = TypeName;
@@ -635,7 +635,7 @@ namespace VisualARQ.Grasshopper.Parameters
 					}
 					// The rule is the same as for buildings: one load attempt, then a null
 					// placeholder in place so branch indices stay stable.
-					if (level.IsReferencedObject && !level.IsObjectLoaded && !((GhVaSpatial)level).LoadObject(RhinoDoc.ActiveDoc))
+					if (level.IsReferencedObject && !level.IsObjectLoaded && !level.LoadObject(RhinoDoc.ActiveDoc))
 					{
 						string refName = level.referenceName();
 						string typeName = TypeName;
