@@ -132,10 +132,7 @@ internal partial class Module1
 
     internal static unsafe TbGeScale3d* SetScaleFromVector(TbGeScale3d* _Result, Rhino.Geometry.Vector3d vector)
     {
-        double _Arg = vector.X;
-        double _Arg2 = vector.Y;
-        double _Arg3 = vector.Z;
-        TbGeScale3d_set(_Result, _Arg, _Arg2, _Arg3);
+        TbGeScale3d_set(_Result, vector.X, vector.Y, vector.Z);
         return _Result;
     }
 

@@ -141,9 +141,9 @@ namespace VisualARQ.Grasshopper.Components
             for (int index = 0; index < Module1.ObjectIdArrayLength(profileIds); ++index)
                 vaProfileList.Add(new VA_Profile(*Module1.ObjectIdArrayAt(profileIds, index)));
             if (vaProfileList.Count == 0)
-                DA.SetData(pos, (object)null);
+                DA.SetData(pos, null);
             else
-                DA.SetDataList(pos, (IEnumerable<VA_Profile> )vaProfileList);
+                DA.SetDataList(pos, vaProfileList);
             GC.KeepAlive(this);
         }
 

@@ -23,12 +23,11 @@ namespace VisualARQ.Grasshopper.Types
     public partial class GhVaBeamOption : TB_Option
     {
 
-        public override string TypeName { get { string typeName = "Beam Options"; return typeName; } }
+        public override string TypeName { get { return "Beam Options"; } }
 
         public override string ToString()
         {
-            string toString = "Beam Options";
-            return toString;
+            return "Beam Options";
         }
 
         /// <summary>
@@ -45,34 +44,29 @@ namespace VisualARQ.Grasshopper.Types
 
         public VaDbBeam.ProfileAlignment alignment()
         {
-            VaDbBeam.ProfileAlignment alignment = (VaDbBeam.ProfileAlignment)this.mAlignment;
-            return alignment;
+            return this.mAlignment;
         }
 
         public double rotation()
         {
-            double rotation = (double)this.mRotation;
-            return rotation;
+            return this.mRotation;
         }
 
         public int startMitter()
         {
-            int startMitter = (int)this.mStartMitter;
-            return startMitter;
+            return this.mStartMitter;
         }
 
 
         public int endMitter()
         {
-            int endMitter = (int)this.mEndMitter;
-            return endMitter;
+            return this.mEndMitter;
         }
 
 
         public bool mirrored()
         {
-            bool mirrored = (bool)this.mMirrored;
-            return mirrored;
+            return this.mMirrored;
         }
 
 
@@ -143,8 +137,7 @@ namespace VisualARQ.Grasshopper.Types
         
         public override GhVaProduct Instantiate(TbDbObjectId id)
         {
-            GhVaProduct product = new GhVaBeam(id);
-            return product;            
+            return new GhVaBeam(id);            
         }
 
         /// <summary>

@@ -22,12 +22,11 @@ namespace VisualARQ.Grasshopper.Types
     public partial class GhVaColumnOption : TB_Option
     {
 
-        public override string TypeName { get { string typeName = "Column Options"; return typeName; } }
+        public override string TypeName { get { return "Column Options"; } }
 
         public override string ToString()
         {
-            string toString = "Column Options";
-            return toString;
+            return "Column Options";
         }
 
         /// <summary>
@@ -44,20 +43,17 @@ namespace VisualARQ.Grasshopper.Types
 
         public VaDbColumn.Alignment alignment()
         {
-            VaDbColumn.Alignment alignment = (VaDbColumn.Alignment)this.mAlignment;
-            return alignment;
+            return this.mAlignment;
         }
 
         public double rotation()
         {
-            double rotation = (double)this.mRotation;
-            return rotation;
+            return this.mRotation;
         }
 
         public double height()
         {
-            double height = (double)this.mHeight;
-            return height;
+            return this.mHeight;
         }
 
 
@@ -74,8 +70,7 @@ namespace VisualARQ.Grasshopper.Types
 
         public bool mirrored()
         {
-            bool mirrored = (bool)this.mMirrored;
-            return mirrored;
+            return this.mMirrored;
         }
 
         /// <summary>
@@ -84,8 +79,7 @@ namespace VisualARQ.Grasshopper.Types
         /// </summary>
         public VaDbColumn.InsertMark insertionMark()
         {
-            VaDbColumn.InsertMark insertMark = (VaDbColumn.InsertMark)this.mInsertionMark;
-            return insertMark;
+            return this.mInsertionMark;
         }
 
 
@@ -112,8 +106,7 @@ namespace VisualARQ.Grasshopper.Types
         
         public override GhVaProduct Instantiate(TbDbObjectId id)
         {
-            GhVaProduct product = new GhVaColumn(id);
-            return product;            
+            return new GhVaColumn(id);            
         }
 
         /// <summary>

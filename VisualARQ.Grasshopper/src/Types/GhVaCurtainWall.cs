@@ -31,12 +31,11 @@ namespace VisualARQ.Grasshopper.Types
         }
 
 
-        public override string TypeName { get { string typeName = "Curtain Wall Options"; return typeName; } }
+        public override string TypeName { get { return "Curtain Wall Options"; } }
 
         public override string ToString()
         {
-            string toStr = "Curtain Wall Options";
-            return toStr;
+            return "Curtain Wall Options";
         }
 
         /// <summary>
@@ -45,20 +44,17 @@ namespace VisualARQ.Grasshopper.Types
         /// </summary>
         public VaDbCurtainWall.Alignment alignment()
         {
-            VaDbCurtainWall.Alignment alignment = (VaDbCurtainWall.Alignment)this.mAlignment;
-            return alignment;
+            return this.mAlignment;
         }
 
         public double alignmentOffset()
         {
-            double alignmentOffset = this.mAlignmentOffset;
-            return alignmentOffset;
+            return this.mAlignmentOffset;
         }
 
         public double height()
         {
-            double height = this.mHeight;
-            return height;
+            return this.mHeight;
         }
     }
 
@@ -96,8 +92,7 @@ namespace VisualARQ.Grasshopper.Types
         /// </returns>
         public override GhVaProduct Instantiate(TbDbObjectId id)
         {
-            GhVaProduct product = new GhVaCurtainWall(id);
-            return product;
+            return new GhVaCurtainWall(id);
         }
 
         /// <summary>

@@ -27,27 +27,27 @@ namespace VisualARQ.Grasshopper.Types
         protected GhVaProduct(TbDbObjectId id)
           : base(id)
         {
-            this.mPreviewGeometry = (List<GeometryBase>)null;
-            this.mWires = (List<Curve>)null;
-            this.mTexts = (List<TB_TextAttribs>)null;
-            this.mMeshes = (List<Mesh>)null;
+            this.mPreviewGeometry = null;
+            this.mWires = null;
+            this.mTexts = null;
+            this.mMeshes = null;
         }
 
         protected GhVaProduct(Guid uuid)
           : base(uuid)
         {
-            this.mPreviewGeometry = (List<GeometryBase>)null;
-            this.mWires = (List<Curve>)null;
-            this.mTexts = (List<TB_TextAttribs>)null;
-            this.mMeshes = (List<Mesh>)null;
+            this.mPreviewGeometry = null;
+            this.mWires = null;
+            this.mTexts = null;
+            this.mMeshes = null;
         }
 
         public GhVaProduct()
         {
-            this.mPreviewGeometry = (List<GeometryBase>)null;
-            this.mWires = (List<Curve>)null;
-            this.mTexts = (List<TB_TextAttribs>)null;
-            this.mMeshes = (List<Mesh>)null;
+            this.mPreviewGeometry = null;
+            this.mWires = null;
+            this.mTexts = null;
+            this.mMeshes = null;
         }
 
         /// <summary>
@@ -56,8 +56,7 @@ namespace VisualARQ.Grasshopper.Types
         /// </summary>
         public virtual GhVaProduct Instantiate(TbDbObjectId id)
         {
-            GhVaProduct ghVaProduct = (GhVaProduct)null;
-            return ghVaProduct;
+            return null;
         }
 
         public override string TypeDescription
@@ -211,7 +210,7 @@ namespace VisualARQ.Grasshopper.Types
         public override void DrawViewportMeshes(GH_PreviewMeshArgs args)
         {
             this.UpdatePreview();
-            Brep brep = (Brep)null;
+            Brep brep = null;
             GeometryBase mPreview = null;
             Extrusion extrusion = null;
             Mesh mesh2 = null;

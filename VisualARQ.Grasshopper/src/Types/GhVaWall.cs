@@ -42,12 +42,11 @@ namespace VisualARQ.Grasshopper.Types
             mHeight = 0;
         }
 
-        public override string TypeName { get { string typeName = "Wall Options"; return typeName; } }
+        public override string TypeName { get { return "Wall Options"; } }
 
         public override string ToString()
         {
-            string toStr = "Wall Options";
-            return toStr;
+            return "Wall Options";
         }
 
         /// <summary>
@@ -56,20 +55,17 @@ namespace VisualARQ.Grasshopper.Types
         /// </summary>
         public VaDbWall.Alignment alignment()
         {
-            VaDbWall.Alignment alignment = (VaDbWall.Alignment)this.mAlignment;
-            return alignment;
+            return this.mAlignment;
         }
 
         public double alignmentOffset()
         {
-            double alignmentOffset = this.mAlignmentOffset;
-            return alignmentOffset;
+            return this.mAlignmentOffset;
         }
 
         public double height()
         {
-            double height = this.mHeight;
-            return height;
+            return this.mHeight;
         }
 
     }
@@ -108,8 +104,7 @@ namespace VisualARQ.Grasshopper.Types
         /// </returns>
         public override GhVaProduct Instantiate(TbDbObjectId id)
         {
-            GhVaProduct product = new GhVaWall(id);
-            return product;
+            return new GhVaWall(id);
         }
 
         /// <summary>
