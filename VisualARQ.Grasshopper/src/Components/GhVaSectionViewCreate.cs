@@ -1,64 +1,87 @@
 using System;
-using System.Windows.Forms;
-using System.Linq;
 
-using System.Drawing;
+using Grasshopper.Kernel;
+
+using VisualARQ.Grasshopper.Parameters;
+using VisualARQ.Grasshopper.Types;
 
 using Rhino.Geometry;
 
-using Grasshopper;
-using Grasshopper.Kernel;
-
-using VisualARQ.Grasshopper.Types;
-using VisualARQ.Grasshopper.Parameters;
-
 namespace VisualARQ.Grasshopper.Components
 {
-	/// <summary>
-	/// Bake component that places a view of a section at an insert point.
-	/// </summary>
-	public class GhVaSectionViewCreate : VA_BakeComponent
-	{
-		#region Public constructors
+  /// <summary>
+  /// Bake component that places a view of a section at an insert point.
+  /// </summary>
+  public class GhVaSectionViewCreate : VA_BakeComponent
+  {
+    public GhVaSectionViewCreate()
+      : base("Section View",
+        "SectView",
+        "Create a section view from insert point.", "VisualARQ", "14.Annotation")
+    {
+        
+    }
 
-		public GhVaSectionViewCreate() : base( 
-			name: "Section View", 
-			nickname: "SectView",
-			description: "Create a section view from insert point.", 
-			category: "VisualARQ", 
-			subCategory: "14.Annotation" )
-		{
+    public override Guid ComponentGuid
+    {
+      get { return new Guid("{0E35B09A-D2C3-4F2F-8B17-FB2E9C71AD2B}"); }
+    }
 
-		}
+    public override GH_Exposure Exposure
+    {
+      get { return GH_Exposure.secondary; }
+    }
 
-		#endregion
+    protected override void RegisterInputParams(GH_Component.GH_InputParamManager pManager)
+    {
+      // Defaults to the world origin, so an unwired point still yields a view.
+      pManager.AddPointParameter("Point", "P", "SectionView insert point", GH_ParamAccess.item, Point3d.Origin);
+      // The section has no default, so the view cannot be built until one is connected.
+      pManager.AddParameter(new GhVaSectionParam(), "Section", "S", "Section", GH_ParamAccess.item);
+      var n = new GhVaSectionViewOptionParam();
+      // Default options let the view build with only a section connected.
+      n.AddPersistentData(new GhVaSectionViewOption());
+      pManager.AddParameter(n, "Options", "O", "SectionView options", GH_ParamAccess.item);
+    }
 
-		#region Public override methods
+    protected override void RegisterOutputParams(GH_Component.GH_OutputParamManager pManager)
+    {
+      pManager.AddParameter(new GhVaSectionViewParam(),
+        "SectionView", "S", "Resulting Section View", GH_ParamAccess.item);
+    }
 
-		public override Guid ComponentGuid { get { return new Guid( "{0E35B09A-D2C3-4F2F-8B17-FB2E9C71AD2B}" ); } }
 
-		public override GH_Exposure Exposure { get { return GH_Exposure.secondary; } }
+    /// <summary>
+    /// Makes a view of the section at the insert point in the document's kernel database, with the
+    /// style, title and flags of the options.
+    /// </summary>
+    protected override unsafe void SolveInstance(IGH_DataAccess DA)
+    {
+      Point3d point = Point3d.Origin;
+      GhVaSection section = null;
+      GhVaSectionViewOption option = null;
+      if (!DA.GetData(0, ref point) || !GetDataProduct(DA, 1, ref section) || !DA.GetData(2, ref option))
+        return;
+      TbDbObjectId styleId;
+      option.styleId(&styleId);
+      Tibo.DbObject view = Tibo.Database.Active.Add("VaDbSectionView");
+      Tibo.ErrorStatus status = Module1.VaDbProduct_setStyle((VaDbProduct*)view.Pointer, styleId);
+      if (status != Tibo.ErrorStatus.eOk)
+      {
+        view.Erased = true;
+        AddVisualARQError(status);
+        return;
+      }
+      view.Set("InsertPoint", point).Set("Section", section.Id).Set("Title", option.title()).Set("ShowProjections", option.showProjections()).Set("AutoUpdate", option.autoUpdate());
+      SetDataProduct(DA, 0, view.Id);
+    }
 
-		#endregion
-
-		#region Protected override methods
-
-		protected override void RegisterInputParams( GH_InputParamManager pManager )
-		{
-			// The insert point defaults to the world origin when nothing is connected.
-			pManager.AddPointParameter( "Point", "P", "SectionView insert point", GH_ParamAccess.item, Point3d.Origin );
-			// The section input has no default, so a section must be supplied.
-			pManager.AddParameter( new GhVaSectionParam(), "Section", "S", "Section", GH_ParamAccess.item );
-			GhVaSectionViewOptionParam optionParam = new GhVaSectionViewOptionParam();
-			// The default options let the component run without an Options input.
-			optionParam.AddPersistentData( new GhVaSectionViewOption() );
-			pManager.AddParameter( optionParam, "Options", "O", "SectionView options", GH_ParamAccess.item );
-		}
-
-		protected override void RegisterOutputParams( GH_OutputParamManager pManager ) { pManager.AddParameter( new GhVaSectionViewParam(), "SectionView", "S", "Resulting Section View", GH_ParamAccess.item ); }
-
-		protected override Bitmap Icon { get { return Properties.Resources.GhVaSectionViewCreate; } }
-
-		#endregion
-	}
+    protected override System.Drawing.Bitmap Icon
+    {
+      get
+      {
+        return Module1.GetResourceBitmap("GhVaSectionViewCreate");
+      }
+    }
+  }
 }
