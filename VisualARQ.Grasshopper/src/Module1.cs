@@ -713,7 +713,7 @@ internal partial class Module1
                             {
                                 new ToolStripSeparator(),
                                 new ToolStripMenuItem("VisualARQ Components Help",
-                                    (Image) GetResourceBitmap("logo"),
+                                    GetResourceBitmap("logo"),
                                     new EventHandler(OnHelpMenuClick))
                             };
                             // items[1] is the menu item. items[0] is the separator that sets the
