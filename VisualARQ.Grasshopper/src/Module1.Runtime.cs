@@ -655,10 +655,10 @@ internal partial class Module1
         return ErrorStatus.eOk;
     }
 
-    internal static unsafe ErrorStatus tbutUpdString(char* pInput, string? pOutput)
+    internal static unsafe ErrorStatus tbutUpdString(char* pInput, ref string? pOutput)
     {
         nint ptr = new IntPtr(pInput);
-        Marshal.PtrToStringUni(ptr);
+        pOutput = Marshal.PtrToStringUni(ptr);
         return ErrorStatus.eOk;
     }
 
